@@ -1,0 +1,16 @@
+using BCGSoft.Controls.Grid;
+using BCGSoft.Controls.OutlookBar;
+using BCGSoft.ControlBars;
+using BCGSoft.Visualization.Base;
+using BCGSoft.Visualization.SpaceObjects3D;
+using BCGSoft.Visualization.Viewers;
+using ETABSv1;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+
+namespace ValvoTec
+{
+    public partial class ValvoTec
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ValvoTec
+{
+    public partial class ValvoTec
+    {
+    }
+}
