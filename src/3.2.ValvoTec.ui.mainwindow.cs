@@ -1,15 +1,8 @@
-using BCGSoft.BCGControlBar.Visualization;
-using BCGSoft.BCGRibbonBar.Demo;
 using BCGSoft.Controls.OutlookBar;
-using ValvoTec.controls;
-using ValvoTec.global;
-using ValvoTec.model;
-using ValvoTec.utils;
 using System;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static ValvoTec.global.GlobalMembers;
 
 namespace ValvoTec
 {

@@ -1,16 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using BCGSoft.BCGControlBars;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.Windows.Markup;
-using BCGSoft.BCGPChart;
-using HelixToolkit.Wpf;
-using System.Windows.Media.Media3D;
-using Window = System.Windows.Window;
-using MessageBox = System.Windows.MessageBox;
 using System.Runtime.Serialization;
 
 namespace ValvoTec

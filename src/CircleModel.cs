@@ -1,8 +1,6 @@
 using System;
-using ValvoTec.Properties;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using HelixToolkit.Wpf;
 using System.Runtime.Serialization;
 
 namespace ValvoTec

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using BCGSoft.RibbonsForWPF;
-using BCGSoft.WindowsForms;
-using BCGSoft.BCGControlBar.Grid;
 
 namespace ValvoTec
 {

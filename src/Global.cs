@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using BCGCBProLibrary.resources;
 using System.Windows.Forms;
-using System.Windows.Controls;
-using BCGCBProLibrary.ribbon.dimEditor;
-using BCGCBProLibrary.ribbon.generationEditor;
 
 namespace ValvoTec
 {

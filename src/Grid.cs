@@ -1,8 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Windows;
-using System.Windows.Media.Media3D;
-using System.Windows.Threading;
 
 using System.Data.OleDb;
 using System.Data;
@@ -10,7 +8,6 @@ using BCGSoft.ControlBars;
 
 using DataTable = System.Data.DataTable;
 using BCGSoft.Shared;
-using HelixToolkit.Wpf;
 
 namespace ValvoTec
 {

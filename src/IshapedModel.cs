@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using HelixToolkit.Wpf;
 using System.Runtime.Serialization;
 
 namespace ValvoTec

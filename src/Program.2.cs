@@ -3,7 +3,6 @@ using BCGSoft.Controls.OutlookBar;
 using BCGSoft.Controls.Shared;
 using BCGSoft.Shared;
 using BCGSoft.Visualization;
-using HelixToolkit.Wpf;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -12,8 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Media;
 using System.Windows.Forms;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
 using SAP2000v1;
 
 namespace ValvoTec

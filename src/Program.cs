@@ -19,7 +19,6 @@ using Point = System.Drawing.Point;
 using System.Windows.Input;
 using System.Security.Authentication;
 using System.Collections.Generic;
-using System.Windows.Documents;
 
 
 namespace ValvoTec

@@ -1,10 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Windows;
-using System.Windows.Media.Media3D;
-using System.Windows.Threading;
 
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.Win32;
 
 using System.Data.OleDb;

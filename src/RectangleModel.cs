@@ -1,7 +1,5 @@
 using System;
-using ValvoTec.Properties;
 using System.Drawing;
-using HelixToolkit.Wpf;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,4 @@
 using System;
-using HelixToolkit.Wpf;
 using System.Runtime.Serialization;
 
 namespace ValvoTec

@@ -3,8 +3,6 @@ namespace ValvoTec
     using System;
     using System.Linq.Expressions;
     using System.Windows;
-    using System.Windows.Media.Media3D;
-    using System.Windows.Threading;
 
     using System.Data.OleDb;
     using System.Data;
@@ -12,7 +10,6 @@ namespace ValvoTec
 
     using DataTable = System.Data.DataTable;
     using BCGSoft.Shared;
-    using HelixToolkit.Wpf;
 
     /// <summary>
     /// A steel item holding one independent bar, sbm.

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
-using System.Windows.Media.Media3D;
-using System.Windows.Threading;
 
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.Win32;
 
 using System.Data.OleDb;

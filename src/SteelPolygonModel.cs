@@ -2,17 +2,12 @@ using System;
 using BCGSoft.Visualization;
 using SAP2000v1;
 using System.IO;
-using System.Windows.Controls;
 using IOPath = System.IO.Path;
 using System.Windows.Forms;
-using static ValvoTec.FunctionModel;
 using System.Runtime.Serialization;
-using ValvoTec.CustomSteelModel;
-using ValvoTec.CustomSteelModel.SteelInstance;
 using BCGSoft.ControlBars.Ribbon;
 
 using System.Windows;
-using System.Windows.Media.Media3D;
 
 using System.Drawing.Drawing2D;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using SAP2000v1;
 using ETABSv1;
-using static ValvoTec.CSys;
 
 namespace ValvoTec
 {

@@ -3,14 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using IRtaxDesigner;
 using SAP2000v1;
 
 using Microsoft.Win32;
 
 using BCGSoft.ControlBars;
 using BCGSoft.ControlBars.Ribbon;
-using BCGSoft.ControlBars.Navigation;
 using BCGSoft.Controls;
 using BCGSoft.Shared;
 using BCGSoft.Controls.Grid;
@@ -18,26 +16,14 @@ using BCGSoft.Controls.OutlookBar;
 using BCGSoft.Controls.BackstageView;
 using BCGSoft.Visualization;
 
-using XmlLibPro;
-using System.Windows.Controls.Primitives;
 
-using System.Windows.Controls;
 
 using ETABSv1;
 
-using HelixToolkit.Wpf;
-using System.Windows.Media.Media3D;
-using System.Windows.Media;
 using Device = BCGSoft.ControlBars.Device;
-using ComboBox = System.Windows.Controls.ComboBox;
-using Binding = System.Windows.Data.Binding;
 using System.Runtime.Serialization.Formatters.Binary;
-using Matrix3D = System.Windows.Media.Media3D.Matrix3D;
 using BCGSoft.ControlBars.Ribbon;
-using TextBox = System.Windows.Controls.TextBox;
-using RoutedEventArgs = System.Windows.RoutedEventArgs;
 using System.Dynamic;
-using LocalResources;
 
 namespace ValvoTec
 {

@@ -9,18 +9,13 @@ using BCGSoft.Controls.Shared;
 using BCGSoft.Controls.Grid;
 using BCGSoft.ControlBars;
 using BCGSoft.ControlBars.Ribbon;
-using BCGSoft.Visualization.Shapes;
 using BCGSoft.Controls.BackstageView;
 
-using netDxf.Header;
 using netDxf.Tables;
 using netDxf.Entities;
 using netDxf.Collections;
 using netDxf;
 
-using HelixToolkit.Wpf;
-using System.Windows.Media.Media3D;
-using System.Windows.Media;
 
 namespace ValvoTec
 {

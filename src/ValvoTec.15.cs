@@ -1,7 +1,6 @@
 using ETABSv1;
 using netDxf;
 using netDxf.Entities;
-using netDxf.Header;
 using netDxf.Tables;
 using SAP2000v1;
 using System;

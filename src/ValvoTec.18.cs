@@ -6,19 +6,12 @@ using BCGSoft.Controls.OutlookBar;
 using BCGSoft.Controls.BackstageView;
 using BV = BCGSoft.Visualization;
 using BCGSoft.Controls.Grid;
-using System.Windows.Interop;
 using netDxf; 
 using SAP2000v1;
 using ETABSv1;
-using HelixToolkit.Wpf;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media;
-using Media3D = System.Windows.Media.Media3D;
 using Microsoft.Win32;
 using Drawing = System.Drawing;
-using Wpf = System.Windows.Controls;
-using DXFMath = netDxf.Vector3; 
 
 namespace ValvoTec
 {

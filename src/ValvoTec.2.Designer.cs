@@ -14,7 +14,6 @@ namespace ValvoTec
     using BCGSoft.Controls.Grid;
     using BCGSoft.Visualization;
     using System.Drawing.Design;
-    using BCGSoft.ControlBars.Tasks;
     using System.Windows.Forms.Design;
     using System.Drawing.Imaging;
     using BCGSoft.Controls;

@@ -11,48 +11,29 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Windows.Threading;
-using HelixToolkit.Wpf;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Linq.Expressions;
-using System.Windows.Media.Media3D;
 using netDxf.Entities;
 using static ValvoTec.SectionModel;
-using Point = System.Windows.Point;
 using System.Security.Cryptography;
 using static ValvoTec.Model;
 using System.Drawing.Imaging;
-using Mapack;
 using static ValvoTec.SteelSchemeModel;
-using ClosedXML.Excel;
-using static ValvoTec.IOExcelModel;
-using NLog;
-using NLog.Config;
-using netDxf.Blocks;
-using System.Windows.Ink;
 using System.Windows;
 using System.Drawing.Drawing2D;
 using netDxf;
 using netDxf.Tables;
 using netDxf.Collections;
-using netDxf.Header;
 using System.Diagnostics;
 using BCGSoft.Controls.Grid;
-using System.Windows.Annotations;
-using System.Windows.Shapes;
-using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
-using BCGSoft.Visualization.Charts;
 
 namespace ValvoTec
 {
     public partial class ValvoTec : Form
     {
-        private Model curModel { get; set; }
-        private Project curProject { get; set; }
-        private UnitModel curUnit { get; set; }
         private SteelSchemeModel curScheme { get; set; }
         private byte[] byteProjectHashCode { get; set; }
         CancellationTokenSource cts = new CancellationTokenSource();
@@ -63,19 +44,7 @@ namespace ValvoTec
         private int maxSteelModeNumber { get; set; } = 1;
         private bool bolInitFinished { get; set; } = true;
         private string cellTextEditing { get; set; }
-        private ArchRectangleModel archRectangle0 { get; set; }
-        private ArchIshapedModel archIshaped0 { get; set; }
-        private ArchCircleModel archCircle0 { get; set; }
-        private ArchPolygonModel archPolygon0 { get; set; }
-        private ArchTshapedModel archTshaped0 { get; set; }
-        private ArchLshapedModel archLshaped0 { get; set; }
-        private ArchZshapedModel archZshaped0 { get; set; }
-        private ArchCrossModel archCross0 { get; set; }
-        private ArchRectangleWallModel archRectangleWall0 { get; set; }
-        private ArchTshapedBeamModel archTshapedBeam0 { get; set; }
-        private ArchRectangleBeamModel archRectangleBeam0 { get; set; }
         private TreeNode tnodeSectionModify { get; set; }
-        private TreeNode tnodeUnitModify { get; set; }
         private string strCurProjectName { get; set; }
         public static ParallelLoopResult parallelLoopResult { get; set; }
         private EndianBinaryReader ebr { get; set; }

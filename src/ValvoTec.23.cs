@@ -11,50 +11,12 @@ namespace ValvoTec
 {
     public partial class ValvoTec : Form
     {
-        private StatusBarPaneInfo stabpInfo0;
-        private TreeView tvLeftSections; // 左侧列表区域
-        private Panel panMidMain; // 中间主区域
-        private Panel panRightTopMain; // 右上主区域
-        private Panel panRightBottomMain; // 右下角主区域
-        private Panel panRightTopGraph; // 右侧图片
-        private Panel panRectangleColumnSection; // 右侧矩形柱截面
-        private CheckBox ckbRectangleColumnSectionCheck; // 复核截面选项
-        private TextBox txbRectangleColumnSectionMaskant; // 矩形柱设置保护层厚度
-        private TextBox txbRectangleColumnSectionHeight; // 矩形柱设置截面高度
-        private TextBox txbRectangleColumnSectionWidth;  // 矩形柱设置截面宽度
-        private Label lblRectangleColumnSectionMax;
-        private ComboBox cobRectangleColumnSectionMaxDiameter; // 矩形柱最大钢筋
-        private Label lblRectangleColumnSectionMin;
-        private ComboBox cobRectangleColumnSectionMinDiameter; // 矩形柱最小钢筋
-        private Button btnRectangleAdvancedOption;
-        private Button btnSaveRectangleColumnSection;
-        private System.Windows.Forms.GroupBox gpbRectangleAdvancedOption; // 显示高级选项
-        private NumericUpDown nudRectangleColumnSectionLrEndNumber;
-        private NumericUpDown nudRectangleColumnSectionLrStartNumber;
-        private Label lblRectangleColumnSectionLrNumber;
-        private Label lblRectangleColumnSectionTdNumber;
-        private NumericUpDown nudRectangleColumnSectionTdEndNumber;
-        private NumericUpDown nudRectangleColumnSectionTdStartNumber;
-        private CheckBox ckbRectangleColumnSectionTdLrAllSame;
-        private System.Windows.Forms.GroupBox gpbRectangleSectionSteelOption;
-        private ComboBox cobRectangleColumnSectionSectionSteelName;
-        private ComboBox cobRectangleColumnSectionSectionSteelType;
-        private Panel panCircleColumnSection;
 
-        private int width;
-        private int height;
         /// <summary>
         /// 当前处理模型
         /// </summary>
         Model curModel { get; set; }
-         /// <summary>
-        /// 当前处理项目
-        /// </summary>
-         Project curProject { get; set; }// 构件截面变量
-        ArchRectangleModel archRectangle0 { get; set; }
-        ArchCircleModel archCircle0 { get; set; }
 
-         private TreeNode tnodeSectionModify { get; set; }
 
         private void setNudRectangleColumnSectionNumberValueMaxMin(ArchRectangleModel arm0, bool bolAllReset = false)
         {

@@ -5,8 +5,6 @@ namespace ValvoTec
     using System.Windows.Forms;
     using BCGSoft.ControlBars;
     using BCGSoft.Controls.BackstageView;
-    using System.Windows.Media.Media3D;
-    using CStandardDesigner.Project;
     public partial class ValvoTec : Form
     {
         /// <summary>

@@ -7,7 +7,6 @@ using BCGSoft.ControlBars;
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.OutlookBar;
 using BCGSoft.ControlBars.Ribbon;
-using BCGSoft.ControlBars.Virtual;
 using BCGSoft.Controls.BackstageView;
 using BCGSoft.Controls.Shared;
 

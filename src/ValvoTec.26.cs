@@ -5,9 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Windows.Markup;
-using HelixToolkit.Wpf;
-using System.Windows.Media.Media3D;
-using WindowsFormsHost = System.Windows.Forms.Integration.WindowsFormsHost;
 using WPF = System.Windows;
 
 namespace ValvoTec

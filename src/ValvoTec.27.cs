@@ -1,19 +1,11 @@
 using System;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
-using System.Windows.Controls;
-using System.Windows.Media.Media3D;
 using System.Timers;
 using System.Xml.Serialization;
 using System.Diagnostics;
 
 using SAP2000v1;
-using SAP2000v1.Helpers;
-using ETABSv1.Helpers;
-using SAP2000v1.Helpers.Interfaces;
-using ETABSv1.Helpers.Interfaces;
 
-using HelixToolkit.Wpf;
 
 using BCGSoft.ControlBars;
 using BCGSoft.ControlBars.Ribbon;
@@ -24,45 +16,6 @@ namespace ValvoTec
 {
     public partial class ValvoTec : Form
     {
-        private StatusBarPaneInfo stabpInfo0 = null;
-        private System.Windows.Forms.TreeView tvLeftSections;
-        private System.Windows.Forms.Panel panMidMain;
-        private System.Windows.Forms.Panel panRightTopMain;
-        private System.Windows.Forms.Panel panRightBottomMain;
-        private System.Windows.Forms.Panel panRightTopGraph;
-        private System.Windows.Forms.Panel panZshapedColumnSection;
-        private System.Windows.Forms.GroupBox gpbZshapedAdvancedOption;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionEndNumber_D;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionStartNumber_D;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionEndNumber_C;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionStartNumber_C;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionEndNumber_B;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionStartNumber_B;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionEndNumber_A;
-        private System.Windows.Forms.NumericUpDown nudZshapedColumnSectionStartNumber_A;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionAngle;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_dw;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_th;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_tw;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionMaxDiameter;
-        private System.Windows.Forms.Button btnSaveZshapedColumnSection;
-        private System.Windows.Forms.Button btnZshapedAdvancedOption;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionMinDiameter;
-        private System.Windows.Forms.CheckBox ckbZshapedColumnSectionTdSame;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_bh;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_bw;
-        private System.Windows.Forms.TextBox txbZshapedColumnSectionMaskant;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionStirrup;
-        private System.Windows.Forms.CheckBox ckbZshapedColumnSectionCheck;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionSteelMaterial;
-        private System.Windows.Forms.TextBox txbZshapedColumnSectionName;
-        private System.Windows.Forms.ComboBox cobZshapedColumnSectionConcreteMaterial;
-        private System.Windows.Forms.TextBox txbZshapedColumnSection_dh;
-        private Model curModel { get; set; }
-        private Project curProject { get; set; }
-        private ArchLshapedModel archLshaped0 { get; set; }
-        private ArchZshapedModel archZshaped0 { get; set; }
-        private TreeNode tnodeSectionModify { get; set; }
         private void btnSaveLshapedColumnSection_Click(object sender, EventArgs e)
         {
             try

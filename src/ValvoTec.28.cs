@@ -2,13 +2,9 @@ using BCGSoft.ControlBars;
 using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Windows.Media.Media3D;
-using HelixToolkit.Wpf;
 using System.Diagnostics;
-using static ValvoTec.Model.DesignConfig;
 using Object = System.Object;
 using netDxf;
-using Vector3D = System.Windows.Media.Media3D.Vector3D;
 using static ValvoTec.Model;
 
 

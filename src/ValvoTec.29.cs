@@ -18,31 +18,15 @@ using ValvoTec;
 using ETABSv1;
 using netDxf;
 using System.Diagnostics;
-using HelixToolkit.Wpf;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
 using System.Windows;
 using System.ComponentModel;
 using System.Linq;
 using Task = System.Threading.Tasks.Task;
-using endowWin32;
 using System.Threading;
 using System.Security.Cryptography;
-using System.Windows.Documents;
-using SolidColorBrush = System.Windows.Media.SolidColorBrush;
-using HorizontalAlignment = System.Windows.HorizontalAlignment;
-using VerticalAlignment = System.Windows.VerticalAlignment;
-using Brushes = System.Windows.Media.Brushes;
 using Size = System.Drawing.Size;
-using Matrix = System.Windows.Media.Matrix;
-using LogicalTreeHelper = System.Windows.LogicalTreeHelper;
-using Color = System.Windows.Media.Color;
-using Page = System.Windows.Controls.Page;
 using Thread = System.Threading.Thread;
-using Rectangle = System.Windows.Shapes.Rectangle;
-using HelixToolkit;
 using BCGSoft.Controls.OutlookBar;
-using Ellipse = System.Windows.Shapes.Ellipse;
 
 
 namespace ValvoTec

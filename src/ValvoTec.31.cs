@@ -3,10 +3,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows;
-using System.Windows.Media.Media3D;
 using Microsoft.Win32;
-using HelixToolkit;
-using HelixToolkit.Wpf;
 using BCGSoft.Controls.Grid;
 
 namespace ValvoTec

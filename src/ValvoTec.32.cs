@@ -7,31 +7,20 @@ using System.IO;
 
 using BCGSoft.ControlBars;
 using BCGSoft.Controls.Grid;
-using BCGSoft.Visualization.Graph;
-using BCGSoft.Visualization.Graph.Attribute;
-using BCGSoft.JsonParsing;
 using System.Net.Sockets;
 using ETABSv1;
 using SAP2000v1;
 using Microsoft.Win32;
-using static ValvoTec.ModelSAP2000;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 
 using netDxf;
-using netDxf.Objects;
 using netDxf.Entities;
-using netDxf.Header;
 using netDxf.Tables;
 using netDxf.Collections;
 using System.Linq.Expressions;
 
-using HelixToolkit.Wpf;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
-using System.Windows.Shapes;
 using System.Windows;
-using System.Windows.Media.Effects;
 using Path = System.IO.Path;
 
 namespace ValvoTec

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Media.Media3D;
 
 using Microsoft.Win32;
 
@@ -10,7 +9,6 @@ using BCGSoft.ControlBars;
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.OutlookBar;
 
-using HelixToolkit.Wpf;
 
 
 namespace ValvoTec

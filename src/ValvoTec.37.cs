@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using System.Diagnostics;
 
 using BCGSoft.ControlBars;
@@ -10,7 +9,6 @@ using BCGSoft.Controls.BackstageView;
 using BCGSoft.Controls.Grid;
 using BCGSoft.Visualization;
 
-using HelixToolkit.Wpf;
 
 using Point = System.Drawing.Point;
 

@@ -4,29 +4,19 @@ using System.Data;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using System.Windows.Interop;
-using System.Windows.Media.Media3D;
 
 using System.Threading;
 using System.Threading.Tasks;
 using System.Diagnostics;
 
 using netDxf;
-using netDxf.Blocks;
 using netDxf.Collections;
 using netDxf.Entities;
-using netDxf.Header;
-using netDxf.Objects;
 using netDxf.Tables;
 
-using HelixToolkit.Wpf;
 using Microsoft.Win32;
-using Window = System.Windows.Window;
 using System.Windows;
 
-using BCGSoft.Windows.Forms;
-using BCGSoft.Windows.EditGrid;
-using BCGSoft.StatGraph;
 
 namespace ValvoTec
 {

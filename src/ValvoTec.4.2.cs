@@ -1,9 +1,6 @@
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.OutlookBar;
 using BCGSoft.ControlBars;
-using BCGSoft.Visualization.Base;
-using BCGSoft.Visualization.SpaceObjects3D;
-using BCGSoft.Visualization.Viewers;
 using ETABSv1;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

@@ -4,12 +4,10 @@ using BCGSoft.Visualization;
 using BCGSoft.ControlBars;
 using BCGSoft.Controls;
 using BCGSoft.Controls.Shared;
-using BCGSoft.ControlBars.Localization;
 using System.IO;
 using ETABSv1;
 using SAP2000v1;
 using netDxf;
-using HelixToolkit.Wpf;
 
 namespace ValvoTec
 {

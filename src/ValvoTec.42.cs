@@ -13,12 +13,7 @@ using System.Resources;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
-using DataObject;
-using BasicUtility;
-using BasicCalculation;
-using ControlBarsCommon;
 using netDxf;
-using ToDXF;
 using netDxf.Entities;
 
 #endregion 

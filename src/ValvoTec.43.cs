@@ -1,6 +1,5 @@
 using BCGSoft.ControlBars;
 using BCGSoft.Controls.Grid;
-using HelixToolkit.Wpf;
 using SAP2000v1;
 using System;
 using System.Drawing;

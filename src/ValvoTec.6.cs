@@ -2,12 +2,10 @@ using BCGSoft.ControlBars;
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.Shared;
 using BCGSoft.Shared;
-using BCGSoft.Visualization.Controls3D;
-using ValvoTec.Materials.CFRP;
-using ValvoTec.Segments.UFlangeGirders;
-using ValvoTec.Views;
 using Com.BitAnswer.Library;
+#if WPF
 using HelixToolkit.Wpf;
+#endif
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,8 +15,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+#if WPF
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
+#endif
 using System.Xml.Serialization;
 using Color = System.Drawing.Color;
 using Container = System.ComponentModel.Container;

@@ -11,66 +11,22 @@ namespace ValvoTec
 {
     public partial class ValvoTec : Form
     {
-        private BCGSoft.ControlBars.StatusBarPaneInfo stabpInfo0;
-        private Panel panMidMain;
-        private Panel panRightTopMain;
-        private Panel panRightBottomMain;
 
-        private GridData gdataLeft;
-        private GridData gdataRight;
 
-        private GroupBox gpbSteelResultDetail;
-        private GridControl grdRunResultDetail;
-        private GridControl grdRunResult;
 
         #region EsCountIndex
-        private NumericUpDown nudSchemeSparaIndex;  
-        private TextBox txbSchemeSparaByAngle;
-        private Button btnSchemeSparaByLoad;
-        private ComboBox cobSchemeSparaByLoad;
         #endregion
 
         #region Result Section
 
-        private Panel panRightPmmGraph;
 
-        private Panel panRightTopPmAndFai;
-        private Panel panRightTopPmGraph;
-        private Panel panRightTopFaiGraph;
 
-        private TextBox txbRightTopPm_P;
-        private Label   lblRightTopPm_P;
-        private Button  btnRightTopPm_P;
 
-        private Panel panRightBottomMmAndES;
 
-        private GroupBox gpbRightBottomMmGraph;
-        private Panel panRightBottomMmGraph;
-        private Panel panRightBottomEsGraph;
 
-        private Panel panRightTopSectionAndPm;
-        private Panel panRightTopResultPmGraph;
-        private Panel panRightTopResultSectionGraph;
 
-        private List<ES> currentEsList;
-        private List<ES> fiEsList;
-        private bool isDrawAnglePm;
-        private bool isLoadDetailed;
 
-        private SectionParameterModel currentSPara;
-        private int currentEsCount;
-        private List<double> mList;
-        private List<double> pList;
-        private List<double> mxList;
-        private List<double> myList;
-        private List<double> thisfiList;
-        public static ES defaultEs;
 
-        private int curLoadIndex;
-        private Model curModel { get; set; }
-        private Project curProject { get; set; }
-        private UnitModel curUnit { get; set; }
-        private SteelSchemeModel curScheme { get; set; }
         /// <summary>
         /// This draws into an off-screen bitmap and copies it in one step to avoid flicker. A null
         /// list still produces a blank white panel.

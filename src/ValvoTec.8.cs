@@ -4,12 +4,9 @@ namespace ValvoTec {
 	using System.Drawing;
 	using System.Drawing.Printing;
 	using System.Windows.Forms;
-	using System.Windows.Forms.Integration;
-	using System.Windows.Media;
 
 	using BCGSoft.ControlBars;
 	using BCGSoft.Controls.Shared;
-	using BCGSoft.Shared.Menu;
 
 	public partial class ValvoTec : Form {
 		/// <summary>

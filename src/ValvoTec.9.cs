@@ -1,14 +1,10 @@
 using System;
 
-using System.Windows.Threading;
 
 using System.Windows.Forms;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
 
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.Shared;
-using HelixToolkit.Wpf;
 
 using ETABSv1;
 using SAP2000v1;

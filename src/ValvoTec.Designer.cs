@@ -12,17 +12,9 @@ namespace ValvoTec
 
     public partial class ValvoTec : System.Windows.Forms.Form
     {
-        private BCGSoft.ControlBars.StatusBarPaneInfo stabpInfo0;
-        private BCGSoft.Controls.OutlookBar.OutlookBarControl outlookBarControlMain;
-        private BCGSoft.Controls.OutlookBar.OutlookBarPane obpUnit;
-        private BCGSoft.Controls.OutlookBar.OutlookBarPane obpSection;
 
-        private System.Windows.Forms.Panel panMidMain;
 
-        private System.Windows.Forms.Panel panMidRunResult;
 
-        private BCGSoft.Controls.Grid.GridControl grdColumnLoad;
-        BCGSoft.Controls.Grid.GridData gdataColumnLoad;
         
 
 
@@ -217,7 +209,6 @@ namespace ValvoTec
             e.Handled = true;//除上述字符，其他的键一律不接受输入
 
         }
-        private string cellTextEditing { get; set; }
         private void grdColumnLoad_CellEndEdit(object sender, GridEditCellEventArgs e)
         {
             #region 检查数值格式是否正确
@@ -629,19 +620,6 @@ namespace ValvoTec
             getProjectOptions();
             setAllUnitCaledStatus(false);
         }
-        private ToolbarSpinButton tbsbSteelSchemeNumber;
-        private SmartComboBoxButton cobPmNumber;
-        private SmartComboBoxButton cobSteelLevelDelta;
-        private ToolbarCheckBoxButton ckbMaterialUseDesignValue;
-        private ToolbarCheckBoxButton ckbMaxPuToStableDesignValue;
-        private ToolbarCheckBoxButton ckbConcreteAreaMinusSteelArea;
-        private SmartEditBoxButton txbMaxSteelTensileStrain;
-        private SmartComboBoxButton cobUnregularColumnSteelType;
-        private SmartComboBoxButton cobUnregularColumnExtraRebar;
-        private SmartEditBoxButton txbMaxLoadRatio;
-        private SmartComboBoxButton cobLoadRatioMethod;
-        private SmartComboBoxButton cobUnitDivideMethod;
-        private SmartEditBoxButton txbMaxUnitDivideLength;
         private void getProjectOptions()
         {
             try
@@ -734,13 +712,7 @@ namespace ValvoTec
             finally { bolInitFinished = true; }
         }
 
-        private Model curModel { get; set; }
-        private Project curProject { get; set; }
-        private UnitModel curUnit {  get;  set; }
-        private byte[] byteProjectHashCode { get; set; }
 
-        private string strCurProjectName {  get; set; }
-        private EndianBinaryReader ebr {  get; set; }
     }
 
 

@@ -1,15 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Windows.Media;
-using System.Windows.Media.Media3D;
 using BCGSoft.ControlBars;
 using BCGSoft.ControlBars.Ribbon;
-using BCGSoft.ControlBars.Ribbon.QAT;
 using BCGSoft.Controls.Shared;
 using BCGSoft.Shared;
-using HelixToolkit.Wpf;
-using ISDesigners;
 
 namespace ValvoTec
 {

@@ -1,8 +1,5 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Media3D;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using BCGSoft.Controls.Shared;
 using BCGSoft.Controls.Grid;
 using BCGSoft.Controls.OutlookBar;

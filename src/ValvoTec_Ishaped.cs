@@ -1,13 +1,9 @@
 namespace ValvoTec
 {
-    using HelixToolkit.Wpf;
     using System.Linq;
     using System.Windows.Forms;
     using System;
     using System.Runtime.Remoting.Contexts;
-    using BCGControlBar;
-    using BCGPGridCtrl;
-    using BCGPChartCtrl;
     using netDxf;
     using netDxf.Collections;
 

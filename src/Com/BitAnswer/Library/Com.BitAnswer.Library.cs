@@ -7,65 +7,6 @@ using System.Runtime.InteropServices;
 
 namespace Com.BitAnswer.Library
 {
-    /// <summary>
-    /// These values are passed to the native login as an int, so the numbers must stay as they are.
-    /// </summary>
-    public enum LoginMode
-    {
-        LOGIN_MODE_IDENTIFY = 0,//login mode is identify
-        LOGIN_MODE_WORK = 1,    //login mode is work
-    }
-
-    /// <summary>
-    /// This enum is passed directly as the native mode argument, so the numeric values matter.
-    /// </summary>
-    public enum QueryType
-    {
-        QUERY_FREE = 0,//query free capacity 
-        QUERY_CONSUMED = 1,//query consumed capacity
-        QUERY_BORROWED = 2,//query ticket capacity(shared query)
-        QUERY_ACL_ALLOW = 3,//query ticket capacity(shared query)
-        QUERY_ACL_FREE = 4,//query ticket capacity(shared query)
-    }
-
-    /// <summary>
-    /// The values are cast to UInt32 for Bit_GetRequestInfo. 3 is skipped, and the numbers must not
-    /// be renumbered.
-    /// </summary>
-    public enum BindingType
-    {
-        BINDING_TYPE_SN = 0,//binding type is sn
-        BINDING_TYPE_UKEY = 1,//binding type is ukey
-        BINDING_TYPE_SMARTCARD = 2,//binding type is smartcard device
-        BINDING_TYPE_CLOUD = 4,//binding type is cloud server
-    }
-
-    /// <summary>
-    /// These values are cast to UInt32 for Bit_GetSessionInfo.
-    /// </summary>
-    public enum SessionType
-    {
-        SESSION_TYPE_ALL = 0,//session type is all
-        SESSION_TYPE_ACTIVE = 1,//session type is active
-        SESSION_TYPE_IDENTIFY = 2,//session type is identify
-        SESSION_TYPE_BORROW = 3,//session type is borrow
-        SESSION_TYPE_WORK = 4,//session type is work
-        SESSION_TYPE_JSPH = 5,//session type is is obtained by jsph
-    }
-
-    /// <summary>
-    /// These values are cast to UInt32 for Bit_GetInfo.
-    /// </summary>
-    public enum InfoType
-    {
-        INFO_ALL = 0,//all of the information
-        INFO_BASE = 1,//base information
-        INFO_PRODUCT = 2,//product information
-        INFO_FEATURE = 3,//feature information
-        INFO_USER = 4,//user information
-        INFO_BINDING_SET = 5,//binding information of the sn
-        INFO_CUSTOM = 6,//custom information of the sn
-    }
 
     /// <summary>
     /// The field order and sizes must match the native layout exactly: eight 32-bit values and then

@@ -204,28 +204,5 @@ namespace Com.BitAnswer.Library
     #endregion
 
     #region 特性
-    /// <summary>
-    /// Sequential layout means field order and field sizes define the native memory image.
-    /// Reordering, adding or resizing a field changes every later offset.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
-    public struct FEATURE_INFO
-    {
-        public uint featureId;			//特性ID
-        /// <summary>
-        /// An enum field marshals as its underlying int, which is 4 bytes.
-        /// </summary>
-        public FEATURE_TYPE type;		//特性类型
-        /// <summary>
-        /// The name occupies a fixed inline block of 128 bytes of ANSI text. The managed array is
-        /// expected to hold exactly that many bytes, and any unused trailing bytes stay in the
-        /// block.
-        /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
-        public byte[] featureName;		//特性名称
-        public BIT_DATE_TIME endDateTime;//结束时间
-        public uint expirationDays;	//限制使用的天数 
-        public uint users; 	//最大连接数
-    };
     #endregion
 }
