@@ -440,7 +440,7 @@ namespace ValvoTec
                                 newsectionmodel = new PELTARO_CRectangle(aName, concreteM, t3, t2);
                                 break;
                             case SAP2000v1.eFramePropType.Circle:
-                                newsectionmodel = new PELTARO_CCircle(aName, concreteM, t2);
+                                newsectionmodel = new PELTARO_CCircle(aName, concreteM, t3);
                                 break;
                             default:
                                 ret = (-1);
@@ -1153,7 +1153,7 @@ namespace ValvoTec
                                                 pColumn.m_JointI = pPointI;
                                                 pColumn.m_JointJ = pPointJ;
 
-                                                if (storyName == "Story1")
+                                                if (storyName == "Story001")
                                                 {
                                                     pColumn.m_l0scale = 1;
                                                 }

@@ -55,7 +55,9 @@ namespace ValvoTec
         private string dxfFileName { get; set; }
         private List<UnitModel> columnRunList { get; set; } = new List<UnitModel>();
         private bool bolShowErrorMessageInPopupWindow { get; set; } = true;
+#if WPF
         private List<List<Point3D>> view3DDataPointList = new List<List<Point3D>>();
+#endif
         private List<ES> currentEsList = new List<ES>();
         private List<ES> fiEsList = new List<ES>();
         private List<PointModel> planePointList = new List<PointModel>();

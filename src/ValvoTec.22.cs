@@ -209,7 +209,7 @@ namespace ValvoTec
                 if (saveToFile)
                 {
                     // This writes the whole list for all codes, not just the visible one.
-                    curModel.setFile<List<SectionSteelMaterialModel>>(curModel.steelMaterialDAT, curModel.AllsectionSteelList);
+                    curModel.setFile<List<SectionSteelMaterialModel>>(curModel.sectionSteelDAT, curModel.AllsectionSteelList);
                 }
                 string strText = String.Format("保存成功");
                 stabpInfo0.Text = strText;

@@ -49,14 +49,14 @@ namespace ValvoTec
                 }
 
                 //对对应的单元格赋值
-                this.AddCell(type: GridDataType.Text, data: name, columnIndex: 0, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, name, 0, row, GridContentAlignmentFlags.MIDDLE_CENTER);
                 // Cell columns are fixed: 0 name, 1 width, 2 height, 3 top/bottom thickness, 4
                 // left/right thickness. Every reader of gdataMain in this region indexes by these
                 // positions.
-                this.AddCell(type: GridDataType.Text, data: w, columnIndex: 1, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
-                this.AddCell(type: GridDataType.Text, data: h, columnIndex: 2, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
-                this.AddCell(type: GridDataType.Text, data: t1, columnIndex: 3, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
-                this.AddCell(type: GridDataType.Text, data: t2, columnIndex: 4, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, w, 1, row, GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, h, 2, row, GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, t1, 3, row, GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, t2, 4, row, GridContentAlignmentFlags.MIDDLE_CENTER);
                 //
                 this.gdataMain.RowCollection.Insert(rowIndex, row);
             }
@@ -312,7 +312,7 @@ namespace ValvoTec
                 {
                     // The file is written from the list just rebuilt, so it matches the grid
                     // exactly.
-                    curModel.setFile(dataFileFullName: curModel.steelRectangleDAT, curModel.steelRectangleList);
+                    curModel.setFile(fileName: curModel.steelRectangleDAT, curModel.steelRectangleList);
                 }
                 string message0 = string.Format("保存成功");
                 this.stabpInfo0.Text = message0;
@@ -957,9 +957,9 @@ namespace ValvoTec
                 }
 
                 //对对应的单元格赋值
-                this.AddCell(type: GridDataType.Text, data: name, columnIndex: 0, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
-                this.AddCell(type: GridDataType.Text, data: d, columnIndex: 1, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
-                this.AddCell(type: GridDataType.Text, data: t, columnIndex: 2, dataRow: row, contentAlignment: GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, name, 0, row, GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, d, 1, row, GridContentAlignmentFlags.MIDDLE_CENTER);
+                this.AddCell(GridDataType.Text, t, 2, row, GridContentAlignmentFlags.MIDDLE_CENTER);
                 //
                 this.gdataMain.RowCollection.Insert(rowIndex, row);
             }

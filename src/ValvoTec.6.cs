@@ -255,6 +255,7 @@ namespace ValvoTec
 				// cts is disposed after every run, so a new CancellationTokenSource must be
 				// assigned before the next run; otherwise Cancel on a disposed source throws.
 				cts.Dispose();
+				cts = new CancellationTokenSource();
 				tbbRunMain.Enabled = true;
 				btnUnitsRunResultClose.Enabled = true;
 				btnUnitsRunResultCancel.Enabled = false;
@@ -553,6 +554,7 @@ namespace ValvoTec
 			}
 		}
 
+#if WPF
         private void view3DDrawXYZ(PointModel pMin, PointModel pMax, double dZoomScaleX, double dZoomScaleY,
             double dZoomScaleZ)
         {
@@ -740,6 +742,7 @@ namespace ValvoTec
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Widens pMin and pMax in place to enclose every curve point. Callers must seed them with
@@ -809,6 +812,7 @@ namespace ValvoTec
             return false;
         }
 
+#if WPF
         private void drawPmmGraph(List<SectionParameterModel> sPara, List<LoadModel> loadList)
         {
             try
@@ -852,5 +856,6 @@ namespace ValvoTec
                 }
             }
         }
+#endif
     }
 }

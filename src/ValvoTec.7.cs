@@ -181,7 +181,9 @@ namespace ValvoTec
                 }
                 setMidUnitSteelDetailResultList(curScheme, indexSpara);
 
+#if WPF
                 drawPmmGraph(curScheme.sPara, curScheme.loadList);
+#endif
                 if (curUnit.section.sectionType == SectionType.WallSection)
                 {//矩形墙
                     // For walls and beams, the second curve is the opposite bending direction:
@@ -603,7 +605,9 @@ namespace ValvoTec
                     // btnSchemeSparaByLoad_Click reads back. This also raises the spinner maximum
                     // by one.
                     curScheme.sPara.Add(maxCPara);
+#if WPF
                     drawPmmGraph(curScheme.sPara, curScheme.loadList);
+#endif
                 }
                 nudSchemeSparaIndex.Minimum = 1;
                 nudSchemeSparaIndex.Maximum = curScheme.sPara.Count;

@@ -451,7 +451,9 @@ namespace ValvoTec
 
             //PMM 的相关设置
             this.panRightPmmGraph.Controls.Add(this.ckbPMMGraphStyle);
+#if WPF
             this.panRightPmmGraph.Controls.Add(this.elementHostPMM);
+#endif
             this.panRightPmmGraph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panRightPmmGraph.Location = new System.Drawing.Point(0, 0);
             this.panRightPmmGraph.Name = "panRightPmmGraph";
@@ -468,6 +470,7 @@ namespace ValvoTec
             this.ckbPMMGraphStyle.UseVisualStyleBackColor = true;
             this.ckbPMMGraphStyle.CheckStateChanged += new System.EventHandler(this.ckbPMMGraphStyle_CheckStateChanged);
 
+#if WPF
             this.elementHostPMM.Dock = System.Windows.Forms.DockStyle.Fill;
             this.elementHostPMM.Location = new System.Drawing.Point(0, 0);
             this.elementHostPMM.Name = "elementHostPMM";
@@ -475,6 +478,7 @@ namespace ValvoTec
             this.elementHostPMM.TabIndex = 0;
             this.elementHostPMM.Text = "elementHostPMM";
             this.elementHostPMM.Child = this.view3DPMM;
+#endif
 
             this.panMidRunResult.AutoSize = true;
             this.panMidRunResult.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;

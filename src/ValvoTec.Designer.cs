@@ -43,11 +43,11 @@ namespace ValvoTec
                 if (curProject.curUnit >= 0) { curProject.unitList[curProject.curUnit].isModify = true; }
                 String str5 = string.Format("保存成功");
                 stabpInfo0.Text = str5;
-                if (curUnit.section.sectionType == ValvoTec.SectionType.BeamSection || curUnit.section.sectionType == ValvoTec.SectionType.SectionSteelBeamSection)
+                if (curUnit.section.sectionType == SectionType.BeamSection || curUnit.section.sectionType == SectionType.SectionSteelBeamSection)
                 {
                     setBeamUnitNeedSaveState(true);
                 }
-                else if (curUnit.section.sectionType == ValvoTec.SectionType.WallSection)
+                else if (curUnit.section.sectionType == SectionType.WallSection)
                 {
                     setWallUnitNeedSaveState(true);
                 }
@@ -57,7 +57,7 @@ namespace ValvoTec
             {
                 String str6 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str6;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -80,7 +80,7 @@ namespace ValvoTec
             {
                 String str8 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str8;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -106,7 +106,7 @@ namespace ValvoTec
             {
                 String str10 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str10;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -143,7 +143,7 @@ namespace ValvoTec
             {
                 String str10 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str10;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -192,7 +192,7 @@ namespace ValvoTec
             {
                 String str33 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str33;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -268,7 +268,7 @@ namespace ValvoTec
             {
                 String str4 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str4;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -293,7 +293,7 @@ namespace ValvoTec
             {
                 String str9 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str9;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -314,7 +314,7 @@ namespace ValvoTec
             {
                 String str4 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str4;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -347,7 +347,7 @@ namespace ValvoTec
             {
                 String str13 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str13;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -400,7 +400,7 @@ namespace ValvoTec
             {
                 String str4 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str4;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -471,7 +471,7 @@ namespace ValvoTec
             {
                 String str13 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str13;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -514,7 +514,7 @@ namespace ValvoTec
             {
                 String str4 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str4;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -572,7 +572,7 @@ namespace ValvoTec
             {
                 String str13 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str13;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 
@@ -700,7 +700,7 @@ namespace ValvoTec
             {
                 String str4 = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str4;
-                if (ValvoTec.bolShowErrorMessageInPopupWindow)
+                if (bolShowErrorMessageInPopupWindow)
                 {
                     MessageBoxEx.Show(panMidMain, 
                         ex.StackTrace.ToString().Replace("\r\n", ""), 

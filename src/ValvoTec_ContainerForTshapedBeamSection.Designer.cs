@@ -104,14 +104,14 @@ namespace ValvoTec
                         TreeNode tnodTemp = null;
                         TreeNode tnodNew = new TreeNode(atbmTemp.name);
                         //先明确截面类型
-                        if (atbmTemp.sectionType == LogicDataType.SectionType.RegularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.UnregularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodUnregularColumnSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.PolygonColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodPolygonColumnSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.SectionSteelColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodSectionSteelColumnSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.WallSection) { tnodTemp = getTopTreeNodeByNodeName("tnodWallSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.BeamSection) { tnodTemp = getTopTreeNodeByNodeName("tnodBeamSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.SectionSteelBeamSection) { tnodTemp = getTopTreeNodeByNodeName("tnodSectionSteelBeamSection", this.tvLeftSections); }
-                        else if (atbmTemp.sectionType == LogicDataType.SectionType.ReinforcedColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodReinforcedColumnSection", this.tvLeftSections); }
+                        if (atbmTemp.sectionType == SectionType.RegularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.UnregularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodUnregularColumnSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.PolygonColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodPolygonColumnSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.SectionSteelColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodSectionSteelColumnSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.WallSection) { tnodTemp = getTopTreeNodeByNodeName("tnodWallSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.BeamSection) { tnodTemp = getTopTreeNodeByNodeName("tnodBeamSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.SectionSteelBeamSection) { tnodTemp = getTopTreeNodeByNodeName("tnodSectionSteelBeamSection", this.tvLeftSections); }
+                        else if (atbmTemp.sectionType == SectionType.ReinforcedColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodReinforcedColumnSection", this.tvLeftSections); }
                         //
                         if (tnodTemp == null) { throw new Exception("异常错误：保存截面失败(未找到截面根节点)"); }
                         tnodTemp.Nodes.Add(tnodNew);

@@ -168,6 +168,7 @@ namespace ValvoTec
         private System.Windows.Forms.Panel panRightPmmGraph;
         //PMM关系曲线图
         private System.Windows.Forms.CheckBox ckbPMMGraphStyle;
+#if WPF
         /// <summary>
         /// A Windows Forms container cannot hold a WPF element directly. ElementHost is the Windows
         /// Forms control that carries one, and it needs the WindowsFormsIntegration assembly
@@ -180,6 +181,7 @@ namespace ValvoTec
         /// type named View3D would make this ambiguous and break the build.
         /// </summary>
         private View3D view3DPMM;
+#endif
 
         //圆形截面
         private System.Windows.Forms.Panel panCircleColumnSection;
@@ -1172,8 +1174,10 @@ namespace ValvoTec
             this.btnSchemeSparaIndexFirst = new System.Windows.Forms.Button();
             this.panRightPmmGraph = new System.Windows.Forms.Panel();
             this.ckbPMMGraphStyle = new System.Windows.Forms.CheckBox();
+#if WPF
             this.elementHostPMM = new System.Windows.Forms.Integration.ElementHost();
             this.view3DPMM = new View3D();
+#endif
             this.panMidRunResult = new System.Windows.Forms.Panel();
             this.panMidUnitMain = new System.Windows.Forms.Panel();
             this.panCircleColumnSection = new System.Windows.Forms.Panel();

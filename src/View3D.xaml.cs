@@ -230,6 +230,12 @@ namespace ValvoTec
             });
         }
 
+        public void DrawText(Point3D pos, string text)
+        {
+            // Like DrawTextStatic, in the default text directions; shown by UpDataTextItem.
+            TextItems.Add(new HelixToolkit.Wpf.TextVisual3D() { FontSize = StaticFrontSize, Height = StaticCharHeight, Text = text, Position = ScaledPoint(pos) });
+        }
+
         public void DrawArrow(Point3D p1, Point3D p2, double thick, System.Windows.Media.Color color)
         {
             HelixToolkit.Wpf.MeshBuilder builder = new HelixToolkit.Wpf.MeshBuilder();
