@@ -188,9 +188,9 @@ namespace ValvoTec
                 if (tempnum0 > 2) { tempnum0 -= 1; tempnum5 += 1; }
                 else { tempnum5 = 0; }
             }
-            // For layouts other than Same, the second row must mirror about the middle. An even
+            // For layouts other than 0, the second row must mirror about the middle. An even
             // outer row cannot take an odd second row, so one bar is dropped.
-            if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
+            if (project0.unRegularSteelType != 0 && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
             tempnum6 = (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum0 * aBar.Diameter) / (tempnum0 - 1);
             for (int i = 0; i < tempnum0; i++)
             {
@@ -198,7 +198,7 @@ namespace ValvoTec
                 oPoint.y = tempnum9 + aBar.Diameter * 0.5;
                 c0.setsteelbar(oS, aBar, oPoint, steelMaterial, 1, -1, curModel);
             }
-            if (project0.unRegularSteelType == UnRegularSteelType.Same)
+            if (project0.unRegularSteelType == 0)
             {
                 tempnum6 =
                     (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum5 * aBar.Diameter) / (tempnum5 - 1);
@@ -226,7 +226,7 @@ namespace ValvoTec
                 }
             }
             // The free flange length for extra bars (tag 99) loses the bar depth of each row
-            // present. The Different layout does not reserve spacing between its two rows.
+            // present. The non-0 layout does not reserve spacing between its two rows.
             if (tempnum5 <= 0)
             {
                 tempnum10 = (baseGeometry.downflength - aBar.Diameter);
@@ -234,7 +234,7 @@ namespace ValvoTec
             else
             {
                 tempnum10 = (baseGeometry.downflength - aBar.Diameter * 2 - c0.minColBarDist);
-                if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum10 += c0.minColBarDist; }
+                if (project0.unRegularSteelType != 0) { tempnum10 += c0.minColBarDist; }
             }
             // For example, a free length of 500, a maximum spacing of 200 and an extra bar of 12
             // give 2 bars. The second bar would be dropped only if 500 - 12 were 400 or less.
@@ -278,7 +278,7 @@ namespace ValvoTec
                 if (tempnum0 > 2) { tempnum0 -= 1; tempnum5 += 1; }
                 else { tempnum5 = 0; }
             }
-            if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
+            if (project0.unRegularSteelType != 0 && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
             tempnum6 = (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum0 * aBar.Diameter) / (tempnum0 - 1);
             for (int i = 0; i < tempnum0; i++)
             {
@@ -286,7 +286,7 @@ namespace ValvoTec
                 oPoint.y = tempnum9 - aBar.Diameter * 0.5;
                 c0.setsteelbar(oS, aBar, oPoint, steelMaterial, 4, -1, curModel);
             }
-            if (project0.unRegularSteelType == UnRegularSteelType.Same)
+            if (project0.unRegularSteelType == 0)
             {
                 tempnum6 =
                     (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum5 * aBar.Diameter) / (tempnum5 - 1);
@@ -316,7 +316,7 @@ namespace ValvoTec
             else
             {
                 tempnum10 = (baseGeometry.upflength - aBar.Diameter * 2 - c0.minColBarDist);
-                if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum10 += c0.minColBarDist; }
+                if (project0.unRegularSteelType != 0) { tempnum10 += c0.minColBarDist; }
             }
             tempnum2 = (int)(tempnum10 / c0.maxColBarDist);
             if (tempnum2 > 1)
@@ -356,7 +356,7 @@ namespace ValvoTec
                 if (tempnum0 > 2) { tempnum0 -= 1; tempnum5 += 1; }
                 else { tempnum5 = 0; }
             }
-            if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
+            if (project0.unRegularSteelType != 0 && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
             tempnum7 = (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum0 * aBar.Diameter) / (tempnum0 - 1);
             for (int i = 0; i < tempnum0; i++)
             {
@@ -364,7 +364,7 @@ namespace ValvoTec
                 oPoint.y = tempnum9 - tempnum7 * i - aBar.Diameter * (i + 0.5);
                 c0.setsteelbar(oS, aBar, oPoint, steelMaterial, 2, -1, curModel);
             }
-            if (project0.unRegularSteelType == UnRegularSteelType.Same)
+            if (project0.unRegularSteelType == 0)
             {
                 tempnum7 =
                     (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum5 * aBar.Diameter) / (tempnum5 - 1);
@@ -394,7 +394,7 @@ namespace ValvoTec
             else
             {
                 tempnum10 = (baseGeometry.rightflength - aBar.Diameter * 2 - c0.minColBarDist);
-                if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum10 += c0.minColBarDist; }
+                if (project0.unRegularSteelType != 0) { tempnum10 += c0.minColBarDist; }
             }
             tempnum4 = (int)(tempnum10 / c0.maxColBarDist);
             if (tempnum4 > 1)
@@ -434,7 +434,7 @@ namespace ValvoTec
                 if (tempnum0 > 2) { tempnum0 -= 1; tempnum5 += 1; }
                 else { tempnum5 = 0; }
             }
-            if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
+            if (project0.unRegularSteelType != 0 && tempnum0 % 2 == 0 && tempnum5 % 2 != 0) { tempnum5 -= 1; }
             tempnum7 = (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum0 * aBar.Diameter) / (tempnum0 - 1);
             for (int i = 0; i < tempnum0; i++)
             {
@@ -442,7 +442,7 @@ namespace ValvoTec
                 oPoint.y = tempnum9 - tempnum7 * i - aBar.Diameter * (i + 0.5);
                 c0.setsteelbar(oS, aBar, oPoint, steelMaterial, 3, -1, curModel);
             }
-            if (project0.unRegularSteelType == UnRegularSteelType.Same)
+            if (project0.unRegularSteelType == 0)
             {
                 tempnum7 =
                     (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum5 * aBar.Diameter) / (tempnum5 - 1);
@@ -472,7 +472,7 @@ namespace ValvoTec
             else
             {
                 tempnum10 = (baseGeometry.leftflength - aBar.Diameter * 2 - c0.minColBarDist);
-                if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum10 += c0.minColBarDist; }
+                if (project0.unRegularSteelType != 0) { tempnum10 += c0.minColBarDist; }
             }
             tempnum4 = (int)(tempnum10 / c0.maxColBarDist);
             if (tempnum4 > 1)
@@ -599,10 +599,10 @@ namespace ValvoTec
                     if (tempnum1 > 2) { tempnum1 -= 1; tempnum2 += 1; }
                     else { tempnum2 = 0; }
                 }
-                // For layouts other than Same, second-row bars sit directly behind outer-row bars
+                // For layouts other than 0, second-row bars sit directly behind outer-row bars
                 // and in symmetric pairs. An odd second row is possible only when the outer row
                 // has a middle bar, so with an even outer row one bar is dropped.
-                if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
+                if (project0.unRegularSteelType != 0 && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
                 tempnum6 = (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum1 * sBar.Diameter) / (tempnum1 - 1);
                 for (int j = 0; j < tempnum1; j++)
                 {
@@ -610,9 +610,9 @@ namespace ValvoTec
                     oPoint.y = tempnum10 + sBar.Diameter * 0.5;
                     c0.setsteelbar(oS, sBar, oPoint, steelMaterial, 1, -1, curModel);
                 }
-                // In the Same layout, the second row is spaced evenly across the full width of its
+                // In layout 0, the second row is spaced evenly across the full width of its
                 // own, one bar diameter plus the minimum spacing further in.
-                if (project0.unRegularSteelType == UnRegularSteelType.Same)
+                if (project0.unRegularSteelType == 0)
                 {
                     tempnum6 =
                         (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum2 * sBar.Diameter) / (tempnum2 - 1);
@@ -642,7 +642,7 @@ namespace ValvoTec
                     }
                 }
                 // tempnum11 is the flange length left free for extra side bars. It is reduced when
-                // a second row takes up depth, and for the Different layout the spacing is added
+                // a second row takes up depth, and for the non-0 layout the spacing is added
                 // back because that row is not spaced off the first.
                 if (tempnum2 <= 0)
                 {
@@ -651,7 +651,7 @@ namespace ValvoTec
                 else
                 {
                     tempnum11 = (baseGeometry.downflength - sBar.Diameter - c0.minColBarDist);
-                    if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum11 += c0.minColBarDist; }
+                    if (project0.unRegularSteelType != 0) { tempnum11 += c0.minColBarDist; }
                 }
                 // The count of extra bars is floor(free length / max spacing), dropped by one when
                 // the remaining length still fits within that spacing. For example, a length of
@@ -699,7 +699,7 @@ namespace ValvoTec
                     if (tempnum1 > 2) { tempnum1 -= 1; tempnum2 += 1; }
                     else { tempnum2 = 0; }
                 }
-                if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
+                if (project0.unRegularSteelType != 0 && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
                 tempnum6 = (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum1 * sBar.Diameter) / (tempnum1 - 1);
                 for (int j = 0; j < tempnum1; j++)
                 {
@@ -707,7 +707,7 @@ namespace ValvoTec
                     oPoint.y = tempnum10 - sBar.Diameter * 0.5;
                     c0.setsteelbar(oS, sBar, oPoint, steelMaterial, 4, -1, curModel);
                 }
-                if (project0.unRegularSteelType == UnRegularSteelType.Same)
+                if (project0.unRegularSteelType == 0)
                 {
                     tempnum6 =
                         (baseGeometry.updownwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum2 * sBar.Diameter) / (tempnum2 - 1);
@@ -738,7 +738,7 @@ namespace ValvoTec
                 else
                 {
                     tempnum11 = (baseGeometry.upflength - sBar.Diameter - c0.minColBarDist);
-                    if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum11 += c0.minColBarDist; }
+                    if (project0.unRegularSteelType != 0) { tempnum11 += c0.minColBarDist; }
                 }
                 tempnum3 = (int)(tempnum11 / c0.maxColBarDist);
                 if (tempnum3 > 1)
@@ -780,7 +780,7 @@ namespace ValvoTec
                     if (tempnum1 > 2) { tempnum1 -= 1; tempnum2 += 1; }
                     else { tempnum2 = 0; }
                 }
-                if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
+                if (project0.unRegularSteelType != 0 && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
                 tempnum7 = (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum1 * sBar.Diameter) / (tempnum1 - 1);
                 for (int j = 0; j < tempnum1; j++)
                 {
@@ -788,7 +788,7 @@ namespace ValvoTec
                     oPoint.y = tempnum10 - tempnum7 * j - sBar.Diameter * (j + 0.5);
                     c0.setsteelbar(oS, sBar, oPoint, steelMaterial, 2, -1, curModel);
                 }
-                if (project0.unRegularSteelType == UnRegularSteelType.Same)
+                if (project0.unRegularSteelType == 0)
                 {
                     tempnum7 =
                         (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum2 * sBar.Diameter) / (tempnum2 - 1);
@@ -819,7 +819,7 @@ namespace ValvoTec
                 else
                 {
                     tempnum11 = (baseGeometry.rightflength - sBar.Diameter - c0.minColBarDist);
-                    if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum11 += c0.minColBarDist; }
+                    if (project0.unRegularSteelType != 0) { tempnum11 += c0.minColBarDist; }
                 }
                 tempnum3 = (int)(tempnum11 / c0.maxColBarDist);
                 if (tempnum3 > 1)
@@ -859,7 +859,7 @@ namespace ValvoTec
                     if (tempnum1 > 2) { tempnum1 -= 1; tempnum2 += 1; }
                     else { tempnum2 = 0; }
                 }
-                if (project0.unRegularSteelType != UnRegularSteelType.Same && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
+                if (project0.unRegularSteelType != 0 && tempnum1 % 2 == 0 && tempnum2 % 2 != 0) { tempnum2 -= 1; }
                 tempnum7 = (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum1 * sBar.Diameter) / (tempnum1 - 1);
                 for (int j = 0; j < tempnum1; j++)
                 {
@@ -867,7 +867,7 @@ namespace ValvoTec
                     oPoint.y = tempnum10 - tempnum7 * j - sBar.Diameter * (j + 0.5);
                     c0.setsteelbar(oS, sBar, oPoint, steelMaterial, 3, -1, curModel);
                 }
-                if (project0.unRegularSteelType == UnRegularSteelType.Same)
+                if (project0.unRegularSteelType == 0)
                 {
                     tempnum7 =
                         (baseGeometry.leftrightwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - tempnum2 * sBar.Diameter) / (tempnum2 - 1);
@@ -897,7 +897,7 @@ namespace ValvoTec
                 else
                 {
                     tempnum11 = (baseGeometry.leftflength - sBar.Diameter - c0.minColBarDist);
-                    if (project0.unRegularSteelType == UnRegularSteelType.Different) { tempnum11 += c0.minColBarDist; }
+                    if (project0.unRegularSteelType != 0) { tempnum11 += c0.minColBarDist; }
                 }
                 tempnum3 = (int)(tempnum11 / c0.maxColBarDist);
                 if (tempnum3 > 1)

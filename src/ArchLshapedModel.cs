@@ -274,7 +274,7 @@ namespace ValvoTec
             }
             // When the first row is even, the second row must also be even for the other layout
             // types. An odd second row loses one bar.
-            if (project0.unRegularSteelType != UnRegularType.Type1)
+            if (project0.unRegularSteelType != 0)
             {
                 if (leftupSteelUpperBound % 2 == 0 && rightdownSteelUpperBound % 2 != 0)
                     rightdownSteelUpperBound--;
@@ -287,10 +287,10 @@ namespace ValvoTec
                 c0.setsteelbar(sScheme, sBarModel, steelS, steelMaterial, 1, -1, curModel);
             }
 
-            // In Type1 the second row is its own evenly spaced line, set one bar diameter plus the
+            // In layout 0 the second row is its own evenly spaced line, set one bar diameter plus the
             // minimum gap inside the first row. Its count must be at least 2, since the spacing
             // divides by count - 1.
-            if (project0.unRegularSteelType == UnRegularType.Type1)
+            if (project0.unRegularSteelType == 0)
             {
                 upspace = (baseGeometry.lwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - rightdownSteelUpperBound * sBarModel.Diameter) / (rightdownSteelUpperBound - 1);
                 for (int i = 0; i < rightdownSteelUpperBound; i++)//下侧
@@ -318,13 +318,13 @@ namespace ValvoTec
             }
 
             // Free length between the corner zones along the leg. A second row uses up one more
-            // bar and, for Type1, one more gap.
+            // bar and, for layout 0, one more gap.
             double upspan;
             if (rightdownSteelUpperBound <= 0)
                 upspan = baseGeometry.lheight - baseGeometry.dheight - sBarModel.Diameter;
             else
             {
-                if (project0.unRegularSteelType == UnRegularType.Type1)
+                if (project0.unRegularSteelType == 0)
                     upspan = baseGeometry.lheight - baseGeometry.dheight - sBarModel.Diameter * 2 - c0.minColBarDist;
                 else
                 {
@@ -383,7 +383,7 @@ namespace ValvoTec
                 else
                     rightdownSteelUpperBound = 0;
             }
-            if (project0.unRegularSteelType != UnRegularType.Type1)
+            if (project0.unRegularSteelType != 0)
             {
                 if (leftupSteelUpperBound % 2 == 0 && rightdownSteelUpperBound % 2 != 0)
                     rightdownSteelUpperBound--;
@@ -396,7 +396,7 @@ namespace ValvoTec
                 c0.setsteelbar(sScheme, sBarModel, steelS, steelMaterial, 2, -1, curModel);
             }
 
-            if (project0.unRegularSteelType == UnRegularType.Type1)
+            if (project0.unRegularSteelType == 0)
             {
                 rightspace = (baseGeometry.dheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - rightdownSteelUpperBound * sBarModel.Diameter) / (rightdownSteelUpperBound - 1);
                 for (int i = 0; i < rightdownSteelUpperBound; i++)//右侧
@@ -423,7 +423,7 @@ namespace ValvoTec
                 upspan = baseGeometry.dwidth - baseGeometry.lwidth - sBarModel.Diameter;
             else
             {
-                if (project0.unRegularSteelType == UnRegularType.Type1)
+                if (project0.unRegularSteelType == 0)
                     upspan = baseGeometry.dwidth - baseGeometry.lwidth - sBarModel.Diameter * 2 - c0.minColBarDist;
                 else
                 {
@@ -579,7 +579,7 @@ namespace ValvoTec
                     else
                         rightdownSteelUpperBound = 0;
                 }
-                if (project0.unRegularSteelType != UnRegularType.Type1)
+                if (project0.unRegularSteelType != 0)
                 {
                     if (leftupSteelUpperBound % 2 == 0 && rightdownSteelUpperBound % 2 != 0)
                         rightdownSteelUpperBound--;
@@ -592,7 +592,7 @@ namespace ValvoTec
                     c0.setsteelbar(sScheme, sBarModel, steelS, steelMaterial, 1, -1, curModel);
                 }
 
-                if (project0.unRegularSteelType == UnRegularType.Type1)
+                if (project0.unRegularSteelType == 0)
                 {
                     upspace = (baseGeometry.lwidth - maskant * 2 - stirrupSBarModel.Diameter * 2 - rightdownSteelUpperBound * sBarModel.Diameter) / (rightdownSteelUpperBound - 1);
                     for (int i = 0; i < rightdownSteelUpperBound; i++)
@@ -619,7 +619,7 @@ namespace ValvoTec
                     rightspan = baseGeometry.lheight - baseGeometry.dheight;
                 else
                 {
-                    if (project0.unRegularSteelType == UnRegularType.Type1)
+                    if (project0.unRegularSteelType == 0)
                         rightspan = baseGeometry.lheight - baseGeometry.dheight - sBarModel.Diameter - c0.minColBarDist;
                     else
                     {
@@ -641,13 +641,13 @@ namespace ValvoTec
                 {
                     steelS.x = leftdownCoordX + outSBarModel.Diameter * 0.5;
                     steelS.y = upCoordY + rightspace * i + outSBarModel.Diameter * -0.5;
-                    // The intermediate extra bars go in only in Bearing design. Check layouts
+                    // The intermediate extra bars go in only in Design mode. Check layouts
                     // carry the counted bars alone.
-                    if (designType == DesignType.Bearing)
+                    if (designType == DesignType.Design)
                         c0.setsteelbar(sScheme, outSBarModel, steelS, steelMaterial, 99, -1, curModel);
                     steelS.x = -leftdownCoordX - outSBarModel.Diameter * 0.5;
                     steelS.y = upCoordY + rightspace * i + outSBarModel.Diameter * -0.5;
-                    if (designType == DesignType.Bearing)
+                    if (designType == DesignType.Design)
                         c0.setsteelbar(sScheme, outSBarModel, steelS, steelMaterial, 99, -1, curModel);
                 }
                 //右侧
@@ -673,7 +673,7 @@ namespace ValvoTec
                     else
                         rightdownSteelUpperBound = 0;
                 }
-                if (project0.unRegularSteelType != UnRegularType.Type1)
+                if (project0.unRegularSteelType != 0)
                 {
                     if (leftupSteelUpperBound % 2 == 0 && rightdownSteelUpperBound % 2 != 0)
                         rightdownSteelUpperBound--;
@@ -686,7 +686,7 @@ namespace ValvoTec
                     c0.setsteelbar(sScheme, sBarModel, steelS, steelMaterial, 2, -1, curModel);
                 }
 
-                if (project0.unRegularSteelType == UnRegularType.Type1)
+                if (project0.unRegularSteelType == 0)
                 {
                     rightspace = (baseGeometry.dheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - rightdownSteelUpperBound * sBarModel.Diameter) / (rightdownSteelUpperBound - 1);
                     for (int i = 0; i < rightdownSteelUpperBound; i++)
@@ -713,7 +713,7 @@ namespace ValvoTec
                     rightspan1 = baseGeometry.dwidth - baseGeometry.lwidth;
                 else
                 {
-                    if (project0.unRegularSteelType == UnRegularType.Type1)
+                    if (project0.unRegularSteelType == 0)
                         rightspan1 = baseGeometry.dwidth - baseGeometry.lwidth - sBarModel.Diameter - c0.minColBarDist;
                     else
                     {
@@ -733,7 +733,7 @@ namespace ValvoTec
                 {
                     steelS.x = leftdownCoordX + rightspace * i + outSBarModel.Diameter * -0.5;
                     steelS.y = upCoordY + outSBarModel.Diameter * -0.5;
-                    if (designType == DesignType.Bearing)
+                    if (designType == DesignType.Design)
                     {
                         c0.setsteelbar(sScheme, outSBarModel, steelS, steelMaterial, 99, -1, curModel);
                         steelS.x = leftdownCoordX + rightspace * i + outSBarModel.Diameter * -0.5;
@@ -742,13 +742,13 @@ namespace ValvoTec
                     }
                 }
 
-                // Only in Bearing design is a layout rejected for area outside the section's
+                // Only in Design mode is a layout rejected for area outside the section's
                 // percentage limits. Check layouts are always kept.
-                if (sScheme.area > maxSteelArea && designType == DesignType.Bearing)
+                if (sScheme.area > maxSteelArea && designType == DesignType.Design)
                 {
                     sScheme.isUsed = false;
                 }
-                if (sScheme.area < minSteelArea && designType == DesignType.Bearing)
+                if (sScheme.area < minSteelArea && designType == DesignType.Design)
                     sScheme.isUsed = false;
 
                 if (sScheme.isUsed)
@@ -838,12 +838,12 @@ namespace ValvoTec
 
                     for (mm = upStartSBarCount; mm <= upEndSBarCount && !loopBreak; mm++) //左侧墙筋根数循环
                     {
-                        // The Bearing filters drop face counts below the single-face minimum area,
+                        // The Design-mode filters drop face counts below the single-face minimum area,
                         // or above two rows' worth of bars.
-                        if (mm * rebarModel.Area < lowLimit && designType == DesignType.Bearing)
+                        if (mm * rebarModel.Area < lowLimit && designType == DesignType.Design)
                             continue;
 
-                        if (mm > rightSteelUpperBound * 2 && designType == DesignType.Bearing)
+                        if (mm > rightSteelUpperBound * 2 && designType == DesignType.Design)
                             continue;
 
                         //左侧墙板最大配筋情况下，0排钢筋比现实根数大，跳出循环
@@ -852,10 +852,10 @@ namespace ValvoTec
 
                         for (nn = rightStartSBarCount; nn <= rightEndSBarCount && !loopBreak; nn++) //右侧墙筋根数循环
                         {
-                            if (nn * rebarModel.Area < lowLimit && designType == DesignType.Bearing)
+                            if (nn * rebarModel.Area < lowLimit && designType == DesignType.Design)
                                 continue;
 
-                            if (nn > upSteelUpperBound * 2 && designType == DesignType.Bearing)
+                            if (nn > upSteelUpperBound * 2 && designType == DesignType.Design)
                                 continue;
                             //右侧墙板最大配筋情况下，0排钢筋比现实根数大，跳出循环
                             if (upSteelUpperBound <= 2 && nn % 2 == 1)
@@ -873,18 +873,18 @@ namespace ValvoTec
                                 {
                                     SteelNumberModel steelNumberModel = new SteelNumberModel();
 
-                                    if ((jj > upSteelUpperBound || jj > rightSteelUpperBound) && designType == DesignType.Bearing)
+                                    if ((jj > upSteelUpperBound || jj > rightSteelUpperBound) && designType == DesignType.Design)
                                         continue;
 
-                                    if (baseGeometry.cSame && ii != jj && designType == DesignType.Bearing)
+                                    if (baseGeometry.cSame && ii != jj && designType == DesignType.Design)
                                         continue;
 
                                     // Total area uses mm + nn + 2(ii + jj) - 4 bars. For example,
                                     // mm = 6, nn = 6, ii = 3 and jj = 3 gives 20 bars.
                                     steelNumberModel.area = (mm + nn + (ii + jj) * 2 - 4) * rebarModel.Area;
-                                    if (steelNumberModel.area > upLimit && designType == DesignType.Bearing)
+                                    if (steelNumberModel.area > upLimit && designType == DesignType.Design)
                                         continue;
-                                    if (steelNumberModel.area < minArea && designType == DesignType.Bearing)// 如果小于minArea，继续循环
+                                    if (steelNumberModel.area < minArea && designType == DesignType.Design)// 如果小于minArea，继续循环
                                         continue;
                                     steelNumberModel.lineBarNum[0] = mm;
                                     steelNumberModel.lineBarNum[1] = nn;

@@ -105,8 +105,8 @@ namespace ValvoTec
             {
                 UnitModel uModel = new UnitModel();
                 uModel.section = this.oldSection;
-                SectionGeometryModel geo0 = this.oldSection.getGeometry(null);
-                List<PointF> pList = geo0.getPointList();
+                GeometryModel geo0 = this.oldSection.getGeometry(null);
+                geo0.getPointList();
                 // This fills uModel.sScheme with the old section's reinforcement; only the first
                 // scheme is shown.
                 this.oldSection.getSteel(project, uModel, model, 0, -1E+99, 1E+99);

@@ -84,9 +84,9 @@ namespace ValvoTec
                 UnitModel uModel = new UnitModel();
                 uModel.section = this.oldSection;
 
-                SectionGeometryModel geo0 = this.oldSection.getGeometry(null) ;
+                GeometryModel geo0 = this.oldSection.getGeometry(null) ;
 
-                List<PointF> pList = geo0.getPointList();
+                geo0.getPointList();
                 // This fills uModel.sScheme with the old section's reinforcement; only the first
                 // scheme is drawn, and nothing is drawn if there are none.
                 this.oldSection.getSteel(project, uModel, model, 0, -1E+99, 1E+99);

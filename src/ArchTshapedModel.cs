@@ -609,7 +609,7 @@ namespace ValvoTec
             PointModel point0 = new PointModel();
 
             // These are the lower and upper steel areas allowed by the ratio limits, based on the
-            // section's own area. They are only applied in Choose mode.
+            // section's own area. They are only applied in Design mode.
             double getSteelAreaAng1 = c0.section.area * c0.minSteelPercent; //允许的钢筋最小配筋率对应的面积
             double getSteelAreaAng2 = c0.section.area * c0.maxSteelPercent; //允许的钢筋最大配筋率对应的面积
 
@@ -786,9 +786,9 @@ namespace ValvoTec
                     h1 = (baseGeometry.bwidth * -0.5) + maskant + stirrupSBarModel.Diameter; //X初位置
                     h2 = (baseGeometry.fheight * -0.5) + maskant + stirrupSBarModel.Diameter; //Y初位置
                     r2 = h3 / (b + 1); //钢筋间距
-                    // Extra bars are only added in Choose mode. In the other modes the spacing is
+                    // Extra bars are only added in Design mode. In the other modes the spacing is
                     // still computed but nothing is placed.
-                    if (designType != DesignType.Choose)
+                    if (designType != DesignType.Design)
                     {
                         b = 0;
                     }
@@ -896,7 +896,7 @@ namespace ValvoTec
                     h1 = baseGeometry.bwidth * 0.5 - maskant - stirrupSBarModel.Diameter; //X初位置
                     h2 = baseGeometry.fheight * 0.5 - maskant - stirrupSBarModel.Diameter; //Y初位置
                     r2 = h3 / (b + 1); //钢筋间距
-                    if (designType != DesignType.Choose)
+                    if (designType != DesignType.Design)
                     {
                         b = 0;
                     }
@@ -1004,7 +1004,7 @@ namespace ValvoTec
                     h1 = baseGeometry.bwidth * -0.5 + maskant + stirrupSBarModel.Diameter; //X初位置
                     h2 = baseGeometry.fheight * 0.5 - maskant - stirrupSBarModel.Diameter; //Y初位置
                     r2 = h3 / (b + 1); //钢筋间距
-                    if (designType != DesignType.Choose)
+                    if (designType != DesignType.Design)
                     {
                         b = 0;
                     }
@@ -1023,14 +1023,14 @@ namespace ValvoTec
                     //丙类钢筋优先
                     if (sScheme0.area > getSteelAreaAng2)
                     {
-                        if (designType == DesignType.Choose)
+                        if (designType == DesignType.Design)
                         {
                             sScheme0.isUsed = false;
                         }
                     }
                     if (sScheme0.area < getSteelAreaAng1)
                     {
-                        if (designType == DesignType.Choose)
+                        if (designType == DesignType.Design)
                         {
                             sScheme0.isUsed = false;
                         }
@@ -1115,13 +1115,13 @@ namespace ValvoTec
                             for (m = downStartSBarCount; m <= downEndSBarCount && !rslt; m++)
                             {
                                 //低配筋率不能生成方案
-                                if (m * bar.Area < ang0 * 2 && designType == DesignType.Choose)
+                                if (m * bar.Area < ang0 * 2 && designType == DesignType.Design)
                                 {
                                     continue;
                                 }
                                 // Two rows at most, so more than twice the row capacity cannot be
                                 // placed.
-                                if (m > 2 * maxro && designType == DesignType.Choose)
+                                if (m > 2 * maxro && designType == DesignType.Design)
                                 {
                                     continue;
                                 }
@@ -1132,11 +1132,11 @@ namespace ValvoTec
                                 for (r = rightStartSBarCount; r <= rightEndSBarCount && !rslt; r++)
                                 {
                                     //低配筋率不能生成方案
-                                    if (r * bar.Area < ang0 && designType == DesignType.Choose)
+                                    if (r * bar.Area < ang0 && designType == DesignType.Design)
                                     {
                                         continue;
                                     }
-                                    if (r > 2 * maxytheta && designType == DesignType.Choose)
+                                    if (r > 2 * maxytheta && designType == DesignType.Design)
                                     {
                                         continue;
                                     }
@@ -1147,11 +1147,11 @@ namespace ValvoTec
                                     for (l = leftStartSBarCount; l <= leftEndSBarCount && !rslt; l++)
                                     {
                                         //低配筋率不能生成方案
-                                        if (l * bar.Area < ang0 && designType == DesignType.Choose)
+                                        if (l * bar.Area < ang0 && designType == DesignType.Design)
                                         {
                                             continue;
                                         }
-                                        if (l > 2 * maxytheta && designType == DesignType.Choose)
+                                        if (l > 2 * maxytheta && designType == DesignType.Design)
                                         {
                                             continue;
                                         }
@@ -1171,16 +1171,16 @@ namespace ValvoTec
 
                                         for (k = C_upStartSBarCount; k <= C_upEndSBarCount && !rslt; k++)
                                         {
-                                            // In Choose mode the top row must fit across both
+                                            // In Design mode the top row must fit across both
                                             // bwidth and fheight. The lower count p may not exceed
                                             // k.
-                                            if (k <= maxytheta && k <= maxro || designType != DesignType.Choose)
+                                            if (k <= maxytheta && k <= maxro || designType != DesignType.Design)
                                             {
                                                 for (p = C_otherStartSBarCount; p <= C_otherEndSBarCount && !rslt; p++)
                                                 {
                                                     SteelNumberModel number0 = new SteelNumberModel();
 
-                                                    if ((p <= maxytheta && p <= maxro) && (p <= k) || designType != DesignType.Choose)
+                                                    if ((p <= maxytheta && p <= maxro) && (p <= k) || designType != DesignType.Design)
                                                     {
                                                         // This is the total bar count times the bar area.
                                                         // The top row is k. The lower row is p, plus two web
@@ -1188,9 +1188,9 @@ namespace ValvoTec
                                                         // bottom, right and left. For example, k = 4, p = 4,
                                                         // m = 8, r = 6, l = 6 gives 32 bars.
                                                         number0.area = (k + p * 3 - 4 + m + r + l) * bar.Area;
-                                                        if (!(number0.area > getSteelAreaAng2) || designType != DesignType.Choose)
+                                                        if (!(number0.area > getSteelAreaAng2) || designType != DesignType.Design)
                                                         {
-                                                            if (!(number0.area < getSteelAreaAng1) || designType != DesignType.Choose)
+                                                            if (!(number0.area < getSteelAreaAng1) || designType != DesignType.Design)
                                                             {
                                                                 number0.lineBarNum[0] = k;
                                                                 number0.lineBarNum[1] = p;

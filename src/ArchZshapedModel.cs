@@ -268,7 +268,7 @@ namespace ValvoTec
                     o = 0;
                 }
             }
-            if (project0.unRegularSteelType != UnregularSteelType.Normal && n % 2 == 0 && o % 2 != 0)
+            if (project0.unRegularSteelType != 0 && n % 2 == 0 && o % 2 != 0)
             {
                 o -= 1;
             }
@@ -279,7 +279,7 @@ namespace ValvoTec
                 aPoint.y = yAdd1 - point_y * i - aBarM.Diameter * (i + 0.5);
                 c0.setsteelbar(steel1, aBarM, aPoint, steelMaterial, 2, -1, curModel);
             }
-            if (project0.unRegularSteelType == UnregularSteelType.Normal)
+            if (project0.unRegularSteelType == 0)
             {
                 point_y = (this.baseGeometry.dfheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - o * aBarM.Diameter) / (o - 1);
                 for (int i = 0; i < o; i++)
@@ -308,7 +308,7 @@ namespace ValvoTec
             {
                 testout = this.baseGeometry.dfwidth - this.baseGeometry.bwidth - aBarM.Diameter;
             }
-            else if (project0.unRegularSteelType == UnregularSteelType.Normal)
+            else if (project0.unRegularSteelType == 0)
             {
                 testout = this.baseGeometry.dfwidth - this.baseGeometry.bwidth - aBarM.Diameter * 2 - c0.minColBarDist;
             }
@@ -367,7 +367,7 @@ namespace ValvoTec
                     o = 0;
                 }
             }
-            if (project0.unRegularSteelType != UnregularSteelType.Normal && n % 2 == 0 && o % 2 != 0)
+            if (project0.unRegularSteelType != 0 && n % 2 == 0 && o % 2 != 0)
             {
                 o -= 1;
             }
@@ -379,7 +379,7 @@ namespace ValvoTec
                 c0.setsteelbar(steel1, aBarM, aPoint, steelMaterial, 1, -1, curModel);
             }
 
-            if (project0.unRegularSteelType == UnregularSteelType.Normal)
+            if (project0.unRegularSteelType == 0)
             {
                 point_y = (this.baseGeometry.tfheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - o * aBarM.Diameter) / (o - 1);
                 for (int i = 0; i < o; i++)
@@ -406,7 +406,7 @@ namespace ValvoTec
             {
                 testout = this.baseGeometry.tfwidth - this.baseGeometry.bwidth - aBarM.Diameter;
             }
-            else if (project0.unRegularSteelType == UnregularSteelType.Normal)
+            else if (project0.unRegularSteelType == 0)
             {
                 testout = this.baseGeometry.tfwidth - this.baseGeometry.bwidth - aBarM.Diameter * 2 - c0.minColBarDist;
             }
@@ -607,10 +607,10 @@ namespace ValvoTec
                         o = 0;
                     }
                 }
-                // In the non-Normal layout the second row mirrors positions of the first from both
+                // In the non-0 layout the second row mirrors positions of the first from both
                 // ends. With an even first row, an odd o is reduced by one, because there is no
                 // middle position to take the odd bar.
-                if (project0.unRegularSteelType != UnregularSteelType.Normal && n % 2 == 0 && o % 2 != 0)
+                if (project0.unRegularSteelType != 0 && n % 2 == 0 && o % 2 != 0)
                 {
                     o -= 1;
                 }
@@ -622,9 +622,9 @@ namespace ValvoTec
                     c0.setsteelbar(steel1, aBarM, aPoint, steelMaterial, 2, -1, curModel);
                 }
 
-                if (project0.unRegularSteelType == UnregularSteelType.Normal)
+                if (project0.unRegularSteelType == 0)
                 {
-                    // In the Normal layout the second row is spaced independently at one bar plus
+                    // In layout 0 the second row is spaced independently at one bar plus
                     // minColBarDist inward. When o is 0 the loop below does not run, so this
                     // spacing is never used.
                     point_y = (this.baseGeometry.dfheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - o * aBarM.Diameter) / (o - 1);
@@ -657,7 +657,7 @@ namespace ValvoTec
                 {
                     testout = this.baseGeometry.dfwidth - this.baseGeometry.bwidth;
                 }
-                else if (project0.unRegularSteelType == UnregularSteelType.Normal)
+                else if (project0.unRegularSteelType == 0)
                 {
                     testout = this.baseGeometry.dfwidth - this.baseGeometry.bwidth - aBarM.Diameter - c0.minColBarDist;
                 }
@@ -722,7 +722,7 @@ namespace ValvoTec
                         o = 0;
                     }
                 }
-                if (project0.unRegularSteelType != UnregularSteelType.Normal && n % 2 == 0 && o % 2 != 0)
+                if (project0.unRegularSteelType != 0 && n % 2 == 0 && o % 2 != 0)
                 {
                     o -= 1;
                 }
@@ -734,7 +734,7 @@ namespace ValvoTec
                     c0.setsteelbar(steel1, aBarM, aPoint, steelMaterial, 1, -1, curModel);
                 }
 
-                if (project0.unRegularSteelType == UnregularSteelType.Normal)
+                if (project0.unRegularSteelType == 0)
                 {
                     point_y = (this.baseGeometry.tfheight - maskant * 2 - stirrupSBarModel.Diameter * 2 - o * aBarM.Diameter) / (o - 1);
                     for (int i = 0; i < o; i++)
@@ -761,7 +761,7 @@ namespace ValvoTec
                 {
                     testout = this.baseGeometry.tfwidth - this.baseGeometry.bwidth;
                 }
-                else if (project0.unRegularSteelType == UnregularSteelType.Normal)
+                else if (project0.unRegularSteelType == 0)
                 {
                     testout = this.baseGeometry.tfwidth - this.baseGeometry.bwidth - aBarM.Diameter - c0.minColBarDist;
                 }

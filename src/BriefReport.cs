@@ -21,7 +21,7 @@ namespace ValvoTec
         bool bolShowCalcInfo = true;
 
         Project project0;
-        ValvoTec.Model model0;
+        Model model0;
         UnitModel um0 = null;
         SteelSchemeModel sScheme0 = null;
 
@@ -43,7 +43,7 @@ namespace ValvoTec
             // The current project and model are read once at construction. Later changes to either
             // are not reflected in the report.
             project0 = Project.getCurProject();
-            model0 = ValvoTec.Model.getCurModel();
+            model0 = Model.getCurModel();
 
             // If either model is null, the constructor returns here. html then stays empty, the
             // browser never receives DocumentText, and the form keeps its designer size.
@@ -1221,7 +1221,7 @@ namespace ValvoTec
             // Only rectangular and polygon column sections get the five second-order columns. The
             // data row adds its cells under the identical test further down. The two tests must
             // change together, or the cells slide under the wrong headings.
-            if (um0.section.sectionType==SectionType.RectColumnSection || um0.section.sectionType == SectionType.PolygonColumnSection)
+            if (um0.section.sectionType==SectionType.NormalColumnSection || um0.section.sectionType == SectionType.PolygonColumnSection)
             {
                 mytable += "  <td width=45 valign=top style='width:71.05pt;border:solid windowtext 1.0pt;\n" +
   "  border-left:none;padding:0cm 5.4pt 0cm 5.4pt'>\n" +
@@ -1324,7 +1324,7 @@ namespace ValvoTec
                 // This must stay the same test as the header. Ksic, Cmx, Cmy, Etansx and Etansy
                 // fill ζc, Cm3, Cm2, ηns3 and ηns2 in that order, so x goes with axis 3 and y goes
                 // with axis 2.
-                if (um0.section.sectionType == SectionType.RectColumnSection || um0.section.sectionType == SectionType.PolygonColumnSection)
+                if (um0.section.sectionType == SectionType.NormalColumnSection || um0.section.sectionType == SectionType.PolygonColumnSection)
                 {
                     mytable += "  <td width=45 valign=top style='width:71.0pt;border-top:none;border-left:none;\n" +
   "  border-bottom:solid windowtext 1.0pt;border-right:solid windowtext 1.0pt;\n" +

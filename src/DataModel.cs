@@ -405,6 +405,15 @@ namespace ValvoTec
         {
             return Math.Sqrt((p0.x - x) * (p0.x - x) + (p0.y - y) * (p0.y - y));
         }
+
+        /// <summary>
+        /// Direction of the line from p0 to p1 in radians, measured from the +x axis as Math.Atan2
+        /// does, so the result lies in (-π, π]. For example (0,0) to (0,1) gives π/2.
+        /// </summary>
+        public static double calculateAngle(System.Drawing.PointF p0, System.Drawing.PointF p1)
+        {
+            return Math.Atan2(p1.Y - p0.Y, p1.X - p0.X);
+        }
     }
 
     [Serializable]

@@ -51,7 +51,7 @@ namespace ValvoTec
         {
             // The type name is matched case-insensitively, and the numeric Quake pattern type also
             // counts as seismic. A null m_Type throws.
-            return ((m_Type.ToUpper() == "SEISMIC") || (m_Type.ToUpper() == "QUAKE") || (m_LoadPatternType == ((int)eLoadPatternType.Quake)));           
+            return ((m_Type.ToUpper() == "SEISMIC") || (m_Type.ToUpper() == "QUAKE") || (m_LoadPatternType == ((int)SAP2000v1.eLoadPatternType.Quake)));           
         }
     }
 }

@@ -87,6 +87,14 @@ namespace ValvoTec
     }
 
     /// <summary>
+    /// -C.INF is the "no scale given" default of the show methods, the -1E+99 the others write out.
+    /// </summary>
+    public static class C
+    {
+        public const double INF = 1E+99;
+    }
+
+    /// <summary>
     /// Check has the implicit value 1.
     /// </summary>
     public enum DesignType

@@ -751,7 +751,7 @@ namespace ValvoTec
                     {
                         TreeNode tnodSectionRoot0 = null;
                         TreeNode tnodLibColumnSectionNew0 = new TreeNode(apm0.name);
-                        if (apm0.sectionType == SectionType.RegularColumnSection)
+                        if (apm0.sectionType == SectionType.NormalColumnSection)
                         {
                             tnodSectionRoot0 = this.getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections);
                         }
@@ -871,7 +871,7 @@ namespace ValvoTec
                 // Vertices are generated from the geometry before getSteel runs, since rebar
                 // layout is computed from the current outline.
                 apm0.getGeometry(null).getPointList();
-                apm0.getSteel(this.curProject, um0, this.curModel);
+                apm0.getSteel(this.curProject, um0, this.curModel, 0, -1E+99, 1E+99);
                 // Only the first scheme is used. If no scheme is produced, the rebar and vertex
                 // grids are left untouched.
                 if (um0.sScheme.Count > 0)

@@ -468,14 +468,14 @@ namespace ValvoTec
             s0 = getGeometry(this);
             // Any value other than the two known partition types falls back to the geometry's own
             // partitionType.
-            if(partitionType!=Global.FibrePartitionType && partitionType != Global.StripPartitionType)
+            if(partitionType!=(int)PartitionType.Fiber && partitionType != (int)PartitionType.Strip)
             {
                 partitionType = s0.partitionType;
             }
            
             // The point list has to be rebuilt before splitting, because the split works from it.
             s0.getPointList();
-            if (partitionType == Global.FibrePartitionType)
+            if (partitionType == (int)PartitionType.Fiber)
             {
                 // Only the list for the chosen partition type is cleared and refilled. The other
                 // list keeps its previous contents.
@@ -502,7 +502,7 @@ namespace ValvoTec
                 s1.getPointList();
                 s1.split();
                 
-                if (partitionType == Global.FibrePartitionType)
+                if (partitionType == (int)PartitionType.Fiber)
                 {
                     s1.splitFibre();
                     cParts.AddRange(s1.parts);
@@ -516,7 +516,7 @@ namespace ValvoTec
             area0 = 0;
             sy = 0;
             sx = 0;
-            if (partitionType == Global.FibrePartitionType)
+            if (partitionType == (int)PartitionType.Fiber)
             {
                 for (int i = 0; i < cParts.Count; i++)
                 {
@@ -548,7 +548,7 @@ namespace ValvoTec
             // area difference is 0.25, and for a centroid near 0 it is 0.001.
             if (Math.Abs(area0 - area) > Math.Max(area * 1e-6, 1.0e-3) || Math.Abs(wc0.x - wc.x) > Math.Max(Math.Abs(wc.x) * 1e-6, 1.0e-3) || Math.Abs(wc0.y - wc.y) > Math.Max(Math.Abs(wc.y) * 1e-6, 1.0e-3))
             {
-                if (partitionType == Global.FibrePartitionType)
+                if (partitionType == (int)PartitionType.Fiber)
                 {
                     MessageBox.Show("混凝土分块划分面积误差超过容限", "警告");
                 }
@@ -812,7 +812,7 @@ namespace ValvoTec
             {
                 sectionSteelArea += sParts[i].area;
             }
-            split(Global.FibrePartitionType);
+            split((int)PartitionType.Fiber);
             // Steel ratio = steel area / net section area. For example, 10000 / 250000 = 0.04,
             // which is just inside the allowed 4%–15%. Beam section types are not held to this
             // range.

@@ -38,7 +38,7 @@ namespace ValvoTec
         {
             this.polygonName = polygonName_;
             this.baseGeometry = new PolygonModel();
-            this.steelType = (int)SteelTypeEnum.PolygonSteel;
+            this.steelType = (int)SteelType.Polygon;
         }
 
         public virtual string getName()
@@ -49,7 +49,7 @@ namespace ValvoTec
         public SteelPolygonModel() : base()
         {
             this.baseGeometry = new PolygonModel();
-            this.steelType = (int)SteelTypeEnum.PolygonSteel;
+            this.steelType = (int)SteelType.Polygon;
         }
 
         public override SteelModel clone()

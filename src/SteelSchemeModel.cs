@@ -115,7 +115,7 @@ namespace ValvoTec
         }
         /// <summary>
         /// sPara, sParts, aBar, oBar and loadList are assigned by reference, so the new scheme
-        /// shares those objects with sScheme. Only steel entries of type NormalSteelSection are
+        /// shares those objects with sScheme. Only steel entries of type SteelType.Normal are
         /// rebuilt as SteelCircleModel and cloned into the new list.
         /// </summary>
         public SteelSchemeModel(SteelSchemeModel sScheme)
@@ -134,18 +134,8 @@ namespace ValvoTec
                 sModel = null;
                 switch (sScheme.steel[i].steelType)
                 {
-                    case SectionType.NormalSteelSection:
+                    case (int)SteelType.Normal:
                         sModel = new SteelCircleModel(sScheme.steel[i]);
-                        break;
-                    case SectionType.SteelSection:
-                        break;
-                    case SectionType.CircleSteelSection:
-                        break;
-                    case SectionType.SteelProfileSection:
-                        break;
-                    case SectionType.CircleSteelProfileSection:
-                        break;
-                    case SectionType.SteelReinforcementSection:
                         break;
                     default:
                         sModel = null;
@@ -153,7 +143,7 @@ namespace ValvoTec
                 }
                 if (sModel != null)
                 {
-                    // The cast to SteelCircleModel holds because only the NormalSteelSection
+                    // The cast to SteelCircleModel holds because only the SteelType.Normal
                     // branch produces a non-null sModel.
                     steel.Add(((SteelCircleModel)sModel.clone()));
                 }

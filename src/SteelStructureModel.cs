@@ -187,7 +187,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -206,7 +206,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             rec.height = baseGeometry.dfheight;
@@ -222,7 +222,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             return true;
@@ -391,7 +391,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -411,7 +411,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -429,7 +429,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -447,7 +447,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             return true;
@@ -670,7 +670,7 @@ namespace ValvoTec
                         curPart.sectionSteelMaterial = curSteelMaterial;
                         curPart.area = baseGeometry.parts[i].area;
                         curPart.center = baseGeometry.parts[i].center;
-                        sParts.Add(curPart.clone());
+                        sParts.Add((SectionSteelParts)curPart.clone());
                     }
                 }
                 return true;
@@ -985,7 +985,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -1002,7 +1002,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             rec.height = baseGeometry.udhheight;
@@ -1018,7 +1018,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -1037,7 +1037,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             rec.height = baseGeometry.lrbheight;
@@ -1056,7 +1056,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
 
@@ -1073,7 +1073,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             rec.height = baseGeometry.lrbheight;
@@ -1089,7 +1089,7 @@ namespace ValvoTec
                     curPart.sectionSteelMaterial = curSteelMaterial;
                     curPart.area = rec.parts[i].area;
                     curPart.center = rec.parts[i].center;
-                    sParts.Add(curPart.clone());
+                    sParts.Add((SectionSteelParts)curPart.clone());
                 }
             }
             return true;

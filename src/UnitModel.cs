@@ -3570,7 +3570,7 @@ namespace ValvoTec
             #region config yHelp
             section.getCenterDelta();
             double h0 = 0;
-            double yyy = section.centerDelta.y;
+            double yyy = -section.centerDelta.y;
 
             if (section.borderType == BorderType.RectangleBeam)
                 h0 = (section as ArchRectangleBeamModel).baseGeometry.height;

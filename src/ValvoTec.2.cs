@@ -56,7 +56,7 @@ namespace ValvoTec
         private List<UnitModel> columnRunList { get; set; } = new List<UnitModel>();
         private bool bolShowErrorMessageInPopupWindow { get; set; } = true;
 #if WPF
-        private List<List<Point3D>> view3DDataPointList = new List<List<Point3D>>();
+        private List<List<System.Windows.Media.Media3D.Point3D>> view3DDataPointList = new List<List<System.Windows.Media.Media3D.Point3D>>();
 #endif
         private List<ES> currentEsList = new List<ES>();
         private List<ES> fiEsList = new List<ES>();

@@ -508,7 +508,7 @@ namespace ValvoTec
                     {
                         // Although named radius, this value holds the bar diameter. It goes
                         // through scaleFactor, while the bar centre is used unscaled.
-                        radiusValue = apm0.steelModelList[i].sbm.Diameter;
+                        radiusValue = ((SteelCircleModel)apm0.steelModelList[i]).sbm.Diameter;
 
                         SolidBrush drawBrush = new SolidBrush(drawColor);
 
@@ -523,7 +523,7 @@ namespace ValvoTec
                         // stored model coordinates are not altered by painting.
                         var clonePolygonX = new SteelPolygonModel();
 
-                        clonePolygonX = ((SteelPolygonModel)apm0.sectionSteelModelList[i]).clone();
+                        clonePolygonX = (SteelPolygonModel)((SteelPolygonModel)apm0.sectionSteelModelList[i]).clone();
 
                         for (int j = 0; j < clonePolygonX.baseGeometry.pointList.Count(); ++j)
                         {

@@ -30,7 +30,7 @@ namespace ValvoTec
                 txbCircleColumnSectionMaskant.Text = arm0.maskant.ToString("f0");
                 txbCircleColumnSectionDiameter.Text = (arm0.baseGeometry.radius * 2).ToString("f0");
                 txbCircleColumnSectionStartAngle.Text = arm0.startAngle.ToString("f0");
-                ckbCircleColumnSectionCheck.Checked = arm0.designType != DesignType.designRecSection ? true : false;
+                ckbCircleColumnSectionCheck.Checked = arm0.designType != DesignType.Design ? true : false;
                 // Called directly because the event may not fire when Checked keeps its old value.
                 // This keeps the single-bar or min/max layout of the labels in step with the
                 // model.
@@ -153,7 +153,7 @@ namespace ValvoTec
                 arm0.baseGeometry.radius = dValue * 0.5;
                 dValue = double.Parse(txbCircleColumnSectionStartAngle.Text);
                 arm0.startAngle = dValue;
-                arm0.designType = (ckbCircleColumnSectionCheck.Checked) ? DesignType.designCirleSection : DesignType.designRecSection;
+                arm0.designType = (ckbCircleColumnSectionCheck.Checked) ? DesignType.Check : DesignType.Design;
                 arm0.stirrupMethod = (ckbCircleColumnSectionStirrup.Checked) ? 1 : 0;
                 arm0.startSBarModel = curModel.getRebarBySymbol(cobCircleColumnSectionMinDiameter.SelectedItem.ToString());
                 arm0.endSBarModel = curModel.getRebarBySymbol(cobCircleColumnSectionMaxDiameter.SelectedItem.ToString());
@@ -606,7 +606,7 @@ namespace ValvoTec
                     {
                         TreeNode tn0 = null;
                         TreeNode tnNew = new TreeNode(arm0.name);
-                        if (arm0.sectionType == SectionType.RegularColumnSection)
+                        if (arm0.sectionType == SectionType.NormalColumnSection)
                         {
                             tn0 = getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections);
                         }
@@ -692,7 +692,7 @@ namespace ValvoTec
                 this.setRebarMaterialComboBox(cobIshapedColumnSectionSteelMaterial, aim0.steelMaterial.symbol);
                 this.setRebarComboBox(cobIshapedColumnSectionStirrup, aim0.stirrupSBarModel.symbol, 6, 16);
                 txbIshapedColumnSectionMaskant.Text = aim0.maskant.ToString("f0");
-                ckbIshapedColumnSectionCheck.Checked = (aim0.designType != DesignType.designRecSection) ? true : false;
+                ckbIshapedColumnSectionCheck.Checked = (aim0.designType != DesignType.Design) ? true : false;
                 this.ckbIshapedColumnSectionCheck_CheckStateChanged(null, null);
                 txbIshapedColumnSection_b.Text = aim0.baseGeometry.bwidth.ToString("f0");
                 txbIshapedColumnSection_h.Text = aim0.baseGeometry.bheight.ToString("f0");

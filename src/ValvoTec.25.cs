@@ -130,7 +130,7 @@ namespace ValvoTec
                         #region 节点位置
                         // The root node is chosen by section type. A type not in this chain leaves
                         // rootTreeNode null and fails the save below.
-                        if (arch0.sectionType == SectionType.RegularColumnSection)
+                        if (arch0.sectionType == SectionType.NormalColumnSection)
                         {
                             rootTreeNode = getTopTreeNodeByNodeName("tnodRegularColumnSection", tvLeftSections);
                         }

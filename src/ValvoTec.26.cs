@@ -436,7 +436,7 @@ namespace ValvoTec
                         TreeNode temtreenode0 = null;
                         TreeNode temn0 = new TreeNode(temp_atm0.name);
 
-                        if (temp_atm0.sectionType == SectionType.RegularColumnSection)
+                        if (temp_atm0.sectionType == SectionType.NormalColumnSection)
                         {
                             temtreenode0 = getTopTreeNodeByNodeName("tnodRegularColumnSection", tvLeftSections);
                         }
@@ -611,7 +611,7 @@ namespace ValvoTec
                 txbLshapedColumnSectionMaskant.Text = atm0.maskant.ToString("f0");
 
                 setRotateAngleComboBox(cobLshapedColumnSectionAngle, atm0.baseGeometry.geometryAngle);
-                ckbLshapedColumnSectionCheck.Checked = (atm0.designType == DesignType.CheckDesignType);
+                ckbLshapedColumnSectionCheck.Checked = (atm0.designType == DesignType.Check);
 
                 // The handlers are called directly with null arguments so that the dependent
                 // visibility and enable states follow the loaded values even when Checked did not
@@ -691,7 +691,7 @@ namespace ValvoTec
 
                 atm0.baseGeometry.geometryAngle = cobLshapedColumnSectionAngle.SelectedIndex;
                 atm0.designType =
-                    ckbLshapedColumnSectionCheck.Checked ? DesignType.CheckDesignType : DesignType.CalculateDesignType;
+                    ckbLshapedColumnSectionCheck.Checked ? DesignType.Check : DesignType.Design;
 
                 temdouble = double.Parse(txbLshapedColumnSection_b1.Text);
                 atm0.baseGeometry.lwidth = temdouble;

@@ -96,7 +96,7 @@ namespace ValvoTec
                         TreeNode subnode = new TreeNode(at0.name);
                         // The parent tree node is chosen by section type. A type with no branch
                         // here leaves rootnode null and fails the save.
-                        if (at0.sectionType == SectionType.RegularColumnSection)
+                        if (at0.sectionType == SectionType.NormalColumnSection)
                         {
                             rootnode = getTopTreeNodeByNodeName("tnodRegularColumnSection", tvLeftSections);
                         }
@@ -299,7 +299,7 @@ namespace ValvoTec
                 // The box is checked for every design type other than 计算配筋.
                 // getZshapedColumnSectionControlsValue writes back 1 for checked and 0 for
                 // unchecked.
-                this.ckbZshapedColumnSectionCheck.Checked = atm0.designType != DesignType.计算配筋 ? true : false;
+                this.ckbZshapedColumnSectionCheck.Checked = atm0.designType != DesignType.Design ? true : false;
                 // The handler is called directly because WinForms raises CheckStateChanged only
                 // when the state actually changes. This way the dependent controls are updated
                 // even when the value is unchanged.

@@ -362,7 +362,7 @@ namespace ValvoTec
                         TreeNode tnodeTemp = new TreeNode(archZshapedTemp0.name);
                         // The root node is chosen by sectionType. Each type maps to a fixed
                         // top-level node name in tvLeftSections.
-                        if (archZshapedTemp0.sectionType == SectionType.RegularColumnSection)
+                        if (archZshapedTemp0.sectionType == SectionType.NormalColumnSection)
                         {
                             tnodeRoot = getTopTreeNodeByNodeName("tnodRegularColumnSection", tvLeftSections);
                         }

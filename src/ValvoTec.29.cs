@@ -167,19 +167,19 @@ namespace ValvoTec
             string type = "";
             switch (steelType)
             {
-                case (int)SectionSteelType.Ring:
+                case (int)SteelType.Pipe:
                     type = "环形钢";
                     break;
-                case (int)SectionSteelType.Box:
+                case (int)SteelType.SteelRectangle:
                     type = "箱型钢";
                     break;
-                case (int)SectionSteelType.Wide:
+                case (int)SteelType.Flange:
                     type = "工字钢";
                     break;
-                case (int)SectionSteelType.Rhombic:
+                case (int)SteelType.Cross:
                     type = "十字钢";
                     break;
-                case (int)SectionSteelType.Polygon:
+                case (int)SteelType.Polygon:
                     type = "多边形钢";
                     break;
                 // An unknown type value is shown as an I-shape, the same as Wide.

@@ -371,7 +371,7 @@ namespace ValvoTec
                 txbTshapedBeamSection_fw.Text = atbm0.baseGeometry.lfwidth.ToString("f0");
                 txbTshapedBeamSection_fh.Text = atbm0.baseGeometry.fheight.ToString("f0");
                 //
-                ckbTshapedBeamSectionCheck.Checked = atbm0.designType != DesignType.Free;
+                ckbTshapedBeamSectionCheck.Checked = atbm0.designType != DesignType.Design;
                 // The check-state handler is called directly so the controls that depend on the
                 // design-type checkbox match the loaded model.
                 ckbTshapedBeamSectionCheck_CheckStateChanged(null, null);
@@ -492,7 +492,7 @@ namespace ValvoTec
                 x0 = double.Parse(txbTshapedBeamSection_fh.Text);
                 atbm0.baseGeometry.fheight = x0;
                 //
-                atbm0.designType = ckbTshapedBeamSectionCheck.Checked == true ? DesignType.Specification : DesignType.Free;
+                atbm0.designType = ckbTshapedBeamSectionCheck.Checked == true ? DesignType.Check : DesignType.Design;
                 atbm0.startSBarModel = curModel.getRebarBySymbol(cobTshapedBeamSectionMinDiameter.SelectedItem.ToString());
                 atbm0.endSBarModel = curModel.getRebarBySymbol(cobTshapedBeamSectionMaxDiameter.SelectedItem.ToString());
                 // The geometry above may have changed, so centerDelta is recomputed before grid

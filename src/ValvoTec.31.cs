@@ -192,32 +192,32 @@ namespace ValvoTec
 					{
 						sm0 = (SteelIshapedModel)this.curModel.getSectionSteelModelByName(
 								this.cobRectangleBeamSectionSectionSteelName.Text.Trim(),
-								(int)SectionSteelType.ISHAPED);
+								(int)SteelType.Flange);
 
 					}
 					else if (this.cobRectangleBeamSectionSectionSteelType.Text.Equals("箱型钢"))
 					{
 						sm0 = (SteelRectangleModel)this.curModel.getSectionSteelModelByName(
 								this.cobRectangleBeamSectionSectionSteelName.Text.Trim(),
-								(int)SectionSteelType.RECTANGLE);
+								(int)SteelType.SteelRectangle);
 					}
 					else if (this.cobRectangleBeamSectionSectionSteelType.Text.Equals("环形钢"))
 					{
 						sm0 = (SteelRingModel)this.curModel.getSectionSteelModelByName(
 								this.cobRectangleBeamSectionSectionSteelName.Text.Trim(),
-								(int)SectionSteelType.RING);
+								(int)SteelType.Pipe);
 					}
 					else if (this.cobRectangleBeamSectionSectionSteelType.Text.Equals("十字钢"))
 					{
 						sm0 = (SteelCrossModel)this.curModel.getSectionSteelModelByName(
 								this.cobRectangleBeamSectionSectionSteelName.Text.Trim(),
-								(int)SectionSteelType.CROSS);
+								(int)SteelType.Cross);
 					}
 					else if (this.cobRectangleBeamSectionSectionSteelType.Text.Equals("多边形钢"))
 					{
 						sm0 = (SteelPolygonModel)this.curModel.getSectionSteelModelByName(
 								this.cobRectangleBeamSectionSectionSteelName.Text.Trim(),
-								(int)SectionSteelType.POLYGON);
+								(int)SteelType.Polygon);
 					}
 
                     arbm0.sectionSteelModelList.Clear();

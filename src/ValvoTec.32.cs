@@ -446,7 +446,7 @@ namespace ValvoTec
                         TreeNode tr = null;
                         TreeNode tnode = null;
                         tnode = new TreeNode(arwm0.name);
-                        if (arwm0.sectionType == SectionType.RegularColumnSection)
+                        if (arwm0.sectionType == SectionType.NormalColumnSection)
                             tr = getTopTreeNodeByNodeName("tnodRegularColumnSection", tvLeftSections);
                         else if (arwm0.sectionType == SectionType.UnregularColumnSection)
                             tr = getTopTreeNodeByNodeName("tnodUnregularColumnSection", tvLeftSections);

@@ -81,7 +81,7 @@ namespace ValvoTec
                         }
                     }
                 }
-                if (curProject.dcMethod == (int)DesignCalculationMethod.PartialCoefficient)
+                if (curProject.dcMethod == 1)
                 {
                     lblRightTopPm_P.Text = "偏心距：";
                     // This is the eccentricity M/P. A P of zero gives Infinity or NaN in the text

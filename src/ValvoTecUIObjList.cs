@@ -168,7 +168,7 @@ namespace ValvoTec
                 {
                     // Rectangle and polygon column sections are both listed, but only those whose
                     // design type is Check.
-                    if (sectionModelTemp.sectionType == SectionType.RectangleColumnSection || sectionModelTemp.sectionType == SectionType.PolygonColumnSection)
+                    if (sectionModelTemp.sectionType == SectionType.NormalColumnSection || sectionModelTemp.sectionType == SectionType.PolygonColumnSection)
                     {
                         if (sectionModelTemp.designType == DesignType.Check)
                         {

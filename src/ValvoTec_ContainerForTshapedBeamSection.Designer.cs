@@ -104,7 +104,7 @@ namespace ValvoTec
                         TreeNode tnodTemp = null;
                         TreeNode tnodNew = new TreeNode(atbmTemp.name);
                         //先明确截面类型
-                        if (atbmTemp.sectionType == SectionType.RegularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections); }
+                        if (atbmTemp.sectionType == SectionType.NormalColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodRegularColumnSection", this.tvLeftSections); }
                         else if (atbmTemp.sectionType == SectionType.UnregularColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodUnregularColumnSection", this.tvLeftSections); }
                         else if (atbmTemp.sectionType == SectionType.PolygonColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodPolygonColumnSection", this.tvLeftSections); }
                         else if (atbmTemp.sectionType == SectionType.SectionSteelColumnSection) { tnodTemp = getTopTreeNodeByNodeName("tnodSectionSteelColumnSection", this.tvLeftSections); }

@@ -32,7 +32,7 @@ namespace ValvoTec
                 // double.Parse uses the current culture and throws on empty or non-numeric text.
                 // The geometry fields below share this behaviour.
                 aim0.maskant = double.Parse(txbIshapedColumnSectionMaskant.Text);
-                aim0.designType = ckbIshapedColumnSectionCheck.Checked ? DesignType.BeCheck : DesignType.BeDesign;
+                aim0.designType = ckbIshapedColumnSectionCheck.Checked ? DesignType.Check : DesignType.Design;
 
                 aim0.baseGeometry.bwidth = double.Parse(txbIshapedColumnSection_b.Text);
                 aim0.baseGeometry.bheight = double.Parse(txbIshapedColumnSection_h.Text);
