@@ -298,8 +298,8 @@ namespace ValvoTec
                 sccMiddleRight.Resize(boundsMidRight);
                 sccMiddleMain.Resize(boundsMidMain);
                 sccRightMain.Resize(boundsRightMain);
-                sccRightMain.Resize(boundsRightTop);
-                sccRightMain.Resize(boundsRightBottom);
+                sccRightTop.Resize(boundsRightTop);
+                sccRightBottom.Resize(boundsRightBottom);
                 sceMain.ResumeLayout();
 
                 sceMain.AdjustLayout(true);

@@ -34,8 +34,8 @@ namespace BCGSoft.Controls.BackstageView
             Font titleFont = new Font(Font.FontFamily, Font.Size * 1.4f);
             documentsTitle.Font = titleFont;
             placesTitle.Font = titleFont;
-            documentsList.MouseClick += (s, e) => OpenEntry(documentsList, shownDocuments, e, true);
-            placesList.MouseClick += (s, e) => OpenEntry(placesList, shownPlaces, e, false);
+            documentsList.MouseUp += (s, e) => OpenEntry(documentsList, shownDocuments, e, true);
+            placesList.MouseUp += (s, e) => OpenEntry(placesList, shownPlaces, e, false);
             Controls.Add(menu);
             Controls.Add(documentsTitle);
             Controls.Add(placesTitle);

@@ -137,7 +137,10 @@ namespace BCGSoft.ControlBars
                 XmlElement element = doc.CreateElement("Bar");
                 element.SetAttribute("ID", bar.ID.ToString(CultureInfo.InvariantCulture));
                 bar.SaveState(element);
-                root.AppendChild(element);
+                if (element.Attributes.Count > 1 || element.HasChildNodes)
+                {
+                    root.AppendChild(element);
+                }
             }
             try
             {

@@ -52,6 +52,16 @@ namespace BCGSoft.ControlBars.Ribbon
             return TabHeight + CategoryItem.BodyHeight(Font) + 4;
         }
 
+        // The File button's text; there is no File button without a main button or a backstage view.
+        private string MainButtonText()
+        {
+            if (MainButton != null && MainButton.Text != null)
+            {
+                return MainButton.Text;
+            }
+            return MainButton != null || BackStageView != null ? "文件" : null;
+        }
+
         private CategoryPanel ShownCategory()
         {
             if (activeCategory != null && CategoryCollection.Contains(activeCategory))
@@ -107,7 +117,7 @@ namespace BCGSoft.ControlBars.Ribbon
                 tabs.Clear();
                 int x = 0;
                 int h = TabHeight;
-                string main = MainButton != null ? MainButton.Text : (BackStageView != null ? "文件" : null);
+                string main = MainButtonText();
                 mainButtonBounds = Rectangle.Empty;
                 if (main != null)
                 {
@@ -154,7 +164,7 @@ namespace BCGSoft.ControlBars.Ribbon
                 {
                     g.FillRectangle(accent, mainButtonBounds);
                 }
-                TextRenderer.DrawText(g, MainButton != null ? MainButton.Text : "文件", Font, mainButtonBounds, Color.White,
+                TextRenderer.DrawText(g, MainButtonText(), Font, mainButtonBounds, Color.White,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
             CategoryPanel shown = ShownCategory();
