@@ -100,7 +100,8 @@ namespace ValvoTec
         private double xiLimit(UnitModel c0, double fy)
         {
             double beta1 = concreteModel.fcuk > 50 ? 0.8 - (concreteModel.fcuk - 50) * 0.002 : 0.8;
-            double ecu = concreteModel.ecu > 0 ? concreteModel.ecu : 0.0033;
+            // εcu as DesignerThread works it out: 0.0033 − (fcuk − 50)·1e-5, at most 0.0033.
+            double ecu = Math.Min(0.0033, 0.0033 - (concreteModel.fcuk - 50) * 1.0E-5);
             double xib = beta1 / (1 + fy / (steelMaterial.Es * ecu));
             if (c0.beamSecLoc == 1 && c0.beamseismicLevel >= 4) return Math.Min(xib, 0.25);
             if (c0.beamSecLoc == 1 && c0.beamseismicLevel >= 2) return Math.Min(xib, 0.35);

@@ -688,9 +688,9 @@ namespace ValvoTec
                 // Windows Forms exposes no public way to list a control's Paint handlers.
                 // Reflection reads the non-public Events list and the static EventPaint key, then
                 // removes every subscriber, so that a newly drawn graph does not also repaint the
-                // old one. This depends on those private member names.
+                // old one. This depends on those private member names (PaintEvent under Mono).
                 EventHandlerList _events = (EventHandlerList)panGraph.GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panGraph, null);           
-                FieldInfo ff = typeof(Control).GetField("EventPaint", BindingFlags.NonPublic | BindingFlags.Static);
+                FieldInfo ff = typeof(Control).GetField("EventPaint", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("PaintEvent", BindingFlags.NonPublic | BindingFlags.Static);
                 Delegate eventDelegate = _events[ff.GetValue(panGraph)];
                 if (eventDelegate != null)
                 {

@@ -1,0 +1,80 @@
+using System;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+// The model and the project are static singletons in the program, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ValvoTec.Tests
+{
+    /// <summary>
+    /// Makes a ValvoTec form behind the licence check: its constructor never runs. Fields are read and
+    /// set, and private methods called, by name.
+    /// </summary>
+    internal static class FormHarness
+    {
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>A form with no controls: only its model fields are set as the constructor sets them.</summary>
+        public static ValvoTec Bare()
+        {
+            var form = (ValvoTec)FormatterServices.GetUninitializedObject(typeof(ValvoTec));
+            Set(form, "curModel", Model.getCurModel());
+            Set(form, "curProject", Project.getCurProject());
+            return form;
+        }
+
+        /// <summary>
+        /// A form whose window is built as the constructor builds it before the licence check:
+        /// the Form base, InitializeComponent, InitializePanelSize, the model and a new project.
+        /// </summary>
+        public static ValvoTec Built()
+        {
+            var form = (ValvoTec)FormatterServices.GetUninitializedObject(typeof(ValvoTec));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            Call(form, "InitializeComponent");
+            Call(form, "InitializePanelSize");
+            Set(form, "curModel", Model.getCurModel());
+            Call(form, "newProject_OnExecuteCommand", null, null);
+            return form;
+        }
+
+        public static object Get(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, All);
+                if (f != null) return f.GetValue(o);
+                var p = t.GetProperty(name, All);
+                if (p != null) return p.GetValue(o);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, All);
+                if (f != null) { f.SetValue(o, value); return; }
+                var p = t.GetProperty(name, All);
+                if (p != null) { p.SetValue(o, value); return; }
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            try
+            {
+                return o.GetType().GetMethod(name, All).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+    }
+}

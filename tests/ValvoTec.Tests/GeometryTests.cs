@@ -1,0 +1,180 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace ValvoTec.Tests
+{
+    /// <summary>
+    /// Outline points, area and centroid of the section shapes, and the fibre and strip splits that
+    /// must give the same area and centroid (SectionModel.split warns when they do not).
+    /// </summary>
+    public class GeometryTests
+    {
+        private static void Near(double expected, double actual, double tolerance = 1e-6)
+        {
+            Assert.InRange(actual, expected - tolerance, expected + tolerance);
+        }
+
+        private static void Outline(GeometryModel g, params double[] xy)
+        {
+            Assert.Equal(xy.Length / 2, g.pointList.Count);
+            for (int i = 0; i < g.pointList.Count; i++)
+            {
+                Near(xy[2 * i], g.pointList[i].x);
+                Near(xy[2 * i + 1], g.pointList[i].y);
+            }
+        }
+
+        [Fact]
+        public void RectangleIsCentredOnItsCentre()
+        {
+            var r = new RectangleModel(400, 600) { geometryCenter = new PointModel(50, -20) };
+            Near(240000, r.calArea());
+            Near(50, r.wc.x);
+            Near(-20, r.wc.y);
+            Outline(r, 250, 280, -150, 280, -150, -320, 250, -320);
+        }
+
+        [Fact]
+        public void CircleAreaIsExactAndOutlineLiesOnTheRadius()
+        {
+            var c = new CircleModel(300) { geometryCenter = new PointModel(10, 20) };
+            Near(Math.PI * 300 * 300, c.calArea());
+            PointModel wc = c.calwc();
+            Near(10, wc.x);
+            Near(20, wc.y);
+            Assert.Equal(8, c.pointList.Count);
+            Assert.All(c.pointList, p => Near(300, Math.Sqrt((p.x - 10) * (p.x - 10) + (p.y - 20) * (p.y - 20))));
+            Near(320, c.pointList[0].y);
+        }
+
+        [Fact]
+        public void TshapeAndItsQuarterTurn()
+        {
+            // Flange 1300 x 300 centred at x = (600 - 400) / 2 = 100, web 300 x 500 centred at y = -400.
+            var t = new TshapedModel { lfwidth = 400, rfwidth = 600 };
+            Near(540000, t.calArea());
+            Near(390000.0 * 100 / 540000, t.wc.x);
+            Near(150000.0 * -400 / 540000, t.wc.y);
+            Outline(t, 750, 150, -550, 150, -550, -150, -150, -150, -150, -650, 150, -650, 150, -150, 750, -150);
+
+            // geometryAngle 1 turns the section a quarter counter-clockwise: (x, y) -> (-y, x).
+            t.geometryAngle = 1;
+            Near(540000, t.calArea());
+            Near(-150000.0 * -400 / 540000, t.wc.x);
+            Near(390000.0 * 100 / 540000, t.wc.y);
+            Near(-150, t.pointList[0].x);
+            Near(750, t.pointList[0].y);
+        }
+
+        [Fact]
+        public void LshapeOutlineStartsAtTheTopOfTheLeg()
+        {
+            // Leg 200 x 700 centred at (0, 250), band 500 x 200 centred at (350, 0).
+            var l = new LshapedModel();
+            Near(240000, l.calArea());
+            Near(100000.0 * 350 / 240000, l.wc.x);
+            Near(140000.0 * 250 / 240000, l.wc.y);
+            Outline(l, 100, 600, -100, 600, -100, -100, 600, -100, 600, 100, 100, 100);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void PolygonKeepsItsVerticesInEitherWinding(bool counterClockwise)
+        {
+            // Trapezoid with bases 400 and 200, height 300: centroid y = h(b1 + 2b2) / (3(b1 + b2)).
+            var p = new PolygonModel();
+            double[] xy = { 0, 0, 400, 0, 300, 300, 100, 300 };
+            for (int i = 0; i < 4; i++)
+            {
+                int k = counterClockwise ? i : 3 - i;
+                p.pointList.Add(new PointModel(xy[2 * k], xy[2 * k + 1]));
+            }
+            Near(90000, p.calArea());
+            Near(200, p.wc.x);
+            Near(300.0 * (400 + 400) / (3 * 600), p.wc.y);
+            Assert.Equal(4, p.pointList.Count);
+        }
+
+        /// <summary>
+        /// A 200 x 200 square whose top edge is an arc of the given sweep (degrees) on the 200 chord.
+        /// As the DXF import stores it (bulge = -4 atan(dxf bulge)), a negative bulge bulges outward
+        /// in a counter-clockwise list and a positive one in a clockwise list. The segment is added
+        /// when it bulges out and cut away when it bulges in, whatever the sweep.
+        /// </summary>
+        [Theory]
+        [InlineData(true, -90)]
+        [InlineData(true, 90)]
+        [InlineData(false, 180)]
+        [InlineData(false, -180)]
+        public void ArcEdgeAddsOrCutsItsSegment(bool counterClockwise, double bulge)
+        {
+            var p = new PolygonModel();
+            if (counterClockwise)
+            {
+                p.pointList.Add(new PointModel(-100, -100));
+                p.pointList.Add(new PointModel(100, -100));
+                p.pointList.Add(new PointModel(100, 100, 0, bulge));
+                p.pointList.Add(new PointModel(-100, 100));
+            }
+            else
+            {
+                p.pointList.Add(new PointModel(-100, -100));
+                p.pointList.Add(new PointModel(-100, 100, 0, bulge));
+                p.pointList.Add(new PointModel(100, 100));
+                p.pointList.Add(new PointModel(100, -100));
+            }
+            double theta = Math.Abs(bulge) * Math.PI / 180, r = 100 / Math.Sin(theta / 2);
+            double segment = r * r / 2 * (theta - Math.Sin(theta));
+            double rise = 4 * r * Math.Pow(Math.Sin(theta / 2), 3) / (3 * (theta - Math.Sin(theta))) - r * Math.Cos(theta / 2);
+            double sign = (bulge < 0) == counterClockwise ? 1 : -1;
+            double area = 40000 + sign * segment;
+
+            Near(area, p.calArea(), 1e-3);
+            Near(sign * segment * (100 + sign * rise) / area, p.wc.y, 1e-3);
+            PointModel max = new PointModel(), min = new PointModel();
+            p.findRect(max, min);
+            Near(sign > 0 ? 100 + r * (1 - Math.Cos(theta / 2)) : 100, max.y, 0.5);
+        }
+
+        public static TheoryData<string, int> Shapes = new TheoryData<string, int>
+        {
+            { "rectangle", 1 }, { "rectangle", 0 }, { "circle", 1 }, { "circle", 0 },
+            { "T turned", 1 }, { "T turned", 0 }, { "L", 1 }, { "L", 0 }, { "polygon", 1 }, { "polygon", 0 },
+        };
+
+        [Theory]
+        [MemberData(nameof(Shapes))]
+        public void SplitReproducesAreaAndCentroid(string shape, int partitionType)
+        {
+            GeometryModel g;
+            switch (shape)
+            {
+                case "rectangle": g = new RectangleModel(400, 600); break;
+                case "circle": g = new CircleModel(300); break;
+                case "T turned": g = new TshapedModel { lfwidth = 400, rfwidth = 600, geometryAngle = 1 }; break;
+                case "L": g = new LshapedModel(); break;
+                default:
+                    g = new PolygonModel();
+                    foreach (var xy in new[] { (0, 0), (400, 0), (300, 300), (100, 300) })
+                    {
+                        g.pointList.Add(new PointModel(xy.Item1, xy.Item2));
+                    }
+                    break;
+            }
+            // Strips are cut across a direction turned 30 degrees, as calnl cuts them for that angle.
+            g.partitionType = partitionType;
+            g.gridLength = 20;
+            g.stripHeight = 20;
+            g.angle = partitionType == 0 ? Math.PI / 6 : 0;
+            Assert.True(g.split());
+            double area = g.parts.Sum(q => q.area);
+            double x = g.parts.Sum(q => q.area * q.center.x) / area, y = g.parts.Sum(q => q.area * q.center.y) / area;
+            double expected = g.calArea();
+            Near(expected, area, expected * 1e-9);
+            Near(g.wc.x, x, 1e-6);
+            Near(g.wc.y, y, 1e-6);
+        }
+    }
+}

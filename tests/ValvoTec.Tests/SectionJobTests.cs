@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ValvoTec.Tests
+{
+    public class SectionJobTests
+    {
+        private static T Ctl<T>(ValvoTec form, string name) => (T)FormHarness.Get(form, name);
+        private static void Text(ValvoTec form, string name, string text) => Ctl<Control>(form, name).Text = text;
+        private static Project Project(ValvoTec form) => (Project)FormHarness.Get(form, "curProject");
+
+        [Fact]
+        public void CrossColumnSectionIsCreatedEditedAndSaved()
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, "btnNewCrossColumnSection_ExecuteCommand", null, null);
+            var name = Ctl<TextBox>(form, "txbCrossColumnSectionName").Text;
+            Text(form, "txbCrossColumnSection_b", "350");
+            Text(form, "txbCrossColumnSection_l1", "450");
+            FormHarness.Call(form, "btnSaveCrossColumnSection_Click", null, EventArgs.Empty);
+
+            Assert.Equal($"截面\"{name}\"保存成功", Boxes.Status(form));
+            var saved = Assert.IsType<ArchCrossModel>(Assert.Single(Project(form).sectionList));
+            var g = saved.baseGeometry;   // a new cross has all arms alike, so h and l2..l4 follow b and l1
+            Assert.Equal((name, 350.0, 350.0, 450.0, 450.0), (saved.name, g.updownwidth, g.leftrightwidth, g.upflength, g.rightflength));
+            Assert.Equal(SectionType.UnregularColumnSection, saved.sectionType);
+            var node = Ctl<TreeView>(form, "tvLeftSections").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == name);
+
+            // Opened again from the tree, renamed and widened: the same entry is replaced.
+            FormHarness.Call(form, "tvLeftSections_AfterSelect", null, new TreeViewEventArgs(node));
+            Text(form, "txbCrossColumnSectionName", "X1");
+            foreach (var box in new[] { "ckbCrossColumnSectionAllSame", "ckbCrossColumnSectionLrSame" }) Ctl<CheckBox>(form, box).Checked = false;
+            Text(form, "txbCrossColumnSection_l3", "500");
+            FormHarness.Call(form, "btnSaveCrossColumnSection_Click", null, EventArgs.Empty);
+            saved = Assert.IsType<ArchCrossModel>(Assert.Single(Project(form).sectionList));
+            Assert.Equal(("X1", 500.0, 450.0), (saved.name, saved.baseGeometry.leftflength, saved.baseGeometry.rightflength));
+            Assert.Equal("X1", node.Text);
+
+            // A flange width out of range is refused and the saved section stays as it was.
+            Text(form, "txbCrossColumnSection_b", "50");
+            FormHarness.Call(form, "btnSaveCrossColumnSection_Click", null, EventArgs.Empty);
+            Assert.Contains("上下翼宽b超出范围", Boxes.Status(form));
+            Assert.Equal(350.0, ((ArchCrossModel)Assert.Single(Project(form).sectionList)).baseGeometry.updownwidth);
+        }
+
+        private static string[] Row(dynamic row, int cells) => Enumerable.Range(0, cells).Select(i => (string)row.ItemCollection[i].ItemData.ToString()).ToArray();
+        private static dynamic Rows(ValvoTec form, string data) => ((dynamic)FormHarness.Get(form, data)).RowCollection;
+
+        [Fact]
+        public void PolygonSectionRebarsComeFromVerticesAndAreAddedDeletedAndSaved()
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, "btnNewPolygonColumnSection_ExecuteCommand", null, null);
+            Ctl<NumericUpDown>(form, "nudPolygonColumnSectionEdgeSteelNumber").Value = 3;   // 3 bars an edge, corners included
+            Text(form, "nudPolygonColumnSectionEdgeLength", "600");
+            FormHarness.Call(form, "nudPolygonColumnSectionGernateVertices_Click", null, EventArgs.Empty);
+            FormHarness.Call(form, "btnGetPolygonColumnSectionRebarFromVertexs_Click", null, EventArgs.Empty);
+
+            var bars = ((System.Collections.IEnumerable)Rows(form, "gdataPolygonRebar")).Cast<object>().Select(r => Row(r, 4)).ToList();
+            Assert.Equal(8, bars.Count);
+            Assert.Equal(4, bars.Count(b => b[0].TrimStart('-') == b[1].TrimStart('-') && b[3] == "d32"));   // corner bars
+            Assert.Equal(4, bars.Count(b => b[3] == "d18"));
+            Assert.All(((System.Collections.IEnumerable)Rows(form, "gdataPolygonVertex")).Cast<object>(), v => Assert.Equal("0", Row(v, 4)[3]));
+
+            FormHarness.Call(form, "btnAddPolygonColumnSectionRebar_Click", null, EventArgs.Empty);
+            Text(form, "txbAddPolygonColumnSectionRebar_x", "10");
+            Text(form, "txbAddPolygonColumnSectionRebar_y", "-20");
+            FormHarness.Call(form, "btnSaveAddPolygonColumnSectionRebar_Click", null, EventArgs.Empty);
+            Assert.Equal(9, (int)Rows(form, "gdataPolygonRebar").Count);
+            Assert.Equal(new[] { "10.0", "-20.0" }, Row(Rows(form, "gdataPolygonRebar")[1], 2));   // below the focused first row
+            FormHarness.Call(form, "btnSavePolygonColumnSection_Click", null, EventArgs.Empty);
+            var saved = Assert.IsType<ArchPolygonModel>(Assert.Single(Project(form).sectionList));
+            Assert.Equal((4, 9), (saved.archPointList.Count, saved.steelModelList.Count));
+
+            // The focused (added) bar is deleted once the confirmation is answered, and the edit saves over the entry.
+            var boxes = Boxes.Answer(() => FormHarness.Call(form, "btnDelPolygonColumnSectionRebar_Click", null, EventArgs.Empty));
+            Assert.Equal(new[] { "删除确认" }, boxes);
+            Assert.DoesNotContain(((System.Collections.IEnumerable)Rows(form, "gdataPolygonRebar")).Cast<object>(), r => Row(r, 2)[0] == "10.0");
+            FormHarness.Call(form, "btnSavePolygonColumnSection_Click", null, EventArgs.Empty);
+            saved = Assert.IsType<ArchPolygonModel>(Assert.Single(Project(form).sectionList));
+            Assert.Equal(8, saved.steelModelList.Count);
+            Assert.Equal(DesignType.Check, saved.designType);
+        }
+
+        [Fact]
+        public void PolygonSteelLibraryIsBuiltSavedAndReadBack()
+        {
+            var model = Model.getCurModel();
+            var (filePath, polygons) = (model.filePath, model.steelPolygonList);
+            model.filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+            model.steelPolygonList = new System.Collections.Generic.List<SteelPolygonModel>();
+            try
+            {
+                var form = Boxes.Fresh();
+                FormHarness.Call(form, "obiPolygonSteel_OnExecuteCommand", null, null);
+                FormHarness.Call(form, "btnAddPolygonSteel_Click", null, EventArgs.Empty);
+                Text(form, "txtPolygonSteelAddVertexX", "200");
+                Text(form, "txtPolygonSteelAddVertexY", "300");
+                FormHarness.Call(form, "btnSavePolygonSteelAddRectangleVertex_Click", null, EventArgs.Empty);   // 200 x 300 about the origin
+                FormHarness.Call(form, "btnAddPolygonSteelVertex_Click", null, EventArgs.Empty);
+                Text(form, "txtPolygonSteelAddVertexX", "0");
+                Text(form, "txtPolygonSteelAddVertexY", "250");
+                FormHarness.Call(form, "btnSaveAddPolygonSteelVertex_Click", null, EventArgs.Empty);   // a gable on the top edge
+                FormHarness.Call(form, "btnSaveAddPolygonSteel_Click", null, EventArgs.Empty);
+                Assert.Equal("型钢Polygon-0001保存成功", Boxes.Status(form));
+
+                // An outline that leaves the origin outside is refused.
+                FormHarness.Call(form, "btnAddPolygonSteel_Click", null, EventArgs.Empty);
+                foreach (var (x, y) in new[] { ("100", "100"), ("200", "100"), ("200", "200") })
+                {
+                    FormHarness.Call(form, "btnAddPolygonSteelVertex_Click", null, EventArgs.Empty);
+                    Text(form, "txtPolygonSteelAddVertexX", x);
+                    Text(form, "txtPolygonSteelAddVertexY", y);
+                    FormHarness.Call(form, "btnSaveAddPolygonSteelVertex_Click", null, EventArgs.Empty);
+                }
+                FormHarness.Call(form, "btnSaveAddPolygonSteel_Click", null, EventArgs.Empty);
+                Assert.Equal("坐标原点必须位于多边形内部，请修改顶点坐标", Boxes.Status(form));
+
+                FormHarness.Call(form, "btnSavePolygonSteel_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(model.filePath + "steelpolygondat.dat"));
+                model.steelPolygonList = new System.Collections.Generic.List<SteelPolygonModel>();
+                var read = Assert.Single(model.getSteelPolygonList());
+                Assert.Equal("Polygon-0001", read.polygonName);
+                Assert.Equal(new[] { (-100.0, 150.0), (0.0, 250.0), (100.0, 150.0), (100.0, -150.0), (-100.0, -150.0) },
+                    read.baseGeometry.pointList.Select(pt => (pt.x, pt.y)));
+            }
+            finally
+            {
+                if (Directory.Exists(model.filePath)) Directory.Delete(model.filePath, true);
+                (model.filePath, model.steelPolygonList) = (filePath, polygons);
+            }
+        }
+
+        [Fact]
+        public void ArcSegmentsOfABulgedPolyline()
+        {
+            // A DXF bulge of 1 (a semicircle) is held as a 180° central angle; the other edges are straight.
+            var points = new[] { new PointModel(0, 0, 0, 180), new PointModel(200, 0, 0, 0), new PointModel(200, 300, 0, -90), new PointModel(0, 300, 0, 0) }.ToList();
+            var segments = new PointValueList(points).getArcSegmentList();
+
+            Assert.Equal(4, segments.Count);
+            var semi = segments[0];
+            Assert.Equal((100.0, 180.0), (Math.Round(semi.archR, 9), semi.archAngle));
+            Assert.Equal((100.0, -100.0), (Math.Round(semi.midPoint.x, 9), Math.Round(semi.midPoint.y, 9)));   // counter-clockwise from (0,0) to (200,0)
+            Assert.Equal((0.0, 0.0, 200.0, 150.0), (segments[1].archR, segments[1].archAngle, segments[1].midPoint.x, segments[1].midPoint.y));
+            var quarter = segments[2];   // -90°: clockwise about (100,400), radius chord/√2
+            Assert.Equal(200 / Math.Sqrt(2), quarter.archR, 9);
+            Assert.Equal((100.0, Math.Round(400 - 200 / Math.Sqrt(2), 9)), (Math.Round(quarter.midPoint.x, 9), Math.Round(quarter.midPoint.y, 9)));
+            Assert.Equal((0.0, 0.0), (segments[3].endPoint.x, segments[3].endPoint.y));   // the outline closes
+        }
+    }
+}
