@@ -238,6 +238,8 @@ namespace BCGSoft.Controls.BackstageView
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         private void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             int menuWidth = menu.Width;
             menu.SetBounds(0, 0, menuWidth, Height);
             int left = menuWidth + 24;

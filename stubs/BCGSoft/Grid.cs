@@ -251,6 +251,8 @@ namespace BCGSoft.Controls.Grid
 
         private void UpdateScrollBars()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (initializing || updatingBars)
             {
                 return;

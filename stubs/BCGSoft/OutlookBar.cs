@@ -76,6 +76,8 @@ namespace BCGSoft.Controls.OutlookBar
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         private void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (laying)
             {
                 return;
@@ -284,6 +286,8 @@ namespace BCGSoft.Controls.OutlookBar
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         private void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (embeddedControl != null)
             {
                 return;

@@ -107,6 +107,8 @@ namespace BCGSoft.ControlBars.Ribbon
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         private void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (laying)
             {
                 return;
@@ -260,6 +262,8 @@ namespace BCGSoft.ControlBars.Ribbon
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         internal void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (laying)
             {
                 return;
@@ -681,6 +685,8 @@ namespace BCGSoft.ControlBars.Ribbon
         // Called from OnSizeChanged too: Mono can leave a resized control's layout pending.
         private void ArrangeChildren()
         {
+            // Nothing is laid out while the process ends: the finalizer thread disposes the form after its fonts.
+            if (Environment.HasShutdownStarted) return;
             if (caption == null)
             {
                 input.SetBounds(0, 0, Width, Height);
