@@ -247,7 +247,10 @@ namespace ValvoTec
                             for (int nt = Math.Max(2, (int)Math.Ceiling(TopRebarArea / tBar.Area)); nt <= 3 * rowFit(tBar.Diameter, true); nt++)
                             {
                                 double area0 = nb * bBar.Area + nt * tBar.Area;
-                                if (area0 < minArea || area0 > maxArea) continue;
+                                // The search window is set on the faces that need steel; a face that needs
+                                // none still gets its 2 bars.
+                                double needed = (BotRebarArea > 0 ? nb * bBar.Area : 0) + (TopRebarArea > 0 ? nt * tBar.Area : 0);
+                                if (needed < minArea || needed > maxArea) continue;
                                 SteelBeamNumberModel sbn = new SteelBeamNumberModel();
                                 sbn.area = area0;
                                 sbn.daBar = b;

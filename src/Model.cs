@@ -214,8 +214,8 @@ namespace ValvoTec
     private Model()
     {
 
-      appDir =Application.StartupPath + "\\";
-      filePath = appDir + "File\\";
+      appDir =Application.StartupPath + Path.DirectorySeparatorChar;
+      filePath = appDir + "File" + Path.DirectorySeparatorChar;
       pm3dPictureName = "pm3dpic.png";
       secPictureName = "secpic.png";
       largestLoadPmPictureName = "largestpmpic.png";

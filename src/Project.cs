@@ -285,6 +285,14 @@ namespace ValvoTec
             return curProject;
         }
 
+        /// <summary>
+        /// Makes an opened project the one getCurProject returns.
+        /// </summary>
+        public static void setCurProject(Project project)
+        {
+            curProject = project;
+        }
+
         ///<summary>
         ///删除工程的信息 
         ///</summary>

@@ -307,8 +307,8 @@ namespace ValvoTec
                 bolInitFinished = false;
                 txbColumnUnit_lc2.Text = txbColumnUnit_h.Text;
                 txbColumnUnit_lc3.Text = txbColumnUnit_h.Text;
-                setColumnUnitNeedSaveState(true);
                 bolInitFinished = bolInit0;
+                setColumnUnitNeedSaveState(true);
             }
             catch (Exception ex)
             {

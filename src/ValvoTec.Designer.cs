@@ -439,6 +439,7 @@ namespace ValvoTec
                         {
                             throw new System.Exception(String.Format("错误：读入文件\"{0}\"失败", strCurProjectName));
                         }
+                        Project.setCurProject(curProject);
                         obpUnit.Visible = true;
                         obpSection.Visible = true;
                         if (curProject.unitList.Count > 0)

@@ -80,7 +80,7 @@ namespace ValvoTec.Tests
         {
             var section = new ArchRectangleBeamModel();   // 300 x 600
             section.setRebarCount(Model.getCurModel());
-            var (_, project, unit, run) = Run(section, 1.0, Load(0, 250, -120));
+            var (_, project, unit, run) = Run(section, 1.0, Load(0, 250, 0));   // one face needs steel, as at most beam sections
 
             Assert.Contains("理论计算配筋面积", run.getCalInfo());
             Assert.Equal(project.maxSchemeNum, unit.sScheme.Count);

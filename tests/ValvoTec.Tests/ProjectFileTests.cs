@@ -96,6 +96,7 @@ namespace ValvoTec.Tests
 
                 Assert.StartsWith("打开文件", Boxes.Status(form));
                 p = (Project)FormHarness.Get(form, "curProject");
+                Assert.Same(p, Project.getCurProject());   // the one the report reads
                 var sec = Assert.IsType<ArchRectangleModel>(Assert.Single(p.sectionList));
                 Assert.Equal(700.0, sec.baseGeometry.height);
                 Assert.Equal(900.0, Assert.Single(Assert.Single(p.unitList).loadList).Pu);

@@ -57,6 +57,17 @@ namespace ValvoTec.Tests
         }
 
         [Fact]
+        public void EditingAColumnUnitsLengthEnablesSave()
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Set(form, "bolInitFinished", true);   // as the constructor leaves it
+            var save = (System.Windows.Forms.Button)FormHarness.Get(form, "btnColumnUnit_save");
+            save.Enabled = false;   // a unit opened from the tree
+            ((System.Windows.Forms.TextBox)FormHarness.Get(form, "txbColumnUnit_h")).Text = "4000";
+            Assert.True(save.Enabled);
+        }
+
+        [Fact]
         public void Sap2000CircleDiameterAndFirstStoreyLengthFactor()
         {
             var text = ImportTests.FrameModel + @"SECTION CIR600 type=Circle mat=C30 t3=600 t2=400 rebar=column matlong=HRB400 matconfine=HRB400 cover=30
