@@ -20,7 +20,10 @@ namespace ValvoTec
             ClientSize = new Size(320, 120);
             lblApplicationName.Dock = DockStyle.Fill;
             lblApplicationName.TextAlign = ContentAlignment.MiddleCenter;
+            Button btnOk = new Button() { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(lblApplicationName);
+            Controls.Add(btnOk);
+            AcceptButton = btnOk;
         }
 
         public string ApplicationName
