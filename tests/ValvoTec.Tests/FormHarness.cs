@@ -21,6 +21,7 @@ namespace ValvoTec.Tests
         public static ValvoTec Bare()
         {
             var form = (ValvoTec)FormatterServices.GetUninitializedObject(typeof(ValvoTec));
+            GC.SuppressFinalize(form);   // its Dispose would run on the finalizer thread, on fields never set
             Set(form, "curModel", Model.getCurModel());
             Set(form, "curProject", Project.getCurProject());
             return form;
@@ -34,6 +35,7 @@ namespace ValvoTec.Tests
         {
             var form = (ValvoTec)FormatterServices.GetUninitializedObject(typeof(ValvoTec));
             typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            GC.SuppressFinalize(form);   // Mono's Form.Dispose(false) lays the window out on the finalizer thread
             Call(form, "InitializeComponent");
             Call(form, "InitializePanelSize");
             Set(form, "curModel", Model.getCurModel());
