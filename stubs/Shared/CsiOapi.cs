@@ -803,22 +803,22 @@ namespace SAP2000v1
         internal cLoadCases(ModelFile model)
         {
             this.model = model;
-            StaticLinear = new cCaseStaticLinear(model);
-            StaticNonlinear = new cCaseStaticNonlinear(model);
+            StaticLinear = new cCaseLoads(model, eLoadCaseType.LinearStatic);
+            StaticNonlinear = new cCaseLoads(model, eLoadCaseType.NonlinearStatic);
 #if !ETABS
-            Buckling = new cCaseBuckling(model);
-            StaticLinearMultistep = new cCaseStaticLinearMultistep(model);
+            Buckling = new cCaseLoads(model, eLoadCaseType.Buckling);
+            StaticLinearMultistep = new cCaseLoads(model, eLoadCaseType.LinearStaticMultiStep);
 #endif
         }
 
-        public cCaseStaticLinear StaticLinear { get; }
+        public cCaseLoads StaticLinear { get; }
 
-        public cCaseStaticNonlinear StaticNonlinear { get; }
+        public cCaseLoads StaticNonlinear { get; }
 
 #if !ETABS
-        public cCaseBuckling Buckling { get; }
+        public cCaseLoads Buckling { get; }
 
-        public cCaseStaticLinearMultistep StaticLinearMultistep { get; }
+        public cCaseLoads StaticLinearMultistep { get; }
 #endif
 
         public int GetNameList(ref int NumberNames, ref string[] MyName)
@@ -870,67 +870,23 @@ namespace SAP2000v1
         }
     }
 
-    public class cCaseStaticLinear
+    /// <summary>The loads of one kind of load case (StaticLinear, StaticNonlinear, ...).</summary>
+    public class cCaseLoads
     {
         private readonly ModelFile model;
+        private readonly eLoadCaseType caseType;
 
-        internal cCaseStaticLinear(ModelFile model)
+        internal cCaseLoads(ModelFile model, eLoadCaseType caseType)
         {
             this.model = model;
+            this.caseType = caseType;
         }
 
         public int GetLoads(string Name, ref int NumberLoads, ref string[] LoadType, ref string[] LoadName, ref double[] SF)
         {
-            return cLoadCases.GetLoads(model, eLoadCaseType.LinearStatic, Name, ref NumberLoads, ref LoadType, ref LoadName, ref SF);
+            return cLoadCases.GetLoads(model, caseType, Name, ref NumberLoads, ref LoadType, ref LoadName, ref SF);
         }
     }
-
-    public class cCaseStaticNonlinear
-    {
-        private readonly ModelFile model;
-
-        internal cCaseStaticNonlinear(ModelFile model)
-        {
-            this.model = model;
-        }
-
-        public int GetLoads(string Name, ref int NumberLoads, ref string[] LoadType, ref string[] LoadName, ref double[] SF)
-        {
-            return cLoadCases.GetLoads(model, eLoadCaseType.NonlinearStatic, Name, ref NumberLoads, ref LoadType, ref LoadName, ref SF);
-        }
-    }
-
-#if !ETABS
-    public class cCaseBuckling
-    {
-        private readonly ModelFile model;
-
-        internal cCaseBuckling(ModelFile model)
-        {
-            this.model = model;
-        }
-
-        public int GetLoads(string Name, ref int NumberLoads, ref string[] LoadType, ref string[] LoadName, ref double[] SF)
-        {
-            return cLoadCases.GetLoads(model, eLoadCaseType.Buckling, Name, ref NumberLoads, ref LoadType, ref LoadName, ref SF);
-        }
-    }
-
-    public class cCaseStaticLinearMultistep
-    {
-        private readonly ModelFile model;
-
-        internal cCaseStaticLinearMultistep(ModelFile model)
-        {
-            this.model = model;
-        }
-
-        public int GetLoads(string Name, ref int NumberLoads, ref string[] LoadType, ref string[] LoadName, ref double[] SF)
-        {
-            return cLoadCases.GetLoads(model, eLoadCaseType.LinearStaticMultiStep, Name, ref NumberLoads, ref LoadType, ref LoadName, ref SF);
-        }
-    }
-#endif
 
     public class cCombo
     {
