@@ -13,7 +13,7 @@ namespace ValvoTec
         {
             if(e.Node.Level == 1)
             {
-                SectionModel sm = curProject.getSectionByName(e.Node.Text.Trim()).clone();
+                SectionModel sm = curProject?.getSectionByName(e.Node.Text.Trim())?.clone();
                 if (sm == null)
                 {
                     return;

@@ -3226,9 +3226,7 @@ namespace ValvoTec
             int i = 0;
             foreach (PointModel p in steelPolygonModel.baseGeometry.pointList)
             {
-                // Polygon y is added without negation while moveRy is subtracted, so model Y is
-                // drawn pointing down the screen.
-                curvePoints[i++] = new PointF((float)(p.x * ratio + moveRx), (float)(p.y * ratio - moveRy));
+                curvePoints[i++] = new PointF((float)(p.x * ratio + moveRx), (float)(-p.y * ratio - moveRy));
             }
             graphics0.DrawPolygon(drawPen, curvePoints);
             // This changes only the local matrix after it has been applied, so the graphics

@@ -116,7 +116,7 @@ namespace ValvoTec
             this.gpbColumnLoadButtonsGroup.Controls.Add(this.btnDelColumnLoad);
             this.gpbColumnLoadButtonsGroup.Controls.Add(this.btnSaveColumnLoad);
             this.gpbColumnLoadButtonsGroup.Controls.Add(this.btnAddColumnLoad);
-            this.gpbColumnLoadButtonsGroup.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.gpbColumnLoadButtonsGroup.Dock = System.Windows.Forms.DockStyle.Top;
             this.gpbColumnLoadButtonsGroup.Location = new System.Drawing.Point(3, 153);
             this.gpbColumnLoadButtonsGroup.Name = "gpbColumnLoadButtonsGroup";
             this.gpbColumnLoadButtonsGroup.Size = new System.Drawing.Size(863, 37);
@@ -184,7 +184,7 @@ namespace ValvoTec
             this.gpbColumnLoadNew.Controls.Add(this.txbColumnLoadAdd_P);
             this.gpbColumnLoadNew.Controls.Add(this.label75);
             this.gpbColumnLoadNew.Controls.Add(this.txbColumnLoadAdd_name);
-            this.gpbColumnLoadNew.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.gpbColumnLoadNew.Dock = System.Windows.Forms.DockStyle.Top;
             this.gpbColumnLoadNew.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.gpbColumnLoadNew.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.gpbColumnLoadNew.Location = new System.Drawing.Point(3, 190);

@@ -552,6 +552,7 @@ namespace ValvoTec
         {
             try
             {
+                if (ckbCrossAdd_allSame.Checked) ckbCrossAdd_allSame_CheckStateChanged(sender, e);
                 drawAddingCrossSteel(panRightBottomGraph);
 
                 String str = String.Format("修改完成");

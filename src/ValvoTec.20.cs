@@ -798,7 +798,7 @@ namespace ValvoTec
 
                 gpbRebarNew.Visible = false;
 
-                btnAddRingSteel.Enabled = true;
+                btnAddRebar.Enabled = true;
             }
             catch (Exception exc)
             {

@@ -85,7 +85,7 @@ namespace ValvoTec
         this.grdSteelMaterial.Refresh();
         this.panMidMain.Refresh();
         this.gpbSteelMaterialNew.Visible = false;
-        this.btnAddRingSteel.Enabled = true;
+        this.btnAddSteelMaterial.Enabled = true;
       }
       catch (Exception ex)
       {
@@ -616,7 +616,7 @@ namespace ValvoTec
         this.grdSectionSteelMaterial.Refresh();
         this.panMidMain.Refresh();
         this.gpbSectionSteelMaterialNew.Visible = false;
-        this.btnAddRingSteel.Enabled = true;
+        this.btnAddSectionSteelMaterial.Enabled = true;
       }
       catch (Exception ex)
       {

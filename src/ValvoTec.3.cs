@@ -741,13 +741,13 @@ namespace ValvoTec
             try
             {
                 // All inputs are trimmed, so the name is compared for duplicates in its trimmed
-                // form.
+                // form. A component that the unit's layout hides is 0.
                 string columnLoad_newName = txbColumnLoadAdd_name.Text.Trim();
-                string columnLoad_newP = txbColumnLoadAdd_P.Text.Trim();
-                string columnLoad_newMuxTop = txbColumnLoadAdd_M3T.Text.Trim();
-                string columnLoad_newMuxDown = txbColumnLoadAdd_M3B.Text.Trim();
-                string columnLoad_newMuyTop = txbColumnLoadAdd_M2T.Text.Trim();
-                string columnLoad_newMuyDown = txbColumnLoadAdd_M2B.Text.Trim();
+                string columnLoad_newP = colColumnLoadP.Visible ? txbColumnLoadAdd_P.Text.Trim() : "0";
+                string columnLoad_newMuxTop = colColumnLoadM3T.Visible ? txbColumnLoadAdd_M3T.Text.Trim() : "0";
+                string columnLoad_newMuxDown = colColumnLoadM3B.Visible ? txbColumnLoadAdd_M3B.Text.Trim() : "0";
+                string columnLoad_newMuyTop = colColumnLoadM2T.Visible ? txbColumnLoadAdd_M2T.Text.Trim() : "0";
+                string columnLoad_newMuyDown = colColumnLoadM2B.Visible ? txbColumnLoadAdd_M2B.Text.Trim() : "0";
                 bool columnLoad_newAntiseismic = ckbColumnLoadAdd_AntiSeismic.Checked;
                 LoadModel lm = new LoadModel();
                 // Any parse failure returns here before the duplicate check. The grid and the load

@@ -433,6 +433,7 @@ namespace ValvoTec
 		{
 			try
 			{
+				if (ckbIshapedAdd_fsame.Checked) ckbIshapedAdd_fsame_CheckStateChanged(sender, e);
 				drawAddingIsectionSteel(panRightBottomGraph);
 				string msg = string.Format("修改完成");
 				stabpInfo0.Text = msg;

@@ -784,9 +784,9 @@ namespace ValvoTec
             this.gpbMidUnitLoad.AutoSize = true;
             this.gpbMidUnitLoad.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.gpbMidUnitLoad.Controls.Add(this.lblShowUnitLoad);
-            this.gpbMidUnitLoad.Controls.Add(this.grdColumnLoad);
-            this.gpbMidUnitLoad.Controls.Add(this.gpbColumnLoadButtonsGroup);
             this.gpbMidUnitLoad.Controls.Add(this.gpbColumnLoadNew);
+            this.gpbMidUnitLoad.Controls.Add(this.gpbColumnLoadButtonsGroup);
+            this.gpbMidUnitLoad.Controls.Add(this.grdColumnLoad);
             this.gpbMidUnitLoad.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gpbMidUnitLoad.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.gpbMidUnitLoad.Location = new System.Drawing.Point(0, 0);

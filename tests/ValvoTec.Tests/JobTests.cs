@@ -102,6 +102,7 @@ namespace ValvoTec.Tests
                     var form = Boxes.Fresh();
                     FormHarness.Call(form, "obiIsectionSteel_OnExecuteCommand", null, null);
                     Click(form, "btnAddIsectionSteel_Click");
+                    Ctl<CheckBox>(form, "ckbIshapedAdd_fsame").Checked = false;   // flanges differ
                     foreach (var (box, value) in new[] { ("b", "10"), ("h", "300"), ("l1", "200"), ("f1", "12"), ("l2", "150"), ("f2", "16") })
                         Text(form, "txbIshapedAdd_" + box, value);
                     Click(form, "btnSaveAddIsectionSteel_Click");
@@ -155,6 +156,22 @@ namespace ValvoTec.Tests
             Assert.Same(section, unit.section);
             var load = Assert.Single(unit.loadList);   // M2 is shown with its sign flipped
             Assert.Equal(("Forces-0001", 2000.0, 200.0, -150.0, -80.0, 60.0), (load.m_CaseCombo, load.Pu, load.MuxTop, load.MuxDown, load.MuyTop, load.MuyDown));
+        }
+
+        [Fact]
+        public void LoadPanelKeepsItsHeightAndButtonsFromUnitToUnit()
+        {
+            var form = Boxes.Fresh();
+            Project(form).sectionList.Add(new ArchRectangleModel { name = "S1" });
+            Project(form).unitList.AddRange(new[] { new UnitModel { unitName = "U1", secName = "S1" }, new UnitModel { unitName = "U2", secName = "S1" } });
+            FormHarness.Call(form, "setUnitListTreeViewByType");
+            var seen = Ctl<TreeView>(form, "tvLeftUnits").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(node =>
+            {
+                FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
+                return (Ctl<Control>(form, "panMidUnitLoad").Height, Ctl<Control>(form, "gpbColumnLoadButtonsGroup").Location, Ctl<Control>(form, "btnAddColumnLoad").Location);
+            }).ToList();
+            Assert.Equal(2, seen.Count);
+            Assert.Equal(seen[0], seen[1]);
         }
 
         [Fact]

@@ -1,0 +1,88 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ValvoTec.Tests
+{
+    /// <summary>Faults seen when the jobs were run from the window.</summary>
+    public class WindowFaultTests
+    {
+        private static T Ctl<T>(ValvoTec form, string name) => (T)FormHarness.Get(form, name);
+
+        [Fact]
+        public void ClosingWithASectionOnShowRaisesNoError()
+        {
+            var form = Boxes.Fresh();
+            ((Project)FormHarness.Get(form, "curProject")).sectionList.AddRange(new[] { new ArchRectangleModel { name = "S1" }, new ArchRectangleModel { name = "S2" } });
+            FormHarness.Call(form, "setSectionListTreeViewByType");
+            var tree = Ctl<TreeView>(form, "tvLeftSections");
+            Assert.NotEqual(IntPtr.Zero, tree.Handle);   // as on screen
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
+            Assert.Equal(new[] { "放弃保存确认" }, Boxes.Answer(() => FormHarness.Call(form, "closeProject_OnExecuteCommand", null, null)));
+            Assert.Equal("", Boxes.Status(form));
+        }
+
+        [Theory]
+        [InlineData("obiSteelMaterial_OnExecuteCommand", "btnAddSteelMaterial_Click", "btnAddSteelMaterial")]
+        [InlineData("obiSectionSteelMaterial_OnExecuteCommand", "btnAddSectionSteelMaterial_Click", "btnAddSectionSteelMaterial")]
+        [InlineData("obiRebar_OnExecuteCommand", "btnAddRebar_Click", "btnAddRebar")]
+        public void ALibraryOpenedAgainCanAddARowAgain(string open, string add, string button)
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, open, null, null);
+            FormHarness.Call(form, add, null, EventArgs.Empty);
+            Assert.False(Ctl<Button>(form, button).Enabled);
+            FormHarness.Call(form, open, null, null);
+            Assert.True(Ctl<Button>(form, button).Enabled);
+        }
+
+        [Theory]
+        [InlineData("obiIsectionSteel_OnExecuteCommand", "btnAddIsectionSteel_Click", "ckbIshapedAdd_fsame", "txbIshapedAdd_l1", "txbIshapedAdd_l2")]
+        [InlineData("obiCrossSteel_OnExecuteCommand", "btnAddCrossSteel_Click", "ckbCrossAdd_allSame", "txbCrossAdd_w1", "txbCrossAdd_h2")]
+        public void WhileTheSameBoxIsTickedTheSecondSetFollowsTheFirst(string open, string add, string same, string first, string mirror)
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, open, null, null);
+            FormHarness.Call(form, add, null, EventArgs.Empty);
+            Ctl<CheckBox>(form, same).Checked = true;
+            Ctl<TextBox>(form, first).Text = "345";   // typed after ticking
+            Assert.Equal("345", Ctl<TextBox>(form, mirror).Text);
+        }
+
+        [Fact]
+        public void APolygonSteelIsDrawnWithItsYUp()
+        {
+            var triangle = new SteelPolygonModel("T");
+            triangle.baseGeometry.pointList.AddRange(new[] { new PointModel(-100, 0), new PointModel(100, 0), new PointModel(0, 150) });
+            using (var bitmap = new Bitmap(400, 400))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                typeof(ValvoTec).Assembly.GetType("ValvoTec.Draw").GetMethod("drawSteelPolygon")   // as the library draws it
+                    .Invoke(null, new object[] { graphics, 400.0, 400.0, triangle, 1.0, 0.0, 0.0, 0.0, false, false });
+                Func<int, int, int> dark = (top, bottom) => Enumerable.Range(top, bottom - top).Sum(y => Enumerable.Range(150, 100).Count(x => bitmap.GetPixel(x, y).GetBrightness() < 0.5));
+                Assert.True(dark(30, 150) > 0 && dark(250, 370) == 0, $"apex rows {dark(30, 150)}, below {dark(250, 370)}");
+            }
+        }
+
+        [Fact]
+        public void AWallLoadTakesNoMomentFromTheBoxesItsLayoutHides()
+        {
+            var form = Boxes.Fresh();
+            var project = (Project)FormHarness.Get(form, "curProject");
+            project.sectionList.Add(new ArchRectangleWallModel { name = "W1" });
+            project.unitList.Add(new UnitModel { unitName = "Q1", secName = "W1" });
+            FormHarness.Call(form, "setUnitListTreeViewByType");
+            var node = Ctl<TreeView>(form, "tvLeftUnits").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single();
+            FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
+            FormHarness.Call(form, "btnAddColumnLoad_Click", null, EventArgs.Empty);
+            foreach (var (box, value) in new[] { ("P", "2000"), ("M3T", "300"), ("M3B", "-250"), ("M2T", "80"), ("M2B", "-60") })   // as left by a column
+                Ctl<TextBox>(form, "txbColumnLoadAdd_" + box).Text = value;
+            FormHarness.Call(form, "btnSaveAddColumnLoad_Click", null, EventArgs.Empty);
+            var load = Assert.Single(Ctl<UnitModel>(form, "curUnit").loadList);
+            Assert.Equal((2000.0, 0.0, 0.0, 0.0), (load.Pu, load.MuxTop, load.MuxDown, load.MuyTop));
+        }
+    }
+}
