@@ -1063,6 +1063,7 @@ namespace ValvoTec
 
                             for (i = 0; i < unit.sScheme.Count; i++)
                             {
+                                if (parallelLoopState?.ShouldExitCurrentIteration == true) { unit.caled = false; return; }   // 取消计算
                                 if (unit.sScheme[i].isUsed)
                                 {
                                     unit.sScheme[i].isPassed = true;
@@ -1478,6 +1479,7 @@ namespace ValvoTec
                                         unit.sScheme = unit.sScheme.OrderBy(o => o.area).ToList<SteelSchemeModel>();
                                         for (i = lks; i < unit.sScheme.Count && j < dtm0.curProject.maxSchemeNum; i++)
                                         {
+                                            if (parallelLoopState?.ShouldExitCurrentIteration == true) { unit.caled = false; return; }   // 取消计算
                                             if (unit.sScheme[i].isUsed == false)
                                             {
                                                 continue;

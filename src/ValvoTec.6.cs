@@ -164,7 +164,8 @@ namespace ValvoTec
 				{
 					var parallelOptions = new ParallelOptions
 					{
-						MaxDegreeOfParallelism = processorCount
+						MaxDegreeOfParallelism = processorCount,
+						CancellationToken = cts.Token
 					};
 					try
 					{
@@ -187,7 +188,7 @@ namespace ValvoTec
 				// check it can still hold the result of an earlier run, and the iFinishedCount
 				// test is what keeps the loop waiting until this run's models finish.
 				iFinishedCount = 0;
-				// This polling loop runs on the UI thread and blocks it with Thread.Sleep(1000).
+				// This polling loop runs on the UI thread and handles its messages (取消计算) while it waits a second.
 				// Status is rebuilt from scratch on each pass, so all counters are reset before
 				// they are summed again. The loop ends once every model reports finished, or at
 				// the first cancel or break.
@@ -217,7 +218,7 @@ namespace ValvoTec
 					txbUnitsRunResultInfo.AppendText("\r\n");
 					txbUnitsRunResultInfo.ScrollToCaret();
 					txbUnitsRunResultInfo.Refresh();
-					Thread.Sleep(1000);
+					for (var wait = 0; wait < 10 && !cts.IsCancellationRequested; wait++) { Application.DoEvents(); Thread.Sleep(100); }
 				}
 				// One last pass after the loop makes the text and the progress bar show the final
 				// state of each model, including after a cancel.
@@ -234,6 +235,7 @@ namespace ValvoTec
 					}
 				}
 				strRunResult += $"\r\n总共需要计算{totalCount}个构件，其中{iFinishedCount}个已经计算完成\r\n";
+				if (cts.IsCancellationRequested) strRunResult += $"\r\n计算被取消,{iFinishedCount}个构件已经计算完成\r\n";
 				txbUnitsRunResultInfo.Text = strRunResult;
 				txbUnitsRunResultInfo.AppendText("\r\n");
 				txbUnitsRunResultInfo.ScrollToCaret();

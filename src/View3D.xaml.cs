@@ -22,6 +22,10 @@ namespace ValvoTec
         public View3D()
         {
             InitializeComponent();
+            m_ViewModel = (View3DModel)Resources["m_ViewModel"];
+            // The viewport shows Items. Setting it clears the viewport's children, the XAML's light
+            // too, so the light is there once: as the first of Items.
+            viewPort3D.ItemsSource = m_ViewModel.Items;
             AddDefaultVisuals();
         }
 

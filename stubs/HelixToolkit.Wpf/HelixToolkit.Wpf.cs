@@ -21,9 +21,9 @@ namespace HelixToolkit.Wpf
         Trackball
     }
 
-    /// <summary>The 3D viewport; the visuals written inside it in XAML go to Children.</summary>
+    /// <summary>The 3D viewport; the visuals written inside it in XAML go to Children, those of ItemsSource too.</summary>
     [ContentProperty("Children")]
-    public class HelixViewport3D : Control
+    public class HelixViewport3D : ItemsControl
     {
         public ObservableCollection<Visual3D> Children { get; } = new ObservableCollection<Visual3D>();
 

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace ValvoTec.Tests
@@ -51,6 +53,30 @@ namespace ValvoTec.Tests
             Assert.True(unit.sScheme[0].area >= section.area * unit.minSteelPercent * 0.999999);
             Assert.Contains("不满足设计内力要求", run.getCalInfo());   // lighter schemes were tried and refused
             Assert.Same(unit.section, project.sectionList[0]);        // the designed copy goes back into the project
+        }
+
+        [Fact]
+        public void CancellingARunStopsTheUnitItIsDesigning()
+        {
+            var form = FormHarness.Bare();
+            var cts = new CancellationTokenSource();   // the field's initialiser, which the harness skips
+            FormHarness.Set(form, "cts", cts);
+            var project = new Project();
+            FormHarness.Set(form, "curProject", project);
+            var section = new ArchRectangleModel { name = "S1" };
+            section.setRebarCount(Model.getCurModel());
+            project.sectionList.Add(section);
+            var unit = new UnitModel { unitName = "U1", secName = "S1", section = section };
+            unit.loadList.Add(Load(2000, 200, -150, 80, -60));
+            section.split();
+            var run = new DesignerThreadModel(project, unit, Model.getCurModel());
+            Assert.Throws<OperationCanceledException>(() => Parallel.For(0, 1, new ParallelOptions { CancellationToken = cts.Token }, (i, state) =>
+            {
+                FormHarness.Call(form, "btnUnitsRunResultCancel_Click", null, EventArgs.Empty);   // 取消计算 while the unit runs
+                FormHarness.Call(form, "DesignerThread", run, state);
+            }));
+            Assert.False(run.finished || unit.caled);
+            Assert.DoesNotContain("计算结束", run.getCalInfo());
         }
 
         [Fact]
