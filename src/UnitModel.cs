@@ -1492,9 +1492,7 @@ namespace ValvoTec
                     angs = Math.Atan2(Mx, My);
                     if (angs < 0) angs += 2 * Math.PI;
                     getPmByAngle(project0, ssm, angs, sPara);
-                    // Assigning spara1 and spara2 only rebinds local parameters; the caller's
-                    // objects passed in are not changed by these lines.
-                    spara2 = sPara;
+                    spara2.angle = angs;
                     M = Math.Sqrt(Mx * Mx + My * My);
                     lm0.M = M;
                     listES = SerializeHelper.Clone(sPara.esl);
@@ -1558,7 +1556,7 @@ namespace ValvoTec
                     if (angs < 0) angs += 2 * Math.PI;
                     lm0.angle = angs;
                     getPmByAngle(project0, ssm, angs, sPara);
-                    spara1 = sPara;
+                    spara1.angle = angs;
                     M = Math.Sqrt(Mx * Mx + My * My);
                     lm0.M = M;
                     listES = SerializeHelper.Clone(sPara.esl);

@@ -238,19 +238,36 @@ namespace ValvoTec.Tests
             Near(top, beam.TopRebarArea, 1e-6);
         }
 
-        private (DesignerThreadModel, UnitModel) Run(SectionModel s, LoadModel load, double H = 3000)
+        private (DesignerThreadModel, UnitModel) Run(SectionModel s, LoadModel load, double H = 3000, int endSeismicLevel = 0)
         {
             ValvoTec form = FormHarness.Bare();
             Project project = NewProject();
             project.gridLength = 50;
             project.maxSchemeNum = 10;
             FormHarness.Set(form, "curProject", project);
-            var unit = new UnitModel { section = s, unitName = "U1", secName = s.name, H = H };
+            var unit = new UnitModel { section = s, unitName = "U1", secName = s.name, H = H, beamSecLoc = endSeismicLevel > 0 ? 1 : 0, beamseismicLevel = endSeismicLevel };
             unit.loadList.Add(load);
             var dtm = new DesignerThreadModel(project, unit, model);
             FormHarness.Call(form, "DesignerThread", dtm, null);
             Assert.True(dtm.finished);
             return (dtm, unit);
+        }
+
+        [Fact]
+        public void TBeamUnderHoggingMomentIsDesigned()
+        {
+            // 650 deep, 1200 x 120 flange on a 300 web, C35, at a beam end of seismic grade 3 (xi <=
+            // 0.35): -280 kN m compresses the web bottom over x of about 100 mm, so schemes pass.
+            var t = Materials(new ArchTshapedBeamModel { name = "TL", maskant = 25 }, "d16", "d25");
+            t.concreteModel = model.getConcreteBySymbol("C35");
+            t.baseGeometry.bwidth = 300;
+            t.baseGeometry.bheight = 530;
+            t.baseGeometry.lfwidth = t.baseGeometry.rfwidth = 450;
+            t.baseGeometry.fheight = 120;
+            t.setRebarCount(model);
+            var (dtm, unit) = Run(t, new LoadModel { MuxDown = -280 }, 3000, 3);
+            Assert.DoesNotContain("受压区高度不满足规范要求", dtm.calInfo);
+            Assert.Equal(10, unit.sScheme.Count);
         }
 
         [Fact]
