@@ -211,9 +211,7 @@ namespace ValvoTec
 					stabpProgress.CurrProgress = iProgressCount;
 					if (cts.IsCancellationRequested || parallelLoopResult.LowestBreakIteration.HasValue)
 					{
-						strRunResult += $"\r\n计算被取消,{iFinishedCount}个构件已经计算完成\r\n";
-						txbUnitsRunResultInfo.Text = strRunResult;
-						break;
+						break;   // the final pass below says the run was cancelled
 					}
 					txbUnitsRunResultInfo.AppendText("\r\n");
 					txbUnitsRunResultInfo.ScrollToCaret();
