@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -42,6 +44,13 @@ namespace ValvoTec.Tests
             Call(form, "newProject_OnExecuteCommand", null, null);
             return form;
         }
+
+        public static T Ctl<T>(object o, string name) => (T)Get(o, name);
+
+        public static void Text(object o, string name, string text) => Ctl<Control>(o, name).Text = text;
+
+        /// <summary>The nodes under a tree's top nodes: the sections or units under their kinds.</summary>
+        public static IEnumerable<TreeNode> Leaves(TreeView tree) => tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>());
 
         public static object Get(object o, string name)
         {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BCGSoft.Controls.Grid;
 using Xunit;
+using static ValvoTec.Tests.FormHarness;
 
 namespace ValvoTec.Tests
 {
@@ -13,8 +14,6 @@ namespace ValvoTec.Tests
     /// </summary>
     public class JobTests
     {
-        private static T Ctl<T>(ValvoTec form, string name) => (T)FormHarness.Get(form, name);
-        private static void Text(ValvoTec form, string name, string text) => Ctl<Control>(form, name).Text = text;
         private static void Click(ValvoTec form, string handler) => FormHarness.Call(form, handler, null, EventArgs.Empty);
         private static void Ribbon(ValvoTec form, string handler) => FormHarness.Call(form, handler, null, null);
         private static Project Project(ValvoTec form) => (Project)FormHarness.Get(form, "curProject");
@@ -165,7 +164,7 @@ namespace ValvoTec.Tests
             Project(form).sectionList.Add(new ArchRectangleModel { name = "S1" });
             Project(form).unitList.AddRange(new[] { new UnitModel { unitName = "U1", secName = "S1" }, new UnitModel { unitName = "U2", secName = "S1" } });
             FormHarness.Call(form, "setUnitListTreeViewByType");
-            var seen = Ctl<TreeView>(form, "tvLeftUnits").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(node =>
+            var seen = Leaves(Ctl<TreeView>(form, "tvLeftUnits")).Select(node =>
             {
                 FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
                 return (Ctl<Control>(form, "panMidUnitLoad").Height, Ctl<Control>(form, "gpbColumnLoadButtonsGroup").Location, Ctl<Control>(form, "btnAddColumnLoad").Location);
@@ -198,7 +197,7 @@ namespace ValvoTec.Tests
                 // Opened from the unit tree. The result list and detail read none of the field initializers the
                 // harness skips (ValvoTec.2.cs:39-86: currentEsList, angleSPara, ...), so none is set here.
                 FormHarness.Call(form, "setUnitListTreeViewByType");
-                var node = Ctl<TreeView>(form, "tvLeftUnits").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "U1");
+                var node = Leaves(Ctl<TreeView>(form, "tvLeftUnits")).Single(n => n.Text == "U1");
                 FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
                 var passed = unit.sScheme.Count(s => s.isPassed);
                 Assert.NotEqual(0, passed);

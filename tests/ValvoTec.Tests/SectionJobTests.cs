@@ -3,13 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ValvoTec.Tests.FormHarness;
 
 namespace ValvoTec.Tests
 {
     public class SectionJobTests
     {
-        private static T Ctl<T>(ValvoTec form, string name) => (T)FormHarness.Get(form, name);
-        private static void Text(ValvoTec form, string name, string text) => Ctl<Control>(form, name).Text = text;
         private static Project Project(ValvoTec form) => (Project)FormHarness.Get(form, "curProject");
 
         [Fact]
@@ -27,7 +26,7 @@ namespace ValvoTec.Tests
             var g = saved.baseGeometry;   // a new cross has all arms alike, so h and l2..l4 follow b and l1
             Assert.Equal((name, 350.0, 350.0, 450.0, 450.0), (saved.name, g.updownwidth, g.leftrightwidth, g.upflength, g.rightflength));
             Assert.Equal(SectionType.UnregularColumnSection, saved.sectionType);
-            var node = Ctl<TreeView>(form, "tvLeftSections").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == name);
+            var node = Leaves(Ctl<TreeView>(form, "tvLeftSections")).Single(n => n.Text == name);
 
             // Opened again from the tree, renamed and widened: the same entry is replaced.
             FormHarness.Call(form, "tvLeftSections_AfterSelect", null, new TreeViewEventArgs(node));

@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ValvoTec.Tests.FormHarness;
 
 namespace ValvoTec.Tests
 {
     /// <summary>Faults seen when the jobs were run from the window.</summary>
     public class WindowFaultTests
     {
-        private static T Ctl<T>(ValvoTec form, string name) => (T)FormHarness.Get(form, name);
 
         [Fact]
         public void ClosingWithASectionOnShowRaisesNoError()
@@ -19,7 +19,7 @@ namespace ValvoTec.Tests
             FormHarness.Call(form, "setSectionListTreeViewByType");
             var tree = Ctl<TreeView>(form, "tvLeftSections");
             Assert.NotEqual(IntPtr.Zero, tree.Handle);   // as on screen
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
+            tree.SelectedNode = Leaves(tree).First();
             Assert.Equal(new[] { "放弃保存确认" }, Boxes.Answer(() => FormHarness.Call(form, "closeProject_OnExecuteCommand", null, null)));
             Assert.Equal("", Boxes.Status(form));
         }
@@ -75,7 +75,7 @@ namespace ValvoTec.Tests
             project.sectionList.Add(new ArchRectangleWallModel { name = "W1" });
             project.unitList.Add(new UnitModel { unitName = "Q1", secName = "W1" });
             FormHarness.Call(form, "setUnitListTreeViewByType");
-            var node = Ctl<TreeView>(form, "tvLeftUnits").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single();
+            var node = Leaves(Ctl<TreeView>(form, "tvLeftUnits")).Single();
             FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
             FormHarness.Call(form, "btnAddColumnLoad_Click", null, EventArgs.Empty);
             foreach (var (box, value) in new[] { ("P", "2000"), ("M3T", "300"), ("M3B", "-250"), ("M2T", "80"), ("M2B", "-60") })   // as left by a column
