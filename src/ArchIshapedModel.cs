@@ -599,7 +599,10 @@ namespace ValvoTec
                             }
                             // Resetting the corner start index makes the next distributed size try
                             // corner sizes from the beginning.
-                            c0.lineBarNum[1] = 0;
+                            if (!flag5)
+                            {
+                                c0.lineBarNum[1] = 0;
+                            }
                         }
                     }
                 }
@@ -676,15 +679,15 @@ namespace ValvoTec
 
 
 
-                // Check mode widens every range, from 2 up to twice the fitted maximum, so counts
-                // the user enters in check mode still fall within range.
+                // Check mode widens every range, from 2 (4 for the web) up to twice the fitted
+                // maximum, so counts the user enters in check mode still fall within range.
                 if (SectionModel0.designType == DesignType.Check)
                 {
                     upStartSBarCount = 2;
                     upEndSBarCount *= 2;
                     downStartSBarCount = 2;
                     downEndSBarCount *= 2;
-                    bStartSBarCount = 2;
+                    bStartSBarCount = 4;
                     bEndSBarCount *= 2;
                 }
             }
