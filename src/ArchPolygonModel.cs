@@ -959,7 +959,9 @@ namespace ValvoTec
                                                 c0.maxBarNum[maxTwo[2, 1]] = o;
                                                 c0.lineBarNum[0] = i;
                                                 c0.lineBarNum[1] = j;
+                                                int countBefore = c0.steelNumberList.Count;
                                                 getLineSteel(project0, c0, curModel, outPointList, inPointList, sScheme, outPointList.Count - 1, singleLine, checkLineArea, minSteelArea, maxSteelArea, schemeNum, bestArea);
+                                                schemeNum += c0.steelNumberList.Count - countBefore;
                                                 // Once more than 1,000,000 entries have been
                                                 // collected, the loop indexes are saved into
                                                 // lineBarNum[0..5] and enumeration stops. The next
@@ -981,15 +983,15 @@ namespace ValvoTec
                                         // Resetting the saved resume index after each inner loop
                                         // finishes makes later iterations start from their
                                         // computed minimum, not from a stale resume point.
-                                        c0.lineBarNum[5] = 0;
+                                        if (!singleLine) c0.lineBarNum[5] = 0;
                                     }
-                                    c0.lineBarNum[4] = 0;
+                                    if (!singleLine) c0.lineBarNum[4] = 0;
                                 }
-                                c0.lineBarNum[3] = 0;
+                                if (!singleLine) c0.lineBarNum[3] = 0;
                             }
-                            c0.lineBarNum[2] = 0;
+                            if (!singleLine) c0.lineBarNum[2] = 0;
                         }
-                        c0.lineBarNum[1] = 0;
+                        if (!singleLine) c0.lineBarNum[1] = 0;
                     }
                 }
             }
