@@ -168,6 +168,8 @@ namespace ValvoTec
             this.isBoundaryRestraintUnit = c0.isBoundaryRestraintUnit;
             this.axialCompressionRatio = c0.axialCompressionRatio;
             this.baseGeometry = new RectangleWallModel(c0.baseGeometry);
+            this.minYSteelArea = c0.minYSteelArea;
+            this.minHextraSteelArea = c0.minHextraSteelArea;
         }
         //求出一个最大的配筋方案
         public override bool getMaxSteel(Project project0, UnitModel c0, Model curModel)
@@ -512,7 +514,7 @@ namespace ValvoTec
                                         tempsteelNumberModel.area = _AU + _AR + _As;
                                         if (tempsteelNumberModel.area <= maxArea || designType != DesignType.Design)
                                         {
-                                            if (_AU >= minYSteelArea)
+                                            if (_AU >= minYSteelArea || designType != DesignType.Design)
                                             {
                                                 if (_AR >= minYSteelArea || designType != DesignType.Design)
                                                 {
