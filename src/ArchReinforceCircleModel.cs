@@ -12,8 +12,8 @@ namespace ValvoTec
     public class ArchReinforceCircleModel : ArchCircleModel, ISerializable
     {
         /// <summary>
-        /// This overload tags the section as a plain circle and normal column, unlike the
-        /// parameterless constructor, which uses the reinforced types.
+        /// This overload tags the section with the reinforced types, like the parameterless
+        /// constructor.
         /// </summary>
         public ArchReinforceCircleModel(double startAngle_=0,
             int startSBarCount_ = 16, int endSBarCount_ = 32,
@@ -25,8 +25,8 @@ namespace ValvoTec
             this.stirrupMethod = stirrupMethod_;
             this.s = s_;
             this.stirrupModel = stirrupModel_;
-            borderType = BorderType.Circle;
-            sectionType = SectionType.NormalColumnSection;
+            borderType = BorderType.ReinforcedCircle;
+            sectionType = SectionType.ReinforcedColumnSection;
 
             this.baseGeometry.radius = 400;
         }
