@@ -1038,8 +1038,7 @@ namespace ValvoTec
             this.cEndSBarCount = (int)((testout3 - t12 * 2 - t11 * 2 - testout1 * 2 - curModel.minColBarDist) / (testout1 + curModel.minColBarDist) + 2);
             this.cEndSBarCount = this.cEndSBarCount < 2 ? 2 : this.cEndSBarCount;
 
-            // Check mode widens every range down to 2 and doubles the upper bounds. The flange at
-            // d then copies the flange at a, so both end up with the same range.
+            // Check mode widens every range down to 2 and doubles the upper bounds.
             if (t22.designType == DesignType.Check)
             {
                 this.bStartSBarCount = 2;
@@ -1051,8 +1050,8 @@ namespace ValvoTec
                 this.aStartSBarCount = 2;
                 this.aEndSBarCount = this.aEndSBarCount * 2;
 
-                this.dStartSBarCount = this.aStartSBarCount;
-                this.dEndSBarCount = this.aEndSBarCount;
+                this.dStartSBarCount = 2;
+                this.dEndSBarCount = this.dEndSBarCount * 2;
             }
         }
     }
