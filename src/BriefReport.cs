@@ -137,10 +137,11 @@ namespace ValvoTec
         /// </summary>
         String convertPngToBase64(String fileFullName)
         {
-            Bitmap bmp = new Bitmap(fileFullName);
-
             MemoryStream ms = new MemoryStream();
-            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png); 
+            using (Bitmap bmp = new Bitmap(fileFullName))
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            }
 
             byte[] arr = new byte[ms.Length];
             // Save leaves the stream position at its end. Without rewinding, Read would copy
