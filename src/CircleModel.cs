@@ -163,11 +163,11 @@ namespace ValvoTec
                 for (i = 0; i < n; i++)
                 {
                     //理论积分点
-                    ir.x = geometryCenter.x + Math.Sin(angle / 2) * 4 * ri / (3 * angle) * Math.Cos(angle * (i + 0.5));
-                    ir.y = geometryCenter.y + Math.Sin(angle / 2) * 4 * ri / (3 * angle) * Math.Sin(angle * (i + 0.5));
+                    ir.x = Math.Sin(angle / 2) * 4 * ri / (3 * angle) * Math.Cos(angle * (i + 0.5));
+                    ir.y = Math.Sin(angle / 2) * 4 * ri / (3 * angle) * Math.Sin(angle * (i + 0.5));
 
-                    or.x = geometryCenter.x + Math.Sin(angle / 2) * 4 * ro / (3 * angle) * Math.Cos(angle * (i + 0.5));
-                    or.y = geometryCenter.y + Math.Sin(angle / 2) * 4 * ro / (3 * angle) * Math.Sin(angle * (i + 0.5));
+                    or.x = Math.Sin(angle / 2) * 4 * ro / (3 * angle) * Math.Cos(angle * (i + 0.5));
+                    or.y = Math.Sin(angle / 2) * 4 * ro / (3 * angle) * Math.Sin(angle * (i + 0.5));
 
                     //算术积分
 
@@ -384,7 +384,7 @@ namespace ValvoTec
 
                     pen = new Pen(Color.Black, 1.0F);
                     mtxGraphMatrix = graphics0.Transform;
-                    mtxGraphMatrix.RotateAt((float)(15.0 + dAngle), new PointF(0, 0));
+                    mtxGraphMatrix.RotateAt((float)(15.0), new PointF(0, 0));
                     graphics0.Transform = mtxGraphMatrix;
 
                     // A radius arrow with an arrowhead 10 px back and 3 px to each side.
