@@ -124,12 +124,11 @@ namespace ValvoTec
             this.angle = angle_;
             this.geometryArea = geometryArea_;
             this.geometryAngle = geometryAngle_;
-            // Null defaults are stored as they are, so pointList and parts may be null after this
-            // constructor.
-            this.pointList = pointList_;
-            this.parts = parts_;
-            this.geometryCenter = geometryCenter_;
-            this.wc = wc_;
+            // Null defaults are replaced by empty lists and points.
+            this.pointList = pointList_ ?? new List<PointModel>();
+            this.parts = parts_ ?? new List<Parts>();
+            this.geometryCenter = geometryCenter_ ?? new PointModel();
+            this.wc = wc_ ?? new PointModel();
         }
 
         public GeometryModel(GeometryModel c0)
@@ -328,7 +327,10 @@ namespace ValvoTec
                                 rPoint[0] = new PointF((float)(pCenter.x * 1), (float)(pCenter.y * 1));
                                 rPoint[1] = new PointF((float)(p13.x * 1), (float)(p13.y * 1));
                                 rPoint[2] = new PointF((float)(p12.x * 1), (float)(p12.y * 1));
-                                if (Global.checkInner(SerializeHelper.Clone(pointList), pCenter) == true)
+                                PointModel pCenterRaw = pCenter.clone();
+                                pCenterRaw.x = pCenterRaw.x / dZoomScaleX;
+                                pCenterRaw.y = pCenterRaw.y / dZoomScaleY;
+                                if (Global.checkInner(pointList, pCenterRaw) == true)
                                 {
                                     // The fill colour of an arc's pie depends on whether the arc
                                     // bulges into or out of the polygon, and whether it sweeps
@@ -425,7 +427,9 @@ namespace ValvoTec
                         List<Parts> pPartList = Global.divideArchShaped(p12, p13, (int)dAssignArea, true);
                         // This uses the same sign rule as calArea, so the fibres from arc segments
                         // add or subtract area consistently with the computed total.
-                        if ((Global.checkInner(pList, pCenter1) == true && Math.Abs(p12.bulge) > 180) || (Global.checkInner(pList, pCenter1) == false && Math.Abs(p12.bulge) < 180 || Global.isEqual(p12.bulge, -180) == true))
+                        PointModel pCenterTest = pCenter1.clone();
+                        pCenterTest.y = -pCenterTest.y;
+                        if ((Global.checkInner(pList, pCenterTest) == true && Math.Abs(p12.bulge) > 180) || (Global.checkInner(pList, pCenterTest) == false && Math.Abs(p12.bulge) < 180 || Global.isEqual(p12.bulge, -180) == true))
                         {
                             for (int k1 = 0; k1 < pPartList.Count(); k1++)
                             {
@@ -442,9 +446,10 @@ namespace ValvoTec
             }
             // Ear clipping: take the first consecutive triple whose centroid lies inside and which
             // contains no other vertex, mesh it, and drop its middle vertex. If no ear is found in
-            // a pass, the loop repeats forever.
+            // a pass, the loop stops.
             while (pList.Count >= 3)
             {
+                bool bRemoved = false;
                 int iCount = pList.Count();
                 for (int i0 = 0; i0 < iCount - 1; i0++)
                 {
@@ -489,6 +494,7 @@ namespace ValvoTec
                         {
                             parts.AddRange(Global.splitTriangle(p2, p0, p1, (int)dAssignArea, isInner));
                             pList.RemoveAt(i0 + 1);
+                            bRemoved = true;
                             break;
                         }
                     }
@@ -497,6 +503,7 @@ namespace ValvoTec
                         continue;
                     }
                 }
+                if (bRemoved == false) break;
             }
             // Fibres are built in the stored orientation and then turned back by geometryAngle
             // before the shift to geometryCenter.
@@ -522,9 +529,13 @@ namespace ValvoTec
             ytmp = ytmp / wctmp;
 
             // Self-check: the fibres must reproduce calArea's area within 2 and the centroid wc
-            // within 0.5 in each axis, otherwise an exception is thrown. Because geometryCenter is
-            // added to the fibre centres, this only holds when wc and that offset agree.
-            if (Math.Abs(wctmp - dArea) > 2 || Math.Abs(xtmp - wc.x) > 0.5 || Math.Abs(ytmp - wc.y) > 0.5)
+            // within 0.5 in each axis, otherwise an exception is thrown. wc is turned and shifted
+            // the same way as the fibre centres before the comparison.
+            PointModel wcCheck = wc.clone();
+            alternatePointCoordinate(wcCheck);
+            wcCheck.x += geometryCenter.x;
+            wcCheck.y += geometryCenter.y;
+            if (Math.Abs(wctmp - dArea) > 2 || Math.Abs(xtmp - wcCheck.x) > 0.5 || Math.Abs(ytmp - wcCheck.y) > 0.5)
             {
                 throw new System.Exception("内部错误：面积或者形心坐标误差过大");
             } //验证
@@ -970,7 +981,9 @@ namespace ValvoTec
                         // The arc segment's area is added or removed depending on whether the
                         // circle centre lies inside the polygon and whether the sweep exceeds 180
                         // degrees; a sweep of exactly -180 is always subtracted.
-                        if ((Global.checkInner(pointList, pCenter1) == true && Math.Abs(p12.bulge) > 180) || (Global.checkInner(pointList, pCenter1) == false && Math.Abs(p12.bulge) < 180 || Global.isEqual(p12.bulge, -180) == true))
+                        PointModel pCenterTest = pCenter1.clone();
+                        pCenterTest.y = -pCenterTest.y;
+                        if ((Global.checkInner(pointList, pCenterTest) == true && Math.Abs(p12.bulge) > 180) || (Global.checkInner(pointList, pCenterTest) == false && Math.Abs(p12.bulge) < 180 || Global.isEqual(p12.bulge, -180) == true))
                         {
                             tmp = -tmp;
                         }
