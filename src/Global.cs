@@ -1041,6 +1041,8 @@ namespace ValvoTec
                 }
                 if(sem.borderType == BorderType.CircleSectionC)
                 {
+                    start = new PointModel();
+                    end = new PointModel();
                     start.x = gl0.pointList[0].x / 2 + gl0.pointList[2].x / 2;
                     start.y = gl0.pointList[0].y / 2 + gl0.pointList[2].y / 2;
                     end.x = gl.pointList[0].x / 2 + gl.pointList[2].x / 2;
@@ -1057,6 +1059,7 @@ namespace ValvoTec
                 }
                 if (sem.borderType == BorderType.CircleSectionCr || sem.borderType == BorderType.CircleSectionI || sem.borderType == BorderType.CircleSectionR)
                 {
+                    end = new PointModel();
                     end.x = gl.pointList[0].x / 2 + gl.pointList[2].x / 2;
                     end.y = gl.pointList[0].y / 2 + gl.pointList[2].y / 2;
                     double R1 = Math.Abs(gl.pointList[0].x / 2 - gl.pointList[2].x / 2);
