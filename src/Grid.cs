@@ -155,6 +155,8 @@ namespace ValvoTec
 
             m_p2.x = m_p1.x + lengthX;
             m_p2.y = m_p1.y + lengthY;
+            p_circle.x = m_p2.x + 0.5 * D_circle * ratioX - 0.5 * D_circle;           // 气泡位置圆点的位置
+            p_circle.y = m_p2.y + 0.5 * D_circle * ratioY + 0.5 * D_circle;
 
         }
     }
@@ -208,10 +210,10 @@ namespace ValvoTec
             // 线的总长
             double lengthAll = Math.Sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
 
-            // Same direction as in the Start case. Here it points from the end back toward the
-            // start, so m_p2 lies r inside the line, not outside it.
-            double ratioX = (m_Start.x - m_End.x) / lengthAll;
-            double ratioY = (m_Start.y - m_End.y) / lengthAll;
+            // Opposite direction to the Start case. Here it points from Start to End, so m_p2
+            // extends past the end by r.
+            double ratioX = (m_End.x - m_Start.x) / lengthAll;
+            double ratioY = (m_End.y - m_Start.y) / lengthAll;
 
             // 线的受影响长度
             double R = r;
@@ -220,6 +222,8 @@ namespace ValvoTec
 
             m_p2.x = m_p1.x + lengthX;
             m_p2.y = m_p1.y + lengthY;
+            p_circle.x = m_p2.x + 0.5 * D_circle * ratioX - 0.5 * D_circle;           // 气泡位置圆点的位置
+            p_circle.y = m_p2.y + 0.5 * D_circle * ratioY + 0.5 * D_circle;
         }
     }
 
