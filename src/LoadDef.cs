@@ -112,7 +112,7 @@ namespace ValvoTec
             {
                 int n = sName.LastIndexOf('-');
                 if (n >= 0)
-                    combName = sName.Substring(0, n + 1).Trim();
+                    combName = sName.Substring(0, n).Trim();
             }
 
             pLComb = GetLoadCombByName(combName);
