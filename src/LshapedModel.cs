@@ -177,8 +177,8 @@ namespace ValvoTec
                 List<PointModel> pointArray = new List<PointModel>();
                 PointModel point4 = new PointModel();
                 // The outline is turned back by geometryAngle so that fixed indices pick the same
-                // corners at every rotation. Unlike the T shape, pointList is not rebuilt after
-                // this call.
+                // corners at every rotation. As in the T shape, pointList is rebuilt once the
+                // anchors are taken.
                 Draw.alternateBoundaryCoordinateClockwise(geometryAngle, pointList);
                 {
                     // Anchors 0 and 1 bound l1, the leg above the band, measured as lheight -
@@ -213,6 +213,7 @@ namespace ValvoTec
                     pointArray.Add(point4.clone());
                 }
                 Draw.alternateBoundaryCoordinate(geometryAngle, pointArray);
+                getPointList();
 
                 // Scaling to screen comes after rotation, which works in model units.
                 for (int i = 0; i < pointArray.Count; i++)
