@@ -268,8 +268,8 @@ namespace ValvoTec
       steelRingList = getSteelRingList();
       steelCrossList = getSteelCrossList();
       steelPolygonList = getSteelPolygonList();
-      // sectionList is null after construction. getSectionByID reads sectionList.Count, so a list
-      // must be assigned before that method is called.
+      // sectionList is null after construction. getSectionByID treats a null list as empty and
+      // returns a default SectionModel.
       sectionList = null;
       isMaterialUseDesignValue = true;
     }
@@ -725,7 +725,7 @@ namespace ValvoTec
     public SectionModel getSectionByID(int sectionID)
     {
       SectionModel sectionModel = new SectionModel();
-      for (int i = 0; i < sectionList.Count; i++)
+      for (int i = 0; sectionList != null && i < sectionList.Count; i++)
       {
         if (sectionList[i].id == sectionID)
         {
