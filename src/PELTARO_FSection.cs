@@ -194,6 +194,7 @@ namespace ValvoTec
                 pSection.startSBarModel = Model.getCurModel().getRebarBySymbol("d14");
                 pSection.endSBarModel = Model.getCurModel().getRebarBySymbol("d25");
                 pSection.stirrupSBarModel = Model.getCurModel().getRebarBySymbol("d6");
+                pSection.setRebarCount(Model.getCurModel());
             }
         
             return pSection;
@@ -282,6 +283,7 @@ namespace ValvoTec
             pSection.startSBarModel = Model.getCurModel().getRebarBySymbol("d14");
             pSection.endSBarModel = Model.getCurModel().getRebarBySymbol("d25");
             pSection.stirrupSBarModel = Model.getCurModel().getRebarBySymbol("d6");
+            pSection.setRebarCount(Model.getCurModel());
             return pSection;
         }
     }
@@ -329,6 +331,7 @@ namespace ValvoTec
             pSection.startSBarModel = Model.getCurModel().getRebarBySymbol("d14");
             pSection.endSBarModel = Model.getCurModel().getRebarBySymbol("d25");
             pSection.stirrupSBarModel = Model.getCurModel().getRebarBySymbol("d6");
+            pSection.setRebarCount(Model.getCurModel());
             return pSection;
         }
     }
