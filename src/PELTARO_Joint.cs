@@ -85,7 +85,9 @@ namespace ValvoTec
         //判断点是否相同
         public static bool operator !=(PELTARO_Joint a, PELTARO_Joint b)
         {
-            // This is the exact negation of ==, with the same tolerance and name check.
+            // For non-null operands this is the negation of ==, with the same tolerance and name check;
+            // a null operand differs from any joint and equals another null.
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return !ReferenceEquals(a, b);
             return ((a.DistanceTo(b) > 0.0000000001) ||
                      !(a.m_Name.Equals(b.m_Name)));
         }
