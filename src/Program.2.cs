@@ -732,6 +732,14 @@ namespace ValvoTec
                     // name before this save. The node is renamed only after the project entry is
                     // replaced.
                     index0 = this.curProject.getSectionIndexByName(this.tnodeSectionModify.Text);
+                    int indexSameName0 = this.curProject.getSectionIndexByName(apm0.name);
+                    if (index0 >= 0 && indexSameName0 >= 0 && indexSameName0 != index0)
+                    {
+                        info0 = string.Format("截面名称\"{0}\"已存在，请重新修改", apm0.name);
+                        MessageBoxEx.Show(this.panMidMain, info0, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.stabpInfo0.Text = info0.Trim();
+                        return;
+                    }
                     if (index0 >= 0)
                     {
                         this.curProject.sectionList[index0] = (ArchPolygonModel)apm0.clone();
