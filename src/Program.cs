@@ -595,7 +595,7 @@ namespace ValvoTec
 	this.cobWallUnit_section.Name = "cobWallUnit_section";
 	this.cobWallUnit_section.Size = new System.Drawing.Size(116, 20);
 	this.cobWallUnit_section.TabIndex = 3;
-	this.cobWallUnit_section.TextUpdate += new System.EventHandler(this.cobWallUnit_section_TextChanged);
+	this.cobWallUnit_section.TextChanged += new System.EventHandler(this.cobWallUnit_section_TextChanged);
 	// 
 	// panRightTopPmAndFai
 	// 
