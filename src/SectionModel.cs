@@ -208,7 +208,7 @@ namespace ValvoTec
         /// <summary>
         /// A copy that shares wc, cParts, sParts, cStrips, the material models and the rebar models
         /// with c0 by reference. Changing one of those through either section changes both. Only
-        /// minRebarNum and the steel lists get new storage.
+        /// minRebarNum, the hole list and the steel lists get new storage.
         /// </summary>
         public SectionModel(SectionModel c0)
         {
@@ -239,6 +239,11 @@ namespace ValvoTec
             cParts = c0.cParts;
             sParts = c0.sParts;
             cStrips = c0.cStrips;
+            holeModelList = SerializeHelper.Clone(c0.holeModelList);
+            concreteModel0 = c0.concreteModel0;
+            h0 = c0.h0;
+            As0 = c0.As0;
+            As1 = c0.As1;
 
             // Copies the values into this object's own 1024-element array, so both arrays must be
             // at least 1024 long.
@@ -778,7 +783,7 @@ namespace ValvoTec
                 for (int j = 0; j < holeModelList.Count; j++)
                 {
                     GeometryModel s1 = holeModelList[j].getGeometry(null);
-                    s00.getPointList();
+                    s1.getPointList();
 
                     if (Global.checkCross(s00.pointList, s1.pointList) > 0 || !Global.checkLength(s00.pointList, s1.pointList, dist0))
                     {
@@ -787,7 +792,7 @@ namespace ValvoTec
                 }
 
                 GeometryModel s000 = getGeometry(this);
-                s00.getPointList();
+                s000.getPointList();
 
                 // checkCross must return exactly 3 for the steel shape against the outline, and
                 // every steel shape must keep at least dist0 cover.
