@@ -202,6 +202,7 @@ namespace ValvoTec
             // fvk. This also happens when nothing was found: ssm is then the caller's own object.
             if (curModel.isMaterialUseDesignValue == false)
             {
+                if (found) ssm = new SectionSteelMaterialModel(ssm);
                 ssm.ey = ssm.eyk;
                 ssm.f = ssm.fk;
                 ssm.fv = ssm.fvk;
