@@ -155,6 +155,11 @@ namespace ValvoTec
             oBar = sScheme.oBar;
             loadList = sScheme.loadList;
             maxLoadNo = sScheme.maxLoadNo;
+            phx = sScheme.phx;
+            phx2 = sScheme.phx2;
+            isok = sScheme.isok;
+            As = sScheme.As;
+            As1 = sScheme.As1;
         }
         /// <summary>
         /// Returns the steel centre with the lowest y after rotating by dAngle, and on equal y the
