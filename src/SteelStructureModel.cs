@@ -660,10 +660,10 @@ namespace ValvoTec
                     baseGeometry.parts[i].center.x += steelCenter.x;
                     baseGeometry.parts[i].center.y += steelCenter.y;
                 }
-                // The ring picks its material by the split length and not by the wall thickness,
-                // unlike the rectangle-based shapes. If no material is found, no fibres are added,
+                // The ring picks its material by the wall thickness, like the rectangle-based
+                // shapes. If no material is found, no fibres are added,
                 // but the method still returns true.
-                if (getSteelMaterialModel(curModel.sectionSteelList, sectionSteelMaterial.sectionSteelMaterialType, (int)tempSplitLength, ref curSteelMaterial, curModel))
+                if (getSteelMaterialModel(curModel.sectionSteelList, sectionSteelMaterial.sectionSteelMaterialType, (int)thick, ref curSteelMaterial, curModel))
                 {
                     for (int i = 0; i < baseGeometry.parts.Count; i++)
                     {
