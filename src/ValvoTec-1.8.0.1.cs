@@ -620,10 +620,10 @@ namespace ValvoTec
             }
             catch (System.Exception ex0)
             {
-                if (ckbLshapedColumnSectionLrSame.Checked)
+                if (ckbLshapedColumnSectionCenterSame.Checked)
                 {
-                    ckbLshapedColumnSectionLrSame.Checked = false;
-                    string strErrMessage = string.Format("截面参数不适合修改为\"翼缘对称\"，请先修改其它参数");
+                    ckbLshapedColumnSectionCenterSame.Checked = false;
+                    string strErrMessage = string.Format("截面参数不适合修改为\"中心对称\"，请先修改其它参数");
                     stabpInfo0.Text = strErrMessage;
                 }
                 else
