@@ -178,7 +178,7 @@ namespace ValvoTec
         /// Rebuilds curModel.steelCrossList from the grid rows. Column 0 is the name, columns 1–8
         /// are numbers and column 9 is the all-same flag. The list is cleared first so that deleted
         /// rows drop out. If a row fails to parse, the list keeps only the rows before it and the
-        /// error is shown here, not raised to the caller.
+        /// error is shown here; it is raised to the caller only when saving to file.
         /// </summary>
         private void saveSteelCrossList(bool saveToFile)
         {
@@ -217,6 +217,10 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 string str = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str;
 
@@ -637,6 +641,10 @@ namespace ValvoTec
                             haveSave = true;
                             break;
                         }
+                    }
+                    if (haveSave == false && !cellValue.Equals(cellTextEditing) && curModel.getSectionSteelModelByName(cellValue) != null)
+                    {
+                        haveSave = true;
                     }
                     if (haveSave == true)
                     {
