@@ -682,6 +682,14 @@ namespace ValvoTec
                     i0 = this.curProject.getSectionIndexByName(this.tnodeSectionModify.Text);
                     if (i0 >= 0)
                     {
+                        int i2 = this.curProject.getSectionIndexByName(arm0.name);
+                        if (i2 >= 0 && i2 != i0)
+                        {
+                            st = string.Format("截面名称\"{0}\"已存在，请重新修改", arm0.name);
+                            MessageBoxEx.Show(this.panMidMain, st, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.stabpInfo0.Text = st.Trim();
+                            return;
+                        }
                         // A further clone is stored, so later edits to arm0 do not reach into the
                         // project list.
                         this.curProject.sectionList[i0] = (ArchRectangleModel)(arm0.clone());
