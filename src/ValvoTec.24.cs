@@ -216,7 +216,10 @@ namespace ValvoTec
                     ArchReinforceCircleModel arm1 = arm0 as ArchReinforceCircleModel;
                     // Uses an "as" cast, so arm1 is null when arm0 is not an
                     // ArchReinforceCircleModel.
-                    arm1.oldSection = curProject.getSectionByName(cobCircleColumnSectionOldSection.Text.Trim());
+                    if (arm1 != null)
+                    {
+                        arm1.oldSection = curProject.getSectionByName(cobCircleColumnSectionOldSection.Text.Trim());
+                    }
                 }
                 return true;
             }
@@ -588,6 +591,14 @@ namespace ValvoTec
                     index = curProject.getSectionIndexByName(this.tnodeSectionModify.Text);
                     if (index >= 0)
                     {
+                        int iSameName = curProject.getSectionIndexByName(arm0.name);
+                        if (iSameName >= 0 && iSameName != index)
+                        {
+                            sMessage = string.Format("截面名称\"{0}\"已存在，请重新修改", arm0.name);
+                            MessageBoxEx.Show(panMidMain, sMessage, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.stabpInfo0.Text = sMessage.Trim();
+                            return;
+                        }
                         // A clone is stored, so later edits to arm0 or the form do not change the
                         // saved project entry.
                         curProject.sectionList[index] = arm0.clone();
