@@ -106,6 +106,14 @@ namespace ValvoTec
                     // while modifying still finds its entry. The node is renamed only after the
                     // replacement.
                     index = curProject.getSectionIndexByName(tnodeSectionModify.Text);
+                    int sameNameIndex = curProject.getSectionIndexByName(arch0.name);
+                    if (index >= 0 && sameNameIndex >= 0 && sameNameIndex != index)
+                    {
+                        message = string.Format("截面名称\"{0}\"已存在，请重新修改", arch0.name);
+                        MessageBoxEx.Show(panMidMain, message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        stabpInfo0.Text = message.Trim();
+                        return;
+                    }
                     if (index >= 0)
                     {
                         // A fresh clone is stored so later edits to arch0 do not reach the project
