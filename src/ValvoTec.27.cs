@@ -73,6 +73,14 @@ namespace ValvoTec
                     sectionIndex0 = curProject.getSectionIndexByName(tnodeSectionModify.Text);
                     if (sectionIndex0 >= 0)
                     {
+                        int dupIndex0 = curProject.getSectionIndexByName(at0.name);
+                        if (dupIndex0 >= 0 && dupIndex0 != sectionIndex0)
+                        {
+                            strErr0 = string.Format("截面名称\"{0}\"已存在，请重新修改", at0.name);
+                            MessageBoxEx.Show(panMidMain, strErr0, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stabpInfo0.Text = strErr0.Trim();
+                            return;
+                        }
                         // A clone is stored so later edits in the form do not alter the saved
                         // section.
                         curProject.sectionList[sectionIndex0] = at0.clone();
