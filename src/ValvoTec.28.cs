@@ -339,6 +339,14 @@ namespace ValvoTec
                     sectionIndex = curProject.getSectionIndexByName(tnodeSectionModify.Text);
                     if (sectionIndex >= 0)
                     {
+                        int sameNameIndex = curProject.getSectionIndexByName(archZshapedTemp0.name);
+                        if (sameNameIndex >= 0 && sameNameIndex != sectionIndex)
+                        {
+                            s_Message = string.Format("截面名称\"{0}\"已存在，请重新修改", archZshapedTemp0.name);
+                            MessageBoxEx.Show(this.panMidMain, s_Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stabpInfo0.Text = s_Message.Trim();
+                            return;
+                        }
                         // A clone is stored so later preview edits cannot alias the project's
                         // entry.
                         curProject.sectionList[sectionIndex] = archZshapedTemp0.clone();
