@@ -776,6 +776,8 @@ namespace ValvoTec
                     // -30.
                     lm.MuxTop = System.Math.Abs(lm.MuxTop);
                     lm.MuxDown = -System.Math.Abs(lm.MuxDown);
+                    columnLoad_newMuxTop = lm.MuxTop.ToString();
+                    columnLoad_newMuxDown = lm.MuxDown.ToString();
                     // This rejects a beam load whose two moments together are below 0.1 kN-m. For
                     // example, 0.04 and 0.05 give 0.09, which is rejected.
                     if (System.Math.Abs(lm.MuxTop) + System.Math.Abs(lm.MuxDown) < 0.1)
