@@ -533,6 +533,14 @@ namespace ValvoTec
 					sectionIndex = this.curProject.getSectionIndexByName(this.tnodeSectionModify.Text);
 					if (sectionIndex >= 0)
 					{
+						int sameNameIndex = this.curProject.getSectionIndexByName(arbm0.name);
+						if (sameNameIndex >= 0 && sameNameIndex != sectionIndex)
+						{
+							errorInfo = string.Format("截面名称\"{0}\"已存在，请重新修改", arbm0.name);
+							MessageBoxEx.Show(this.panMidMain, errorInfo, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							this.stabpInfo0.Text = errorInfo.Trim();
+							return;
+						}
 						// The project stores its own clone, so later edits in the editor do not
 						// change saved data.
 						this.curProject.sectionList[sectionIndex] = arbm0.clone();
@@ -702,9 +710,9 @@ namespace ValvoTec
 
 					this.AddNewRow_RectangleBeamSectionSteelList(xPos, yPos, material, model, false, -1);
 					// The right bar mirrors the left one about the section centre. Its text is
-					// written without centerDelta.x, unlike the left bar.
+					// offset by centerDelta.x, like the left bar.
 					xPosition = -xPosition;
-					xPos = (xPosition).ToString("f0");
+					xPos = (xPosition + arbm0.centerDelta.x).ToString("f0");
 					this.AddNewRow_RectangleBeamSectionSteelList(xPos, yPos, material, model, false, -1);
 				}
 				// Moves the start point past the LrNumber/2 left corner bars, so the middle bars
@@ -804,7 +812,7 @@ namespace ValvoTec
 				this.txbRectangleWallSection_bw.Text = arwm0.baseGeometry.bw.ToString("f0");
 				this.txbRectangleWallSection_hw.Text = arwm0.baseGeometry.hw.ToString("f0");
 				this.txbRectangleWallSection_ly.Text = arwm0.baseGeometry.ly.ToString("f0");
-				this.txbRectangleWallSection_axialCompressionRatio.Text = arwm0.axialCompressionRatio.ToString("f0");
+				this.txbRectangleWallSection_axialCompressionRatio.Text = arwm0.axialCompressionRatio.ToString();
 				this.ckbRectangleWallSectionBoundaryRestraintUnit.Checked = arwm0.isBoundaryRestraintUnit;
 				this.ckbRectangleWallSectionBottomReinforceArea.Checked = arwm0.isBottomReinforceArea;
 				// Formats with "D", which only works for integer types, so hLength is integral.
