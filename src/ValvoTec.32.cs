@@ -426,6 +426,14 @@ namespace ValvoTec
                     index = curProject.getSectionIndexByName(tnodeSectionModify.Text);
                     if (index >= 0)
                     {
+                        Int32 nameIndex = curProject.getSectionIndexByName(arwm0.name);
+                        if (nameIndex >= 0 && nameIndex != index)
+                        {
+                            msg = String.Format("截面名称\"{0}\"已存在，请重新修改", arwm0.name);
+                            MessageBoxEx.Show(panMidMain, msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stabpInfo0.Text = msg.Trim();
+                            return;
+                        }
                         // A clone is stored so later edits to arwm0 cannot change the saved
                         // project entry.
                         curProject.sectionList[index] = arwm0.clone();
