@@ -187,6 +187,10 @@ namespace ValvoTec
 			}
 			catch (Exception ex)
 			{
+				if (saveToFile)
+				{
+					throw;
+				}
 				string errorMessage = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
 				stabpInfo0.Text = errorMessage;
 				if (bolShowErrorMessageInPopupWindow)
@@ -511,7 +515,7 @@ namespace ValvoTec
 							break;
 						}
 					}
-					if (steelNameDupulicated)
+					if (steelNameDupulicated || (!cellText.Equals(cellTextEditing) && curModel.getSectionSteelModelByName(cellText) != null))
 					{
 						string msg = string.Format("型钢名称\"{0}\"已存在，请重新修改", cellText);
 						MessageBoxEx.Show(panMidMain, msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
