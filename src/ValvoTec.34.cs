@@ -319,6 +319,10 @@ namespace ValvoTec
             }
             catch (Exception e2)
             {
+                if (saveToFile == true)
+                {
+                    throw;
+                }
                 string errorString0 = string.Format("\"{0}\"{1}", e2.Message.ToString(), e2.StackTrace.ToString());
                 this.stabpInfo0.Text = errorString0;
                 if (bolShowErrorMessageInPopupWindow)
@@ -733,7 +737,7 @@ namespace ValvoTec
                             }
                         }
                     }
-                    if (found == true)
+                    if (found == true || (!cellName.Equals(cellTextEditing) && curModel.getSectionSteelModelByName(cellName) != null))
                     {
                         string errorString1 = string.Format("型钢名称\"{0}\"已存在，请重新修改", cellName);
                         MessageBoxEx.Show(panMidMain, errorString1, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
