@@ -232,6 +232,11 @@ namespace ValvoTec
             }
             catch (System.Exception ex)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
+
                 string msg = string.Format("\"{0}\"{1}",
                     ex.Message.ToString(),
                     ex.StackTrace.ToString());
@@ -253,8 +258,8 @@ namespace ValvoTec
             {
                 saveSteelRingList(true);
 
-                // saveSteelRingList catches its own errors, so this count and success text show
-                // even when the save failed. The detailed error message is overwritten.
+                // saveSteelRingList passes errors on when writing the file, so this count and
+                // success text show only when the save succeeded.
                 string msg0 = string.Format("成功保存了{0:D}个型钢到数据文件中", gdataMain.RowCollection.Count);
                 stabpInfo0.Text = msg0;
             }
@@ -628,7 +633,7 @@ namespace ValvoTec
                         }
                     }
 
-                    if (flagNameSame)
+                    if (flagNameSame || (!name.Equals(cellTextEditing) && curModel.getSectionSteelModelByName(name) != null))
                     {
                         string msg = string.Format("型钢名称\"{0}\"已存在，请重新修改", name);
 
