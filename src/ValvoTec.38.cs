@@ -349,16 +349,16 @@ namespace ValvoTec
                         lSection.ea = Math.Max(20, Math.Max(sprx, spry) / 30);
 
                         // 限制钢筋在16-50. 对于异形柱，7根纵筋相当于角柱，要包含最小直径
-                        if (lSection.startSBarModel.Diameter < 16
-                            || lSection.startSBarModel.Diameter > lSection.endSBarModel.Diameter
+                        if ((lSection.startSBarModel.Diameter < 16
+                            || lSection.startSBarModel.Diameter > lSection.endSBarModel.Diameter)
                             && lSection.designType == DesignType.Design)
                         {
                             lSection.startSBarModel.symbol = "d16";
                             lSection.startSBarModel.Area = 201.1;
                             lSection.startSBarModel.Diameter = 16;
                         }
-                        if (lSection.endSBarModel.Diameter < 16
-                            || lSection.startSBarModel.Diameter > lSection.endSBarModel.Diameter
+                        if ((lSection.endSBarModel.Diameter < 16
+                            || lSection.startSBarModel.Diameter > lSection.endSBarModel.Diameter)
                             && lSection.designType == DesignType.Design)
                         {
                             lSection.endSBarModel = lSection.startSBarModel;
@@ -512,6 +512,7 @@ namespace ValvoTec
                                 strinfo = string.Format("    警告：构件{0}轴压比={1:f2}，超过规定的限值\r\n",
                                     unit.unitName,
                                     unit.axialCompressionRatio);
+                                dtm0.appendCalInfo(strinfo);
                             }
                         }
 
@@ -525,6 +526,7 @@ namespace ValvoTec
                                 if (rwall.isBoundaryRestraintUnit == false)
                                 {
                                     strinfo = string.Format("    警告：构件{0}应该设置为约束边缘构件\r\n", unit.unitName);
+                                    dtm0.appendCalInfo(strinfo);
                                 }
                             }
                         }
@@ -928,7 +930,7 @@ namespace ValvoTec
                             }
                             if (unit.antiseismicLevel <= 3)
                             {
-                                unit.minSteelPercent += (unit.minSteelPercent - 1) * 0.001;
+                                unit.minSteelPercent += (unit.antiseismicLevel - 1) * 0.001;
                             }
                             else
                             {
@@ -1262,7 +1264,7 @@ namespace ValvoTec
                                     // to at least maxratio·top. For example, top = 2000 with ratio
                                     // 0.3 gives a bottom of at least 600. When no level applies,
                                     // maxratio stays −1e99 and nothing changes.
-                                    if (unit.beamSecLoc == 1 && unit.Antiseismic)
+                                    if (unit.beamSecLoc == 1 && unit.isAntiseismic())
                                     {
                                         if (rbeam.TopRebarArea / lSection.area > 0.025)
                                         {//大于2.5%
@@ -1288,7 +1290,7 @@ namespace ValvoTec
                                     ArchTshapedBeamModel Tbeam = lSection as ArchTshapedBeamModel;
                                     double maxratio = -1e99;
                                     n = Tbeam.BotRebarArea / (Tbeam.TopRebarArea + 0.0000001);
-                                    if (unit.beamSecLoc == 1 && unit.loadList.Count > 0 && unit.loadList[0].antiseismic)
+                                    if (unit.beamSecLoc == 1 && unit.loadList.Count > 0 && unit.loadList.Any(ld => ld.antiseismic))
                                     {
                                         if (Tbeam.TopRebarArea / lSection.area > 0.025)
                                         {
@@ -1476,7 +1478,7 @@ namespace ValvoTec
 
                                     if (unit.sScheme.Count - lks > 0)
                                     {
-                                        unit.sScheme = unit.sScheme.OrderBy(o => o.area).ToList<SteelSchemeModel>();
+                                        unit.sScheme = unit.sScheme.Take(lks).Concat(unit.sScheme.Skip(lks).OrderBy(o => o.area)).ToList<SteelSchemeModel>();
                                         for (i = lks; i < unit.sScheme.Count && j < dtm0.curProject.maxSchemeNum; i++)
                                         {
                                             if (parallelLoopState?.ShouldExitCurrentIteration == true) { unit.caled = false; return; }   // 取消计算
