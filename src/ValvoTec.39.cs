@@ -211,13 +211,13 @@ namespace ValvoTec
             pen = new Pen(Color.DarkGreen, 1);
             drawTextBrush = new SolidBrush(Color.DarkGreen);
             graphics0.FillEllipse(drawTextBrush, (float)(xMaxWidth / 2 - 53 - 2), (float)(-yMaxWidth * pZoomP + 40 - 2), 4, 4);
-            // The dark green dot is labelled with the negated defaultEs.My, and the blue dot below
-            // it with defaultEs.Mx.
-            graphics0.DrawString("M:" + (-defaultEs.My / 1000.0 / 1000.0).ToString("f2"), drawFont, drawTextBrush, (float)(xMaxWidth / 2 - 40), (float)(-yMaxWidth * pZoomP + 28));
+            // The dark green dot is labelled with defaultEs.Mx, and the blue dot below it with the
+            // negated defaultEs.My.
+            graphics0.DrawString("M:" + (defaultEs.Mx / 1000.0 / 1000.0).ToString("f2"), drawFont, drawTextBrush, (float)(xMaxWidth / 2 - 40), (float)(-yMaxWidth * pZoomP + 28));
             pen = new Pen(Color.Blue, 1);
             drawTextBrush = new SolidBrush(Color.Blue);
             graphics0.FillEllipse(drawTextBrush, (float)(xMaxWidth / 2 - 53 - 2), (float)(-yMaxWidth * pZoomP + 55 - 2), 4, 4);
-            graphics0.DrawString("M:" + (defaultEs.Mx / 1000.0 / 1000.0).ToString("f2"), drawFont, drawTextBrush, (float)(xMaxWidth / 2 - 40), (float)(-yMaxWidth * pZoomP + 43));
+            graphics0.DrawString("M:" + (-defaultEs.My / 1000.0 / 1000.0).ToString("f2"), drawFont, drawTextBrush, (float)(xMaxWidth / 2 - 40), (float)(-yMaxWidth * pZoomP + 43));
         }
     }
 }
