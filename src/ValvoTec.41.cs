@@ -123,18 +123,18 @@ namespace ValvoTec
                     double ysStart = yZoom * esList[i - 1].M;
                     double xsEnd = xZoom * esList[i].fi;
                     double ysEnd = yZoom * esList[i].M;
-                    // Only marked points get a circle and a label. Because ysEnd is already
-                    // negated, it is negated again here so that, combined with the line below, the
-                    // circle and label land on the curve under this transform.
+                    // Only marked points get a circle and a label. ysEnd is used as is, the same
+                    // as the line below, so the circle and label land on the curve under this
+                    // transform.
                     if (esList[i].mark)
                     {
                         pen = new Pen(Color.Blue);
                         solidBrush = new SolidBrush(Color.Blue);
-                        graphics0.DrawEllipse(pen, (float)(xsEnd - 2), (float)(-ysEnd - 2), 4, 4);
+                        graphics0.DrawEllipse(pen, (float)(xsEnd - 2), (float)(ysEnd - 2), 4, 4);
                         // The label shows curvature in scientific notation and moment divided by
                         // 1e6. This assumes esList stores M in N·mm, so a value of 2.5e8 shows as
                         // 250.00 kN-m.
-                        graphics0.DrawString("(" + string.Format("{0:e2}", esList[i].fi) + "," + string.Format("{0:f2}", esList[i].M / 1000000) + ")", font, solidBrush, (float)(xsEnd - 110), (float)(-ysEnd - 23));
+                        graphics0.DrawString("(" + string.Format("{0:e2}", esList[i].fi) + "," + string.Format("{0:f2}", esList[i].M / 1000000) + ")", font, solidBrush, (float)(xsEnd - 110), (float)(ysEnd - 23));
                     }
 
                     // The pen is rebuilt in black every iteration because a marked point switches
