@@ -185,6 +185,14 @@ namespace ValvoTec
                 // than added.
                 if (um0.isModify || um0.caled)
                 {
+                    int iSameNameIndex = curProject.getUnitIndexByName(um0.unitName);
+                    if (iSameNameIndex >= 0 && iSameNameIndex != curProject.getUnitIndexByName(this.tnodeUnitModify.Text))
+                    {
+                        string error = string.Format(@"构件名称""{0}""已存在，请重新修改", um0.unitName);
+                        MessageBoxEx.Show(panMidMain, error, @"错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.stabpInfo0.Text = error;
+                        return;
+                    }
                     //如果是修改之前建好的构件							
                     iUnitIndex = curProject.getUnitIndexByName(this.tnodeUnitModify.Text);
                     if (iUnitIndex >= 0)
@@ -821,6 +829,14 @@ namespace ValvoTec
                 // list entry are created.
                 if (um0.isModify || um0.caled)
                 {
+                    int iSameNameIndex = curProject.getUnitIndexByName(um0.unitName);
+                    if (iSameNameIndex >= 0 && iSameNameIndex != curProject.getUnitIndexByName(this.tnodeUnitModify.Text))
+                    {
+                        string error = string.Format(@"构件名称""{0}""已存在，请重新修改", um0.unitName);
+                        MessageBoxEx.Show(panMidMain, error, @"错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.stabpInfo0.Text = error;
+                        return;
+                    }
                     //如果是修改之前建好的构件							
                     iUnitIndex = curProject.getUnitIndexByName(this.tnodeUnitModify.Text);
                     if (iUnitIndex >= 0)
