@@ -680,9 +680,9 @@ namespace ValvoTec
                     myList.Clear();
                     thisfiList.Clear();
 
-                    // currentEsCount carries over from the previous call and seeds the search. It
-                    // must be a valid index into the new list, or this throws before the loop
-                    // resets it.
+                    // The search starts from the first point of the new list, because the index
+                    // left by the previous call may be outside this list.
+                    currentEsCount = 0;
                     defaultEs = currentEsList[currentEsCount].clone();
                     for (int i = 0; i < currentEsList.Count; i++)
                     {
