@@ -545,14 +545,14 @@ namespace ValvoTec
 
         /// <summary>
         /// Rebuilds curModel.concreteList from scratch out of the grid rows, in grid order. The
-        /// list is cleared first, so the grid is the single source of truth. Every cell in columns
-        /// 1 to 6 must parse as a double.
+        /// list is replaced only once every row has parsed, so the grid is the single source of
+        /// truth. Every cell in columns 1 to 6 must parse as a double.
         /// </summary>
         private void saveConcreteMaterialList(bool saveToFile)
         {
             try
             {
-                curModel.concreteList.Clear();
+                List<ConcreteModel> newConcreteList = new List<ConcreteModel>();
                 foreach (var item in this.gdataMain.RowCollection)
                 {
                     GridDataRow row = (GridDataRow)item;
@@ -568,8 +568,11 @@ namespace ValvoTec
                     concreteModel.ft = double.Parse(row.ItemCollection[5].ItemData.ToString());
                     concreteModel.Ec = double.Parse(row.ItemCollection[6].ItemData.ToString());
 
-                    curModel.concreteList.Add(concreteModel);
+                    newConcreteList.Add(concreteModel);
                 }
+
+                curModel.concreteList.Clear();
+                curModel.concreteList.AddRange(newConcreteList);
 
                 if (saveToFile)
                 {
@@ -584,6 +587,10 @@ namespace ValvoTec
             }
             catch (Exception ee)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 string strStatus = string.Format("\"{0}\"{1}", ee.Message.ToString(), ee.StackTrace.ToString());
                 this.stabpInfo0.Text = strStatus;
 
