@@ -75,12 +75,12 @@ namespace ValvoTec
                         rectRightPart.Width = rectMidPart.Width - rectMainModel.Width - 3;
 
                     }
-                    else
+                    else if (rectWholeArea.Width - (879 + 327) - 9 > 0)
                     {
                         // Otherwise the block is widened to 1206 and the left part gives up that
                         // width. The 9 pixels cover the splitters. For example, a 1500 wide area
-                        // leaves 1500 - 1206 - 9 = 285 for the left part, and this can go to zero
-                        // or below on a small window.
+                        // leaves 1500 - 1206 - 9 = 285 for the left part; when no width would be
+                        // left for it, the parts keep their current sizes.
                         rectMidPart.Width = 879 + 327;
                         rectMainModel.Width = 880;
                         rectRightPart.Width = rectMidPart.Width - rectMainModel.Width - 3;
