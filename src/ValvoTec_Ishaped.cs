@@ -441,6 +441,11 @@ namespace ValvoTec
         {
             try
             {
+                if (bolInitFinished == true && ckbIshapedColumnSectionTdSame.Checked == true)
+                {
+                    txbIshapedColumnSection_l2.Text = txbIshapedColumnSection_l1.Text;
+                    txbIshapedColumnSection_f2.Text = txbIshapedColumnSection_f1.Text;
+                }
                 // Works on a clone so the edited section is not changed before it is saved.
                 ArchIshapedModel tempArchIshaped0 = (ArchIshapedModel)archIshaped0.clone();
                 this.getIshapedColumnSectionControlsValue(tempArchIshaped0);
