@@ -94,7 +94,7 @@ namespace ValvoTec
 
             // The pipe radius is half of ElementThickness times thickness: thickness 1 gives 0.02
             // * 1 / 2 = 0.01 scene units, with 5 segments around the pipe.
-            builder.AddPipe(point1, point2, ElementThickness * thickness / 2, 0, 5);
+            builder.AddPipe(point1, point2, 0, ElementThickness * thickness, 5);
         }
 
         /// <summary>
