@@ -570,7 +570,7 @@ namespace ValvoTec
                     }
                     // Resets the corner bar start so the next inner diameter scans from the
                     // beginning.
-                    c0.lineBarNum[1] = 0;
+                    if (!keyBreak) c0.lineBarNum[1] = 0;
                 }
             }
 
