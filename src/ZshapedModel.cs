@@ -185,6 +185,7 @@ namespace ValvoTec {
                 // The tag points are rotated back to the display angle before scaling to the
                 // screen.
                 Draw.alternateBoundaryCoordinate(geometryAngle, ptListLocal);
+                getPointList();
                 for (int i = 0; i < ptListLocal.Count; i++) {
                     ptListLocal[i].x *= dZoomScaleX; ptListLocal[i].y *= dZoomScaleY;
                 }
