@@ -1089,6 +1089,10 @@ namespace ValvoTec
             }
             catch (Exception exc)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 string stbpTemp = string.Format("\"{0}\"{1}", exc.Message.ToString(), exc.StackTrace.ToString());
 
                 this.stabpInfo0.Text = stbpTemp;

@@ -307,6 +307,8 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
+        if (saveToFile)
+          throw;
         string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)

@@ -180,8 +180,8 @@ namespace ValvoTec
         /// <summary>
         /// Rebuilds the current code's entries in curModel.AllsectionSteelList from the grid.
         /// Grades of other codes are cleared by clearsectionSteelList only for this code name, so
-        /// they are kept. If any cell fails to parse, the exception is caught here. By then the
-        /// list has already been partly rebuilt.
+        /// they are kept. If any cell fails to parse, the exception is caught here, or passed to
+        /// the caller when saving to file. By then the list has already been partly rebuilt.
         /// </summary>
         private void saveSectionSteelMaterialList(bool saveToFile)
         {
@@ -216,6 +216,10 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 string strText = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = strText;
                 if (bolShowErrorMessageInPopupWindow)

@@ -55,6 +55,10 @@ namespace ValvoTec
             }
             catch (System.Exception ex)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 String str6 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str6;
                 if (bolShowErrorMessageInPopupWindow)

@@ -150,6 +150,10 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
+                if (saveToFile)
+                {
+                    throw;
+                }
                 string str = String.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str;
 
