@@ -63,9 +63,10 @@ namespace ValvoTec
                     pList.Clear();
                     thisfiList.Clear();
 
-                    // currentEsCount is carried over from the previous draw and must be a valid
-                    // index into this list. The loop then moves defaultEs to the point with the
-                    // largest M. On a tie the first one found is kept.
+                    // The search starts from the first point, because the index left by the previous
+                    // draw may be outside this list. The loop then moves defaultEs to the point with
+                    // the largest M. On a tie the first one found is kept.
+                    currentEsCount = 0;
                     defaultEs = currentEsList[currentEsCount].clone();
                     for (int i = 0; i < currentEsList.Count; i++)
                     {
