@@ -422,6 +422,14 @@ namespace ValvoTec
                     }
                     else
                     {//将修改的截面保存到项目的截面列表中
+                        int tiSame = curProject.getSectionIndexByName(temp_atm0.name);
+                        if (tiSame >= 0 && tiSame != ti)
+                        {
+                            temsshow = string.Format("截面名称\"{0}\"已存在，请重新修改", temp_atm0.name);
+                            MessageBoxEx.Show(panMidMain, temsshow, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stabpInfo0.Text = temsshow.Trim();
+                            return;
+                        }
                         curProject.sectionList[ti] = temp_atm0.clone();
                         tnodeSectionModify.Text = temp_atm0.name;
                     }

@@ -367,6 +367,15 @@ namespace ValvoTec
                     indexUnit0 = curProject.getUnitIndexByName(tnodeUnitModify.Text);
                     if (indexUnit0 >= 0)
                     {
+                        int indexSame0 = curProject.getUnitIndexByName(um0.unitName);
+                        if (indexSame0 >= 0 && indexSame0 != indexUnit0)
+                        {
+                            string str0 = string.Format("构件名称\"{0}\"已存在，请重新修改", um0.unitName);
+                            MessageBoxEx.Show(this.panMidMain, str0, "错误",
+                                System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            stabpInfo0.Text = str0;
+                            return;
+                        }
                         curProject.unitList[indexUnit0] = um0.clone();
                         // The section is looked up again in the project so the stored unit refers
                         // to the project's own section object and not the clone's copy.

@@ -656,6 +656,14 @@ namespace ValvoTec
                     sectionIndex = curProject.getSectionIndexByName(tnodeSectionModify.Text);
                     if (sectionIndex >= 0)
                     {
+                        int sameNameIndex = curProject.getSectionIndexByName(archCrossTemp0.name);
+                        if (sameNameIndex >= 0 && sameNameIndex != sectionIndex)
+                        {
+                            s_Message = string.Format("截面名称\"{0}\"已存在，请重新修改", archCrossTemp0.name);
+                            MessageBoxEx.Show(this.panMidMain, s_Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stabpInfo0.Text = s_Message.Trim();
+                            return;
+                        }
                         curProject.sectionList[sectionIndex] = archCrossTemp0.clone();
                         tnodeSectionModify.Text = archCrossTemp0.name;
                     }

@@ -87,6 +87,14 @@ namespace ValvoTec
                     idx = this.curProject.getSectionIndexByName(this.tnodeSectionModify.Text);
                     if (idx >= 0)
                     {
+                        int idxSame = this.curProject.getSectionIndexByName(atbmTemp.name);
+                        if (idxSame >= 0 && idxSame != idx)
+                        {
+                            strMessage = string.Format("截面名称\"{0}\"已存在，请重新修改", atbmTemp.name);
+                            MessageBoxEx.Show(this.panMidMain, strMessage, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.stabpInfo0.Text = strMessage.Trim();
+                            return;
+                        }
                         //说明名称正确，可以修改全部参数属性
                         this.curProject.sectionList[idx] = atbmTemp.clone();
                         this.tnodeSectionModify.Text = atbmTemp.name;
