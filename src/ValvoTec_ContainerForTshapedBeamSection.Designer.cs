@@ -202,7 +202,7 @@ namespace ValvoTec
                     AddNewRow_TshapedBeamSectionSteelList(x, y, material, bar, false);
 
                     ty = -ty;
-                    x = ty.ToString("f0"); y = (fhy + atbmTemp.centerDelta.y).ToString("f0"); material = atbmTemp.steelMaterial.symbol; bar = rmLR.symbol;
+                    x = (ty + atbmTemp.centerDelta.x).ToString("f0"); y = (fhy + atbmTemp.centerDelta.y).ToString("f0"); material = atbmTemp.steelMaterial.symbol; bar = rmLR.symbol;
                     AddNewRow_TshapedBeamSectionSteelList(x, y, material, bar, false);
                 }
                 //
