@@ -270,6 +270,88 @@ namespace ValvoTec.Tests
             Assert.Equal(10, unit.sScheme.Count);
         }
 
+        private (DesignerThreadModel, UnitModel) RunUnit(UnitModel unit)
+        {
+            ValvoTec form = FormHarness.Bare();
+            Project project = NewProject();
+            project.gridLength = 50;
+            project.maxSchemeNum = 10;
+            FormHarness.Set(form, "curProject", project);
+            var dtm = new DesignerThreadModel(project, unit, model);
+            FormHarness.Call(form, "DesignerThread", dtm, null);
+            Assert.True(dtm.finished);
+            return (dtm, unit);
+        }
+
+        [Fact]
+        public void SeismicColumnMinimumSteelFollowsItsGrade()
+        {
+            // GB 50011 table 6.3.7-1: a corner column of grade 2 needs 0.9 %, and HRB400 bars add 0.05 %.
+            var unit = new UnitModel { section = Column(), unitName = "U1", secName = "KZ1", H = 3000, seismicGrade = "二级", ColLoc = "角柱", antiseismicLevel = 3 };
+            unit.loadList.Add(new LoadModel { Pu = 1000, MuxDown = 100, antiseismic = true });
+            RunUnit(unit);
+            Assert.Equal(0.0095, unit.minSteelPercent, 6);
+        }
+
+        /// <summary>The beam's theoretical top and bottom areas, as the run logs them.</summary>
+        private static (double top, double bottom) TheoreticalAreas(DesignerThreadModel dtm)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(dtm.calInfo, @"理论计算配筋面积：\s*[\d.]+\[([\d.]+)/([\d.]+)\]");
+            Assert.True(m.Success);
+            return (double.Parse(m.Groups[1].Value), double.Parse(m.Groups[2].Value));
+        }
+
+        [Fact]
+        public void SeismicTBeamEndKeepsBottomSteelAgainstTopSteel()
+        {
+            // Grade 3 beam end: bottom steel at least 0.3 x top steel (GB 50011 6.3.3), whichever load is the seismic one.
+            var t = Materials(new ArchTshapedBeamModel { name = "TL", maskant = 25 }, "d16", "d25");
+            t.baseGeometry.bwidth = 300;
+            t.baseGeometry.bheight = 530;
+            t.baseGeometry.lfwidth = t.baseGeometry.rfwidth = 450;
+            t.baseGeometry.fheight = 120;
+            t.setRebarCount(model);
+            var unit = new UnitModel { section = t, unitName = "U1", secName = "TL", H = 3000, beamSecLoc = 1, beamseismicLevel = 2 };
+            unit.loadList.Add(new LoadModel { m_CaseCombo = "COMB1", MuxDown = -150 });
+            unit.loadList.Add(new LoadModel { m_CaseCombo = "COMB2", MuxDown = -280, antiseismic = true });
+            var (top, bottom) = TheoreticalAreas(RunUnit(unit).Item1);
+            Assert.True(top > 0 && bottom >= 0.3 * top - 0.1, $"{top}/{bottom}");
+        }
+
+        [Fact]
+        public void SeismicRectangleBeamEndKeepsBottomSteelAgainstTopSteel()
+        {
+            var beam = Beam();
+            var unit = new UnitModel { section = beam, unitName = "U1", secName = "L1", H = 3000, beamSecLoc = 1, beamseismicLevel = 2 };
+            unit.loadList.Add(new LoadModel { m_CaseCombo = "COMB2", MuxDown = -250, antiseismic = true });
+            var (top, bottom) = TheoreticalAreas(RunUnit(unit).Item1);
+            Assert.True(top > 0 && bottom >= 0.3 * top - 0.1, $"{top}/{bottom}");
+        }
+
+        [Fact]
+        public void SteelConcreteColumnIsCheckedWithTheUsersBars()
+        {
+            // Check mode keeps the user's d12 bars; only Design mode lifts them to d16.
+            var s = Materials(Column(), "d12", "d12");
+            s.sectionType = SectionType.SectionSteelColumnSection;
+            var unit = new UnitModel { section = s, unitName = "U1", secName = "KZ1", H = 3000 };
+            unit.loadList.Add(new LoadModel { Pu = 500, MuxDown = 20 });
+            RunUnit(unit);
+            Assert.Equal(8 * 113.1, Assert.Single(unit.sScheme).area, 1);
+        }
+
+        [Fact]
+        public void WallOverItsAxialRatioLimitIsWarned()
+        {
+            // A bottom-strengthened wall of grade 2 at axial ratio 0.7 is over the 0.6 limit and should be a restraint member.
+            var wall = new ArchRectangleWallModel { name = "W1", designType = DesignType.Check, isBottomReinforceArea = true, axialCompressionRatio = 0.7 };
+            var unit = new UnitModel { section = wall, unitName = "U1", secName = "W1", H = 3000, antiseismicLevel = 3 };
+            unit.loadList.Add(new LoadModel { Pu = 1000, MuxDown = 100, antiseismic = true });
+            var (dtm, _) = RunUnit(unit);
+            Assert.Contains("警告：构件U1轴压比=0.70，超过规定的限值", dtm.calInfo);
+            Assert.Contains("警告：构件U1应该设置为约束边缘构件", dtm.calInfo);
+        }
+
         [Fact]
         public void ErrorPathsReportInsteadOfThrowing()
         {
@@ -292,6 +374,79 @@ namespace ValvoTec.Tests
             unit.loadList.Add(new LoadModel { Pu = 0, MuxDown = 100, MuyDown = 50 });
             Assert.False(unit.findMaxRatio(project, true, out ratio, model, 0, project.dcMethod));
             Assert.Equal("设计内力轴力输入错误", unit.errorInfo);
+        }
+
+        [Fact]
+        public void ZshapeCheckRangeOfTheBottomFlangeFollowsItsOwnHeight()
+        {
+            // Bottom flange twice as tall as the top one: in check mode its count range is its own
+            // design range doubled, not the top flange's.
+            var z = Materials(new ArchZshapedModel { maskant = 30 }, "d16", "d25");
+            z.baseGeometry.tfheight = 300;
+            z.baseGeometry.dfheight = 600;
+            z.setRebarCount(model);
+            int designEnd = z.dEndSBarCount;
+            z.designType = DesignType.Check;
+            z.setRebarCount(model);
+            Assert.Equal((2, designEnd * 2), (z.dStartSBarCount, z.dEndSBarCount));
+        }
+
+        [Fact]
+        public void IshapeCheckWithTheLowestOfferedCountsGivesAScheme()
+        {
+            // As the form does in check mode: the offered ranges come from setRebarCount, and each
+            // row is collapsed to one count (here the lowest offered).
+            var s = Materials(new ArchIshapedModel { name = "GZ1", designType = DesignType.Check, maskant = 30 }, "d20", "d20");
+            s.setRebarCount(model);
+            s.upEndSBarCount = s.upStartSBarCount;
+            s.downEndSBarCount = s.downStartSBarCount;
+            s.bEndSBarCount = s.bStartSBarCount;
+            var unit = new UnitModel { section = s };
+            s.getSteel(NewProject(), unit, model, 0, -1e99, 1e99);
+            Assert.Single(unit.sScheme);
+        }
+
+        [Fact]
+        public void WallCheckKeepsALeftZoneBelowTheMinimumSteel()
+        {
+            // Check mode keeps the user's layout whatever the minimum boundary steel; only the left
+            // zone's minimum used to reject it.
+            var w = Materials(new ArchRectangleWallModel { name = "W1", designType = DesignType.Check, maskant = 20 }, "d16", "d16");
+            w.LhSBarModel = w.RhSBarModel = model.getRebarBySymbol("d16");
+            w.hSBarModel = model.getRebarBySymbol("d10");
+            w.LtdEndSBarCount = w.LtdStartSBarCount = w.LlrEndSBarCount = w.LlrStartSBarCount = 3;
+            w.RtdEndSBarCount = w.RtdStartSBarCount = w.RlrEndSBarCount = w.RlrStartSBarCount = 3;
+            w.minYSteelArea = 1e9;
+            var unit = new UnitModel { section = w };
+            w.getSteel(NewProject(), unit, model, 0, -1e99, 1e99);
+            Assert.Single(unit.sScheme);
+        }
+
+        [Fact]
+        public void SteelRingTakesTheGradeOfItsWallThickness()
+        {
+            // A 30 mm tube wall is in the 16-40 mm band (Q355: f = 295), whatever the 10 mm fibre size.
+            var ring = new SteelRingModel("P1", 30);
+            ring.baseGeometry.radius = 200;
+            ring.sectionSteelMaterial.sectionSteelMaterialType = "Q355";
+            Assert.True(ring.splitFibre(10, model));
+            Assert.NotEmpty(ring.sParts);
+            Assert.All(ring.sParts, p => Assert.Equal(40, p.sectionSteelMaterial.radius));
+        }
+
+        [Fact]
+        public void CharacteristicSteelValuesLeaveTheLibraryEntryAlone()
+        {
+            var list = new System.Collections.Generic.List<SectionSteelMaterialModel> { new SectionSteelMaterialModel("Q355-16", "Q355", 16, 305, 175, 355, 305, 400, 206000, "GB50017-2017") };
+            bool old = model.isMaterialUseDesignValue;
+            try
+            {
+                model.isMaterialUseDesignValue = false;
+                var ssm = new SectionSteelMaterialModel();
+                Assert.True(new SteelRingModel().getSteelMaterialModel(list, "Q355", 10, ref ssm, model));
+                Assert.Equal((355.0, 305.0), (ssm.f, list[0].f));
+            }
+            finally { model.isMaterialUseDesignValue = old; }
         }
     }
 }
