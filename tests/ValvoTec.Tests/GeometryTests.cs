@@ -79,6 +79,22 @@ namespace ValvoTec.Tests
         }
 
         [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TaggedDrawLeavesTheTurnedOutline(bool zShape)
+        {
+            GeometryModel l = zShape ? (GeometryModel)new ZshapedModel { geometryAngle = 1 } : new LshapedModel { geometryAngle = 1 };
+            l.getPointList();
+            var before = l.pointList.Select(p => p.clone()).ToList();
+            using (var bmp = new System.Drawing.Bitmap(400, 400))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                l.show(g, true);
+            }
+            Outline(l, before.SelectMany(p => new[] { p.x, p.y }).ToArray());
+        }
+
+        [Theory]
         [InlineData(true)]
         [InlineData(false)]
         public void PolygonKeepsItsVerticesInEitherWinding(bool counterClockwise)
@@ -138,9 +154,42 @@ namespace ValvoTec.Tests
             Near(sign > 0 ? 100 + r * (1 - Math.Cos(theta / 2)) : 100, max.y, 0.5);
         }
 
+        [Fact]
+        public void ArcEdgeOfASquareAboveTheAxisAddsItsSegment()
+        {
+            // The square of ArcEdgeAddsOrCutsItsSegment moved up by 100: the outward 90-degree arc
+            // (centre (0, 100), inside) is added as before.
+            var p = new PolygonModel();
+            p.pointList.Add(new PointModel(-100, 0));
+            p.pointList.Add(new PointModel(100, 0));
+            p.pointList.Add(new PointModel(100, 200, 0, -90));
+            p.pointList.Add(new PointModel(-100, 200));
+            double segment = 10000 * (Math.PI / 2 - 1);
+            Near(40000 + segment, p.calArea(), 1e-3);
+            p.gridLength = 20;
+            Assert.True(p.splitFibre());
+            Near(40000 + segment, p.parts.Sum(q => q.area), 1);
+        }
+
+        [Fact]
+        public void TurnedAndMovedPolygonSplitsIntoTurnedAndMovedFibres()
+        {
+            // The trapezoid (centroid (200, 133.3)) a quarter turn counter-clockwise, then moved by (50, -30).
+            var p = new PolygonModel { geometryAngle = 1, geometryCenter = new PointModel(50, -30), gridLength = 20 };
+            foreach (var xy in new[] { (0, 0), (400, 0), (300, 300), (100, 300) })
+            {
+                p.pointList.Add(new PointModel(xy.Item1, xy.Item2));
+            }
+            Assert.True(p.splitFibre());
+            double area = p.parts.Sum(q => q.area);
+            Near(90000, area, 1e-6);
+            Near(-400.0 / 3 + 50, p.parts.Sum(q => q.area * q.center.x) / area, 1e-6);
+            Near(200 - 30, p.parts.Sum(q => q.area * q.center.y) / area, 1e-6);
+        }
+
         public static TheoryData<string, int> Shapes = new TheoryData<string, int>
         {
-            { "rectangle", 1 }, { "rectangle", 0 }, { "circle", 1 }, { "circle", 0 },
+            { "rectangle", 1 }, { "rectangle", 0 }, { "circle", 1 }, { "circle", 0 }, { "circle moved", 1 }, { "circle moved", 0 },
             { "T turned", 1 }, { "T turned", 0 }, { "L", 1 }, { "L", 0 }, { "polygon", 1 }, { "polygon", 0 },
         };
 
@@ -153,6 +202,7 @@ namespace ValvoTec.Tests
             {
                 case "rectangle": g = new RectangleModel(400, 600); break;
                 case "circle": g = new CircleModel(300); break;
+                case "circle moved": g = new CircleModel(300) { geometryCenter = new PointModel(10, 20) }; break;
                 case "T turned": g = new TshapedModel { lfwidth = 400, rfwidth = 600, geometryAngle = 1 }; break;
                 case "L": g = new LshapedModel(); break;
                 default:
