@@ -114,6 +114,14 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
         }
 
         [Fact]
+        public void Sap2000ForcesOfASuffixedCombinationNameAreSeismic()
+        {
+            // Result rows named "<combination>-<suffix>" are looked up by the name before the last hyphen.
+            var p = Project(Import("tbbImportSap2000Model_ExecuteCommand", "VALVOTEC_SAP2000_MODEL", FrameModel.Replace("combo=COMB2 ", "combo=COMB2-1 ")));
+            Assert.Equal(new[] { ("COMB1", false), ("COMB2-1", true) }, p.unitList[0].loadList.Select(l => (l.m_CaseCombo, l.antiseismic)));
+        }
+
+        [Fact]
         public void Sap2000ImportWithoutARunningProgramAddsNothing()
         {
             Environment.SetEnvironmentVariable("VALVOTEC_SAP2000_MODEL", null);
@@ -134,6 +142,18 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
             Assert.Equal((300.0, 800.0), (cross.baseGeometry.updownwidth, cross.baseGeometry.upflength * 2 + cross.baseGeometry.leftrightwidth));
             var c1 = p.unitList.Single(u => u.secName == "COL500");
             Assert.Equal((1.0, 2), (c1.l0scale, c1.loadList.Count));
+        }
+
+        [Fact]
+        public void EtabsCrossSectionBarCountsFitItsOwnBars()
+        {
+            var p = Project(Import("tbbImportEtabsModel_ExecuteCommand", "VALVOTEC_ETABS_MODEL", FrameModel,
+                "$ FRAME SECTIONS\n  FRAMESECTION  \"X1600\"  MATERIAL \"C30\"  SHAPE \"Concrete Cross\"  D 1600 B 1600 TF 800 TW 800\n$ POINT COORDINATES\n"));
+            var cross = p.getSectionByName("X1600");
+            Func<int[]> counts = () => cross.GetType().GetProperties().Where(q => q.PropertyType == typeof(int) && q.Name.EndsWith("SBarCount")).Select(q => (int)q.GetValue(cross)).ToArray();
+            var imported = counts();
+            cross.setRebarCount(Model.getCurModel());   // the counts for the d14/d25/d6 bars it carries
+            Assert.Equal(counts(), imported);
         }
 
         private static string Dxf(params string[] entities) =>

@@ -158,6 +158,24 @@ namespace ValvoTec.Tests
         }
 
         [Fact]
+        public void BeamLoadIsSavedWithItsMomentSignsNormalised()
+        {
+            var form = Boxes.Fresh();
+            Ribbon(form, "btnNewRectangleBeamSection_ExecuteCommand");
+            Click(form, "btnSaveRectangleBeamSection_Click");
+
+            Ribbon(form, "btnNewBeamUnit_ExecuteCommand");
+            Click(form, "btnAddColumnLoad_Click");
+            Text(form, "txbColumnLoadAdd_M3T", "-200");   // +M3 typed with a minus sign
+            Text(form, "txbColumnLoadAdd_M3B", "150");    // -M3 typed without one
+            Click(form, "btnSaveAddColumnLoad_Click");
+            Click(form, "btnSaveBeamUnit_Click");
+
+            var load = Assert.Single(Assert.Single(Project(form).unitList).loadList);
+            Assert.Equal((200.0, -150.0), (load.MuxTop, load.MuxDown));
+        }
+
+        [Fact]
         public void LoadPanelKeepsItsHeightAndButtonsFromUnitToUnit()
         {
             var form = Boxes.Fresh();
