@@ -45,6 +45,83 @@ namespace ValvoTec.Tests
             Assert.Equal(350.0, ((ArchCrossModel)Assert.Single(Project(form).sectionList)).baseGeometry.updownwidth);
         }
 
+        [Theory]
+        [InlineData("btnNewRectangleColumnSection_ExecuteCommand", "txbRectangleColumnSectionName", "btnSaveRectangleColumnSection_Click")]
+        [InlineData("btnNewCircleColumnSection_ExecuteCommand", "txbCircleColumnSectionName", "btnSaveCircleColumnSection_Click")]
+        [InlineData("btnNewIshapedColumnSection_ExecuteCommand", "txbIshapedColumnSectionName", "btnSaveIshapedColumnSection_Click")]
+        [InlineData("btnNewLshapedColumnSection_ExecuteCommand", "txbLshapedColumnSectionName", "btnSaveLshapedColumnSection_Click")]
+        [InlineData("btnNewZshapedColumnSection_ExecuteCommand", "txbZshapedColumnSectionName", "btnSaveZshapedColumnSection_Click")]
+        [InlineData("btnNewPolygonColumnSection_ExecuteCommand", "txbPolygonColumnSectionName", "btnSavePolygonColumnSection_Click")]
+        [InlineData("btnNewRectangleWallSection_ExecuteCommand", "txbRectangleWallSectionName", "btnSaveRectangleWallSection_Click")]
+        [InlineData("btnNewTshapedColumnSection_ExecuteCommand", "txbTshapedColumnSectionName", "btnSaveTshapedColumnSection_Click")]
+        [InlineData("btnNewCrossColumnSection_ExecuteCommand", "txbCrossColumnSectionName", "btnSaveCrossColumnSection_Click")]
+        [InlineData("btnNewRectangleBeamSection_ExecuteCommand", "txbRectangleBeamSectionName", "btnSaveRectangleBeamSection_Click")]
+        [InlineData("btnNewTshapedBeamSection_ExecuteCommand", "txbTshapedBeamSectionName", "btnSaveTshapedBeamSection_Click")]
+        public void ASavedSectionIsNotRenamedToAnotherSectionsName(string open, string nameBox, string save)
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, open, null, null);
+            var first = Ctl<TextBox>(form, nameBox).Text;
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            FormHarness.Call(form, open, null, null);
+            var second = Ctl<TextBox>(form, nameBox).Text;
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            Assert.Equal(new[] { first, second }, Project(form).sectionList.Select(s => s.name));
+
+            Text(form, nameBox, first);   // the second, now saved, is given the first's name
+            Assert.Equal(new[] { "错误" }, Boxes.Answer(() => FormHarness.Call(form, save, null, EventArgs.Empty)));
+            Assert.Equal($"截面名称\"{first}\"已存在，请重新修改", Boxes.Status(form));
+            Assert.Equal(new[] { first, second }, Project(form).sectionList.Select(s => s.name));
+            Text(form, nameBox, second);   // its own name still saves
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            Assert.Equal($"截面\"{second}\"保存成功", Boxes.Status(form));
+        }
+
+        [Fact]
+        public void ASymmetricIshapedSectionKeepsItsBottomFlangeEqualToItsTop()
+        {
+            var form = Boxes.Fresh();
+            FormHarness.Call(form, "btnNewIshapedColumnSection_ExecuteCommand", null, null);
+            Ctl<CheckBox>(form, "ckbIshapedColumnSectionTdSame").Checked = false;
+            Text(form, "txbIshapedColumnSection_l2", "700");   // an unsymmetric section, saved
+            FormHarness.Call(form, "btnSaveIshapedColumnSection_Click", null, EventArgs.Empty);
+            var node = Leaves(Ctl<TreeView>(form, "tvLeftSections")).Single();
+
+            FormHarness.Call(form, "btnNewIshapedColumnSection_ExecuteCommand", null, null);   // a new one is symmetric
+            Assert.True(Ctl<CheckBox>(form, "ckbIshapedColumnSectionTdSame").Checked);
+            Text(form, "txbIshapedColumnSection_l1", "650");   // typed after the box is ticked
+            Text(form, "txbIshapedColumnSection_f1", "160");
+            Assert.Equal(("650", "160"), (Ctl<TextBox>(form, "txbIshapedColumnSection_l2").Text, Ctl<TextBox>(form, "txbIshapedColumnSection_f2").Text));
+
+            FormHarness.Call(form, "tvLeftSections_AfterSelect", null, new TreeViewEventArgs(node));   // the unsymmetric one shows its own bottom flange
+            Assert.Equal("700", Ctl<TextBox>(form, "txbIshapedColumnSection_l2").Text);
+        }
+
+        [Theory]
+        [InlineData("btnNewNormalColumnUnit_ExecuteCommand", "txbColumnUnit_name", "btnSaveColumnUnit_Click")]
+        [InlineData("btnNewBeamUnit_ExecuteCommand", "txbBeamUnit_name", "btnSaveBeamUnit_Click")]
+        [InlineData("btnNewWallUnit_ExecuteCommand", "txbWallUnit_name", "btnSaveWallUnit_Click")]
+        public void ASavedUnitIsNotRenamedToAnotherUnitsName(string open, string nameBox, string save)
+        {
+            var form = Boxes.Fresh();
+            Project(form).sectionList.AddRange(new SectionModel[] { new ArchRectangleModel { name = "C1" }, new ArchRectangleBeamModel { name = "B1" }, new ArchRectangleWallModel { name = "W1" } });
+            FormHarness.Call(form, open, null, null);
+            var first = Ctl<TextBox>(form, nameBox).Text;
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            FormHarness.Call(form, open, null, null);
+            var second = Ctl<TextBox>(form, nameBox).Text;
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            Assert.Equal(new[] { first, second }, Project(form).unitList.Select(u => u.unitName));
+
+            Text(form, nameBox, first);   // the second, now saved, is given the first's name
+            Assert.Equal(new[] { "错误" }, Boxes.Answer(() => FormHarness.Call(form, save, null, EventArgs.Empty)));
+            Assert.Equal($"构件名称\"{first}\"已存在，请重新修改", Boxes.Status(form));
+            Assert.Equal(new[] { first, second }, Project(form).unitList.Select(u => u.unitName));
+            Text(form, nameBox, second);   // its own name still saves
+            FormHarness.Call(form, save, null, EventArgs.Empty);
+            Assert.Equal($"构件\"{second}\"保存成功", Boxes.Status(form));
+        }
+
         private static string[] Row(dynamic row, int cells) => Enumerable.Range(0, cells).Select(i => (string)row.ItemCollection[i].ItemData.ToString()).ToArray();
         private static dynamic Rows(ValvoTec form, string data) => ((dynamic)FormHarness.Get(form, data)).RowCollection;
 
@@ -131,6 +208,20 @@ namespace ValvoTec.Tests
                 if (Directory.Exists(model.filePath)) Directory.Delete(model.filePath, true);
                 (model.filePath, model.steelPolygonList) = (filePath, polygons);
             }
+        }
+
+        [Fact]
+        public void AWallSectionOpenedFromTheTreeKeepsItsAxialCompressionRatio()
+        {
+            var form = Boxes.Fresh();
+            var wall = new ArchRectangleWallModel { name = "Q1", axialCompressionRatio = 0.45 };
+            Project(form).sectionList.Add(wall);
+            FormHarness.Call(form, "setSectionListTreeViewByType");
+            var node = Leaves(Ctl<TreeView>(form, "tvLeftSections")).Single(n => n.Text == "Q1");
+            FormHarness.Call(form, "tvLeftSections_AfterSelect", null, new TreeViewEventArgs(node));
+            var read = (ArchRectangleWallModel)wall.clone();   // as its save reads the boxes back
+            Assert.True((bool)FormHarness.Call(form, "getRectangleWallSectionControlsValue", read));
+            Assert.Equal(0.45, read.axialCompressionRatio);
         }
 
         [Fact]

@@ -51,6 +51,80 @@ namespace ValvoTec.Tests
             Assert.Equal("345", Ctl<TextBox>(form, mirror).Text);
         }
 
+        [Theory]
+        [InlineData("CrossSteel", "steelCrossList")]
+        [InlineData("IsectionSteel", "steelIshapedList")]
+        [InlineData("RectangleSteel", "steelRectangleList")]
+        [InlineData("RingSteel", "steelRingList")]
+        public void ASteelLibraryWithACellLeftEmptyIsNotReportedSaved(string library, string list)
+        {
+            var model = Model.getCurModel();
+            var (filePath, kept) = (model.filePath, (System.Collections.IList)FormHarness.Get(model, list));
+            var before = kept.Cast<object>().ToList();
+            model.filePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString()) + System.IO.Path.DirectorySeparatorChar;
+            try
+            {
+                var form = Boxes.Fresh();
+                FormHarness.Call(form, $"obi{library}_OnExecuteCommand", null, null);
+                FormHarness.Call(form, $"btnAdd{library}_Click", null, EventArgs.Empty);
+                FormHarness.Call(form, $"btnSaveAdd{library}_Click", null, EventArgs.Empty);   // the add panel's defaults
+                dynamic rows = ((dynamic)FormHarness.Get(form, "gdataMain")).RowCollection;
+                rows[rows.Count - 1].ItemCollection[1].ItemData = "";
+                FormHarness.Call(form, $"btnSave{library}_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain("成功保存", Boxes.Status(form));
+                Assert.False(System.IO.Directory.Exists(model.filePath));
+            }
+            finally
+            {
+                model.filePath = filePath;
+                kept.Clear();
+                before.ForEach(x => kept.Add(x));
+            }
+        }
+
+        [Theory]
+        [InlineData("CrossSteel", "steelCrossList")]
+        [InlineData("IsectionSteel", "steelIshapedList")]
+        [InlineData("RectangleSteel", "steelRectangleList")]
+        [InlineData("RingSteel", "steelRingList")]
+        public void ASteelRenamedInItsGridTakesNoNameOfAnotherSteelType(string library, string list)
+        {
+            var model = Model.getCurModel();
+            var (polygons, kept) = (model.steelPolygonList, (System.Collections.IList)FormHarness.Get(model, list));
+            var before = kept.Cast<object>().ToList();
+            model.steelPolygonList = new System.Collections.Generic.List<SteelPolygonModel> { new SteelPolygonModel("P1") };
+            try
+            {
+                var form = Boxes.Fresh();
+                FormHarness.Call(form, $"obi{library}_OnExecuteCommand", null, null);
+                FormHarness.Call(form, $"btnAdd{library}_Click", null, EventArgs.Empty);
+                FormHarness.Call(form, $"btnSaveAdd{library}_Click", null, EventArgs.Empty);
+                dynamic rows = ((dynamic)FormHarness.Get(form, "gdataMain")).RowCollection;
+                int last = rows.Count - 1;
+                object item = rows[last].ItemCollection[0];
+                string name = (string)FormHarness.Get(item, "ItemData").ToString();
+                var cell = new BCGSoft.Controls.Grid.Cell();
+                FormHarness.Set(cell, "RowIndex", last);
+                FormHarness.Set(cell, "DataItem", item);   // column 0, the name
+                var args = new BCGSoft.Controls.Grid.GridEditCellEventArgs();
+                FormHarness.Set(args, "GridCell", cell);
+                FormHarness.Call(form, $"grd{library}_CellBeginEdit", null, args);
+                FormHarness.Set(item, "ItemData", "P1");   // the polygon steel's name typed over it
+                Boxes.Answer(() => FormHarness.Call(form, $"grd{library}_CellEndEdit", null, args));
+                Assert.Equal(name, FormHarness.Get(item, "ItemData").ToString());
+                FormHarness.Call(form, $"grd{library}_CellBeginEdit", null, args);
+                FormHarness.Set(item, "ItemData", "Z9");   // a name nobody has is taken
+                FormHarness.Call(form, $"grd{library}_CellEndEdit", null, args);
+                Assert.Equal("Z9", FormHarness.Get(item, "ItemData").ToString());
+            }
+            finally
+            {
+                model.steelPolygonList = polygons;
+                kept.Clear();
+                before.ForEach(x => kept.Add(x));
+            }
+        }
+
         [Fact]
         public void APolygonSteelIsDrawnWithItsYUp()
         {
