@@ -1,5 +1,5 @@
 // Compile-only stand-in for the HelixToolkit.Wpf 3D renderer, which no package registry serves
-// here. It has the types and members View3D.xaml, View3D.xaml.cs and ValvoTec.6.cs use, so the WPF
+// here. It has the types and members View3D.xaml, View3D.xaml.cs and ValvoTec.UnitsRunAndPmmView.cs use, so the WPF
 // flavour of the build (-p:Wpf=true) compiles. It renders nothing: the viewport is a plain control,
 // the mesh builder keeps no geometry and ToMesh gives an empty mesh.
 

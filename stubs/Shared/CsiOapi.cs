@@ -1,7 +1,7 @@
 // Stand-in for the SAP2000 and ETABS host programs' API (the SAP2000v1 and ETABSv1 assemblies),
 // which only exist with those programs. This one file is compiled into both stand-in projects:
 // ETABSv1.csproj defines ETABS, which picks the namespace and the few members only ETABS has.
-// It has only the members the model import jobs call (ValvoTec.19.cs for SAP2000, ValvoTec.17.cs
+// It has only the members the model import jobs call (ValvoTec.Sap2000Import.cs for SAP2000, ValvoTec.EtabsImport.cs
 // for ETABS, and LoadPattern.cs). The "running program" is a model read from a plain text file
 // named by an environment variable (VALVOTEC_SAP2000_MODEL or VALVOTEC_ETABS_MODEL); without one,
 // GetObject finds no running program and returns null. Every answer comes from that file, and a

@@ -1,5 +1,5 @@
 // Stand-in for the netDxf library, which no package registry serves here. It is a small reader of
-// ASCII DXF files with only the members the DXF section import (ValvoTec.20.cs) calls: the LAYER
+// ASCII DXF files with only the members the DXF section import (ValvoTec.DxfImportAndRebarLibrary.cs) calls: the LAYER
 // table and the model-space LWPOLYLINE, POLYLINE/VERTEX/SEQEND (2D only), LINE and CIRCLE entities.
 // Everything else in a file (header, blocks, other entities, paper space) is skipped.
 

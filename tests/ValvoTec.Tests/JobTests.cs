@@ -213,7 +213,7 @@ namespace ValvoTec.Tests
                 Assert.True(unit.caled);
 
                 // Opened from the unit tree. The result list and detail read none of the field initializers the
-                // harness skips (ValvoTec.2.cs:39-86: currentEsList, angleSPara, ...), so none is set here.
+                // harness skips (ValvoTec.Constructor.cs:39-86: currentEsList, angleSPara, ...), so none is set here.
                 FormHarness.Call(form, "setUnitListTreeViewByType");
                 var node = Leaves(Ctl<TreeView>(form, "tvLeftUnits")).Single(n => n.Text == "U1");
                 FormHarness.Call(form, "tvLeftUnits_AfterSelect", null, new TreeViewEventArgs(node));
