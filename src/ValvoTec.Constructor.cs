@@ -228,7 +228,7 @@ namespace ValvoTec
                 }
                 catch (Exception exception)
                 {
-                    String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                    String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                     stabpInfo0.Text = str2;
                     if (bolShowErrorMessageInPopupWindow)
                     {
@@ -257,7 +257,7 @@ namespace ValvoTec
             }
             catch (Exception exception)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 MessageBoxEx.Show(panMidMain, exception.StackTrace.ToString().Replace("\r\n",""), exception.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Environment.Exit(0);
@@ -306,7 +306,7 @@ namespace ValvoTec
             }
             catch (Exception exception)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -381,7 +381,7 @@ namespace ValvoTec
             }
             catch (Exception exception)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -436,7 +436,7 @@ namespace ValvoTec
             }
             catch (Exception exception)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -477,7 +477,7 @@ namespace ValvoTec
             }
             catch (Exception exception)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)exception.Message.ToString(), (object)exception.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", exception.Message.ToString(), exception.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -692,7 +692,7 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)ex.Message.ToString(), (object)ex.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -806,7 +806,7 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)ex.Message.ToString(), (object)ex.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {
@@ -838,7 +838,7 @@ namespace ValvoTec
             }
             catch (Exception ex)
             {
-                String str2 = string.Format("\"{0}\"{1}", (object)ex.Message.ToString(), (object)ex.StackTrace.ToString());
+                String str2 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
                 stabpInfo0.Text = str2;
                 if (bolShowErrorMessageInPopupWindow)
                 {

@@ -46,22 +46,22 @@ namespace ValvoTec
                 }
 
                 //名称
-                AddCell(GridDataType.String, (object)name, 0, gdr,
+                AddCell(GridDataType.String, name, 0, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
                 //第1个点
-                AddCell(GridDataType.String, (object)x0, 1, gdr,
+                AddCell(GridDataType.String, x0, 1, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
-                AddCell(GridDataType.String, (object)y0, 2, gdr,
+                AddCell(GridDataType.String, y0, 2, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
                 //第2个点
-                AddCell(GridDataType.String, (object)x1, 3, gdr,
+                AddCell(GridDataType.String, x1, 3, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
-                AddCell(GridDataType.String, (object)y1, 4, gdr,
+                AddCell(GridDataType.String, y1, 4, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
                 //第3个点
-                AddCell(GridDataType.String, (object)x2, 5, gdr,
+                AddCell(GridDataType.String, x2, 5, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
-                AddCell(GridDataType.String, (object)y2, 6, gdr,
+                AddCell(GridDataType.String, y2, 6, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 this.gdataMain.RowCollection.Insert(rowIndex, gdr);
@@ -94,9 +94,9 @@ namespace ValvoTec
             gdr.VisualStyle.Font = new System.Drawing.Font("宋体", 9, System.Drawing.FontStyle.Regular);
             gdr.ReadOnly = false;
 
-            AddCell(GridDataType.String, (object)x, 0, gdr,
+            AddCell(GridDataType.String, x, 0, gdr,
                 GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
-            AddCell(GridDataType.String, (object)y, 1, gdr,
+            AddCell(GridDataType.String, y, 1, gdr,
                 GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
             this.gdataPolygonSteelVertex.RowCollection.Insert(rowIndex, gdr);

@@ -867,43 +867,43 @@ namespace ValvoTec
                 }
 
                 //名称
-                AddCell(GridDataType.String, (object)name, 0, gdr,
+                AddCell(GridDataType.String, name, 0, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //纵向x
-                AddCell(GridDataType.String, (object)w1, 1, gdr,
+                AddCell(GridDataType.String, w1, 1, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //纵向y
-                AddCell(GridDataType.String, (object)h1, 2, gdr,
+                AddCell(GridDataType.String, h1, 2, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //纵板高度
-                AddCell(GridDataType.String, (object)l1, 3, gdr,
+                AddCell(GridDataType.String, l1, 3, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //纵板厚度
-                AddCell(GridDataType.String, (object)f1, 4, gdr,
+                AddCell(GridDataType.String, f1, 4, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //横向x
-                AddCell(GridDataType.String, (object)w2, 5, gdr,
+                AddCell(GridDataType.String, w2, 5, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //横向y
-                AddCell(GridDataType.String, (object)h2, 6, gdr,
+                AddCell(GridDataType.String, h2, 6, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 // 横板高度
-                AddCell(GridDataType.String, (object)l2, 7, gdr,
+                AddCell(GridDataType.String, l2, 7, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //横板厚度
-                AddCell(GridDataType.String, (object)f2, 8, gdr,
+                AddCell(GridDataType.String, f2, 8, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 //是否相同
-                AddCell(GridDataType.Bool, (object)fSame, 9, gdr,
+                AddCell(GridDataType.Bool, fSame, 9, gdr,
                     GridContentAlignmentFlags.Left | GridContentAlignmentFlags.VerticalCenter);
 
                 this.gdataMain.RowCollection.Insert(rowIndex, gdr);

@@ -34,7 +34,7 @@ namespace ValvoTec
       {
         // Every handler reports errors the same way: the message and stack trace go to the status
         // bar, and a popup appears only when bolShowErrorMessageInPopupWindow is set.
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -77,7 +77,7 @@ namespace ValvoTec
           int num = -1;
           this.AddNewRow_SteelMaterial(symbol, text1, text2, text3, text4, text5, readOnly, num);
         }
-        string str1 = string.Format("当前一共有{0:D}个钢筋材料型号", (object) this.curModel.steelMaterialList.Count);
+        string str1 = string.Format("当前一共有{0:D}个钢筋材料型号", this.curModel.steelMaterialList.Count);
         this.stabpInfo0.Text = str1;
         this.grdSteelMaterial.GridControlData = this.gdataMain;
         this.grdSteelMaterial.SetFocusedItem(new Point(0, 0), (GridDataItem) null, true, true);
@@ -89,7 +89,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str2 = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str2 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str2;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -128,11 +128,11 @@ namespace ValvoTec
         this.AddCell(GridDataType.String, fy, 3, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
         this.AddCell(GridDataType.String, fy1, 4, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
         this.AddCell(GridDataType.String, Es, 5, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
-        this.gdataMain.RowCollection.Insert(rowIndex, (object) gridDataRow);
+        this.gdataMain.RowCollection.Insert(rowIndex, gridDataRow);
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -150,7 +150,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -163,13 +163,13 @@ namespace ValvoTec
       {
         this.gpbSteelMaterialNew.Visible = true;
         this.btnAddSteelMaterial.Enabled = false;
-        this.txbSteelMaterialAdd_name.Text = string.Format("H", (object) this.maxNumber);
+        this.txbSteelMaterialAdd_name.Text = string.Format("H", this.maxNumber);
         string str = "开始添加钢筋材料";
         this.stabpInfo0.Text = str;
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -187,7 +187,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -221,7 +221,7 @@ namespace ValvoTec
         }
         catch (Exception ex)
         {
-          string str = string.Format("数据输入错误，请重新修改（\"{0}\"）", (object) ex.Message.ToString());
+          string str = string.Format("数据输入错误，请重新修改（\"{0}\"）", ex.Message.ToString());
           this.stabpInfo0.Text = str;
           return;
         }
@@ -252,18 +252,18 @@ namespace ValvoTec
           // The in-memory list is refreshed so curModel matches the grid, but nothing is written
           // to the data file until btnSaveSteelMaterial is used.
           this.saveSteelMaterialList(false);
-          string str = string.Format("钢筋材料{0}添加成功", (object) text1);
+          string str = string.Format("钢筋材料{0}添加成功", text1);
           this.stabpInfo0.Text = str;
         }
         else
         {
-          string str = string.Format("钢筋材料名称\"{0}\"已存在，请修改", (object) text1);
+          string str = string.Format("钢筋材料名称\"{0}\"已存在，请修改", text1);
           this.stabpInfo0.Text = str;
         }
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -309,7 +309,7 @@ namespace ValvoTec
       {
         if (saveToFile)
           throw;
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -321,12 +321,12 @@ namespace ValvoTec
       try
       {
         this.saveSteelMaterialList(true);
-        string str = string.Format("成功保存了{0:D}个钢筋材料到数据文件中", (object) this.gdataMain.RowCollection.Count);
+        string str = string.Format("成功保存了{0:D}个钢筋材料到数据文件中", this.gdataMain.RowCollection.Count);
         this.stabpInfo0.Text = str;
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -351,7 +351,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -371,26 +371,26 @@ namespace ValvoTec
         if (this.isFixedName(e.Row.ItemCollection[0].ItemData.ToString().Trim(), this.fixedSteelMaterialName))
         {
           e.Cancel = true;
-          string str1 = string.Format("钢筋材料{0}不允许删除", (object) e.Row.ItemCollection[0].ItemData.ToString().Trim());
+          string str1 = string.Format("钢筋材料{0}不允许删除", e.Row.ItemCollection[0].ItemData.ToString().Trim());
           this.stabpInfo0.Text = str1;
         }
         else
         {
-          string text = string.Format("确定要删除钢筋材料\"{0}\"吗？", (object) e.Row.ItemCollection[0].ItemData.ToString().Trim());
+          string text = string.Format("确定要删除钢筋材料\"{0}\"吗？", e.Row.ItemCollection[0].ItemData.ToString().Trim());
           if (MessageBoxEx.Show((IWin32Window) this.panMidMain, text, "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
           {
             e.Cancel = true;
           }
           else
           {
-            string str2 = string.Format("钢筋材料{0}删除成功", (object) e.Row.ItemCollection[0].ItemData.ToString().Trim());
+            string str2 = string.Format("钢筋材料{0}删除成功", e.Row.ItemCollection[0].ItemData.ToString().Trim());
             this.stabpInfo0.Text = str2;
           }
         }
       }
       catch (Exception ex)
       {
-        string str3 = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str3 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str3;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -413,12 +413,12 @@ namespace ValvoTec
         // removes the row directly without that event.
         if (this.isFixedName(row.ItemCollection[0].ItemData.ToString().Trim(), this.fixedSteelMaterialName))
         {
-          string str1 = string.Format("钢筋材料{0}不允许删除", (object) row.ItemCollection[0].ItemData.ToString().Trim());
+          string str1 = string.Format("钢筋材料{0}不允许删除", row.ItemCollection[0].ItemData.ToString().Trim());
           this.stabpInfo0.Text = str1;
         }
         else
         {
-          string text = string.Format("确定要删除钢筋材料\"{0}\"吗？", (object) row.ItemCollection[0].ItemData.ToString().Trim());
+          string text = string.Format("确定要删除钢筋材料\"{0}\"吗？", row.ItemCollection[0].ItemData.ToString().Trim());
           if (MessageBoxEx.Show((IWin32Window) this.panMidMain, text, "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
           {
             ((CollectionBase) this.gdataMain.RowCollection).RemoveAt(index);
@@ -430,14 +430,14 @@ namespace ValvoTec
             this.grdSteelMaterial.Refresh();
             this.panMidMain.Refresh();
             // The removed row object is still referenced, so its name can be read after removal.
-            string str2 = string.Format("钢筋材料{0}删除成功", (object) row.ItemCollection[0].ItemData.ToString().Trim());
+            string str2 = string.Format("钢筋材料{0}删除成功", row.ItemCollection[0].ItemData.ToString().Trim());
             this.stabpInfo0.Text = str2;
           }
         }
       }
       catch (Exception ex)
       {
-        string str3 = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str3 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str3;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -479,11 +479,11 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("数据输入错误，请重新修改（\"{0}\"）", (object) ex.Message.ToString());
+        string str = string.Format("数据输入错误，请重新修改（\"{0}\"）", ex.Message.ToString());
         this.stabpInfo0.Text = str;
         // The cell is rolled back before returning, so saveSteelMaterialList never sees text it
         // cannot parse for this row.
-        e.GridCell.DataItem.ItemData = (object) this.cellTextEditing;
+        e.GridCell.DataItem.ItemData = this.cellTextEditing;
         return;
       }
       try
@@ -506,12 +506,12 @@ namespace ValvoTec
           }
           if (num == 1)
           {
-            string text = string.Format("钢筋材料名称\"{0}\"已存在，请重新修改", (object) strB);
+            string text = string.Format("钢筋材料名称\"{0}\"已存在，请重新修改", strB);
             MessageBoxEx.Show((IWin32Window) this.panMidMain, text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             // The name is rolled back before returning, so curModel keeps one entry per symbol.
             // The check compares trimmed names exactly, so "HRB400" and "hrb400" count as
             // different names.
-            e.GridCell.DataItem.ItemData = (object) this.cellTextEditing;
+            e.GridCell.DataItem.ItemData = this.cellTextEditing;
             this.stabpInfo0.Text = text;
             return;
           }
@@ -522,12 +522,12 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         // An unexpected failure also rolls the cell back, so the grid and curModel stay in step.
-        e.GridCell.DataItem.ItemData = (object) this.cellTextEditing;
+        e.GridCell.DataItem.ItemData = this.cellTextEditing;
       }
     }
 
@@ -547,7 +547,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -606,11 +606,11 @@ namespace ValvoTec
         this.cobSteelCode.SelectedIndexChanged -= new EventHandler(this.cobSteelCode_SelectedIndexChanged);
         this.cobSteelCode.Items.Clear();
         foreach (string str in stringList)
-          this.cobSteelCode.Items.Add((object) str);
+          this.cobSteelCode.Items.Add(str);
         this.cobSteelCode.SelectedIndex = 0;
         this.cobSteelCode.SelectedIndexChanged += new EventHandler(this.cobSteelCode_SelectedIndexChanged);
         // This counts all section steel entries across every code, not just the rows shown.
-        string str1 = string.Format("当前一共有{0:D}个型钢材料", (object) this.curModel.AllsectionSteelList.Count);
+        string str1 = string.Format("当前一共有{0:D}个型钢材料", this.curModel.AllsectionSteelList.Count);
         this.stabpInfo0.Text = str1;
         this.grdSectionSteelMaterial.GridControlData = this.gdataMain;
         this.grdSectionSteelMaterial.SetFocusedItem(new Point(0, 0), (GridDataItem) null, true, true);
@@ -622,7 +622,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str1 = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str1 = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str1;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -648,7 +648,7 @@ namespace ValvoTec
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -692,11 +692,11 @@ namespace ValvoTec
         this.AddCell(GridDataType.String, fvk, 6, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
         this.AddCell(GridDataType.String, fce, 7, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
         this.AddCell(GridDataType.String, Es, 8, gridDataRow, GridContentAlignmentFlags.MiddleLeft);
-        this.gdataMain.RowCollection.Insert(rowIndex, (object) gridDataRow);
+        this.gdataMain.RowCollection.Insert(rowIndex, gridDataRow);
       }
       catch (Exception ex)
       {
-        string str = string.Format("\"{0}\"{1}", (object) ex.Message.ToString(), (object) ex.StackTrace.ToString());
+        string str = string.Format("\"{0}\"{1}", ex.Message.ToString(), ex.StackTrace.ToString());
         this.stabpInfo0.Text = str;
         if (this.bolShowErrorMessageInPopupWindow)
           MessageBoxEx.Show((IWin32Window) this.panMidMain, ex.StackTrace.ToString().Replace("\r\n", ""), ex.Message.ToString().Replace("\r\n", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
