@@ -206,7 +206,7 @@ namespace ValvoTec
             tempCount = 0;
             keyBreak = true;
 
-            if (!(c0.steelNumberList.Count >= 1000000 || c0.getSteelNumberFinished))
+            if (!(c0.steelNumberList.Count >= Macro.MAX_GET_NUMBER_NUM || c0.getSteelNumberFinished))
             {
                 minSteelArea = minArea;
                 maxSteelArea = maxArea;

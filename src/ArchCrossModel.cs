@@ -973,7 +973,7 @@ namespace ValvoTec
             isBreak = true;
             // The list-size cap and the finished flag together stop enumeration from growing the
             // candidate list without bound across repeated calls.
-            if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished)
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished)
             {
                 tempnum6 = area * c0.minLineSteelPercent;
                 tempnum7 = minArea;

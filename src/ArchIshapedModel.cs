@@ -401,7 +401,7 @@ namespace ValvoTec
             ni = 0;
             bool flag5 = true;
             //根据配筋方案筛选截面钢筋个数，列表数量小于1000000且筛选未完成时执行方法体
-            if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished)
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished)
             {
                 // Minimum steel area for one flange face, from the gross area and the one-side
                 // ratio.

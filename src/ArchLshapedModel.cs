@@ -800,7 +800,7 @@ namespace ValvoTec
             loopBreak = true;
             // Once the candidate list reaches 1000000 entries, or enumeration is finished, no new
             // combinations are added and only makeScheme runs.
-            if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished) //控制最大筋库循环加到1000000结束
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished) //控制最大筋库循环加到1000000结束
             {
                 // Minimum steel area for a single face, taken from the section area and the
                 // per-line percentage.

@@ -780,7 +780,7 @@ namespace ValvoTec
             {
                 // New candidates are added only while the list is under the cap and enumeration
                 // has not finished.
-                if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished)
+                if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished)
                 {
                     checkLineArea = false;
                     singleLine = false;
@@ -967,7 +967,7 @@ namespace ValvoTec
                                                 // lineBarNum[0..5] and enumeration stops. The next
                                                 // call continues from o + 1 instead of starting
                                                 // over.
-                                                if (c0.steelNumberList.Count > 1000000 && schemeNum > 100000)
+                                                if (c0.steelNumberList.Count > Macro.MAX_GET_NUMBER_NUM && schemeNum > 100000)
                                                 {
                                                     c0.lineBarNum[0] = i;
                                                     c0.lineBarNum[1] = j;

@@ -371,7 +371,7 @@ namespace ValvoTec
 
             // Enumeration is skipped while the queue is large or already complete; the schemes are
             // still built from what is queued.
-            if (!(c0.steelNumberList.Count >= 1000000 || c0.getSteelNumberFinished))
+            if (!(c0.steelNumberList.Count >= Macro.MAX_GET_NUMBER_NUM || c0.getSteelNumberFinished))
             {
                 // Each side's steel area must reach this fraction of the section area; tempArea
                 // holds the areas of the four sides.
@@ -560,7 +560,7 @@ namespace ValvoTec
                             }
                         }
                         //符合的结果满足10万
-                        if (c0.steelNumberList.Count > 1000000 && count > 100000.0)
+                        if (c0.steelNumberList.Count > Macro.MAX_GET_NUMBER_NUM && count > 100000.0)
                         {
                             c0.lineBarNum[0] = oBarI;
                             c0.lineBarNum[1] = aBarI + 1;

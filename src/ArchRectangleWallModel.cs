@@ -459,7 +459,7 @@ namespace ValvoTec
             }
             // Enumeration runs only once per unit. After the loops the finished flag is set, so
             // later calls go straight to makeScheme with whatever is left in the list.
-            if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished) //最多100万种可能，否则太浪费机时了
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished) //最多100万种可能，否则太浪费机时了
             {
                 // IsSucc stays false inside the loops, so the IsSucc condition never cuts them
                 // short and every combination is visited. The i >= 2 guards keep the step

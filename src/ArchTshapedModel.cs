@@ -1093,7 +1093,7 @@ namespace ValvoTec
             m0 = 0;
             rslt = true;
             //1、并非配筋完毕且总数小于100万
-            if (c0.steelNumberList.Count < 1000000 && !c0.getSteelNumberFinished)
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && !c0.getSteelNumberFinished)
             {
                 // ang0 is the per-side minimum area from the line steel ratio. The bottom needs
                 // twice this amount because it may hold two rows.

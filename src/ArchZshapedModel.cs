@@ -837,7 +837,7 @@ namespace ValvoTec
             j1 = 0;
 
             /// 获取纵筋个数组合
-            if (c0.steelNumberList.Count < 1000000 && c0.getSteelNumberFinished == false)
+            if (c0.steelNumberList.Count < Macro.MAX_GET_NUMBER_NUM && c0.getSteelNumberFinished == false)
             {
                 // Per-flange minimum area. A flange count m or q whose area falls below this is
                 // skipped in design mode (designType 0).
