@@ -174,7 +174,7 @@ namespace ValvoTec
 
             // Layouts with more than 64 bars on a face are rejected. The web count only matters
             // when web bars exist.
-            if (n1 > 64 || (n2 > 64 && SectionModel0.isBellySteel) || n3 > 64) return false;
+            if (n1 > Macro.MAX_ARRAY_BARS || (n2 > Macro.MAX_ARRAY_BARS && SectionModel0.isBellySteel) || n3 > Macro.MAX_ARRAY_BARS) return false;
             // Slots 1 and 2 hold the top and bottom flange minimum counts. Slots 3 and 4 hold the
             // left and right web minimums, which are the same value.
             SectionModel0.minRebarNum[1] = SectionModel0.upStartSBarCount;
@@ -524,7 +524,7 @@ namespace ValvoTec
                                                                                         wh = (sh - maskant * 2 - stirrupSBarModel.Diameter * 2 - sBar.Diameter * 2 - (n4 - 2) * sBar.Diameter) / (n4 - 1);//水平钢筋间距
                                                                                     }
                                                                                     // The 64-bar face limit applies in design mode only.
-                                                                                    if ((designType != DesignType.Design) || (n <= 64 && (n4 <= 64 || !isBellySteel) && n3 <= 64))//筛选钢筋个数
+                                                                                    if ((designType != DesignType.Design) || (n <= Macro.MAX_ARRAY_BARS && (n4 <= Macro.MAX_ARRAY_BARS || !isBellySteel) && n3 <= Macro.MAX_ARRAY_BARS))//筛选钢筋个数
                                                                                     {
                                                                                         // Seismic sections with a face wider than 400 allow
                                                                                         // at most a 200 clear gap. All other faces allow

@@ -518,7 +518,7 @@ namespace ValvoTec
                                 }
                                 double temp1 = (baseGeometry.height - (maskant * 2.0 + stirrupSBarModel.Diameter * 2.0 + aBarM.Diameter * 2.0 + (lr - 2) * oBarM.Diameter)) / (lr - 1);
                                 // In Design mode counts above 64 per side are never queued.
-                                if (td <= 64 && lr <= 64 || designType != DesignType.Design)
+                                if (td <= Macro.MAX_ARRAY_BARS && lr <= Macro.MAX_ARRAY_BARS || designType != DesignType.Design)
                                 {
                                     if (c0.isAntiseismic())
                                     {

@@ -522,7 +522,7 @@ namespace ValvoTec
                                                     {
                                                         // Design mode rejects any side with more than 64
                                                         // bars.
-                                                        if ((i <= 64 && j <= 64 && k <= 64 && l <= 64) || designType != DesignType.Design)
+                                                        if ((i <= Macro.MAX_ARRAY_BARS && j <= Macro.MAX_ARRAY_BARS && k <= Macro.MAX_ARRAY_BARS && l <= Macro.MAX_ARRAY_BARS) || designType != DesignType.Design)
                                                         {
                                                             // Slots 0 to 4 of lineBarNum are read back by
                                                             // makeScheme in this same order.
