@@ -240,17 +240,9 @@ namespace ValvoTec.Tests
 
         private (DesignerThreadModel, UnitModel) Run(SectionModel s, LoadModel load, double H = 3000, int endSeismicLevel = 0)
         {
-            ValvoTec form = FormHarness.Bare();
-            Project project = NewProject();
-            project.gridLength = 50;
-            project.maxSchemeNum = 10;
-            FormHarness.Set(form, "curProject", project);
             var unit = new UnitModel { section = s, unitName = "U1", secName = s.name, H = H, beamSecLoc = endSeismicLevel > 0 ? 1 : 0, beamseismicLevel = endSeismicLevel };
             unit.loadList.Add(load);
-            var dtm = new DesignerThreadModel(project, unit, model);
-            FormHarness.Call(form, "DesignerThread", dtm, null);
-            Assert.True(dtm.finished);
-            return (dtm, unit);
+            return RunUnit(unit);
         }
 
         [Fact]
