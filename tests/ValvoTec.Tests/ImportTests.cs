@@ -18,10 +18,15 @@ namespace ValvoTec.Tests
 
         public static string Status(ValvoTec form) => (string)FormHarness.Get(FormHarness.Get(form, "stabpInfo0"), "Text");
 
-        /// <summary>Answers the program's message boxes (MessageBoxEx.Show is modal) while the action runs.</summary>
+        /// <summary>
+        /// Answers the program's message boxes (MessageBoxEx.Show is modal) while the action runs, then disposes them.
+        /// Mono's box is a Form owned by the window; left to its finalizer, it would lay the dropped window out on the
+        /// finalizer thread, beside the next test's drawing, through the one Graphics that Mono shares to measure text.
+        /// </summary>
         public static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes)
         {
             var seen = new List<string>();
+            var boxes = new List<Form>();
             var owner = Application.OpenForms.Cast<Form>().ToList();
             using (var timer = new Timer { Interval = 100 })
             {
@@ -30,11 +35,13 @@ namespace ValvoTec.Tests
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !owner.Contains(f)).ToList())
                     {
                         seen.Add(box.Text);
+                        boxes.Add(box);
                         box.DialogResult = answer;
                     }
                 };
                 timer.Start();
-                action();
+                try { action(); }
+                finally { boxes.ForEach(box => box.Dispose()); }
             }
             return seen;
         }
