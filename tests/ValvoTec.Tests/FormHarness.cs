@@ -2,15 +2,51 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 // The model and the project are static singletons in the program, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: ValvoTec.Tests.FinalizersBetweenTests]
 
 namespace ValvoTec.Tests
 {
+    /// <summary>
+    /// Holds Mono's finalizer thread while a test runs and lets it catch up after the test. The windows the tests
+    /// drop leave some 34,000 Fonts a run that only that thread deletes, and libgdiplus frees their fontconfig
+    /// patterns there. Beside the test's own text layout (pango and fontconfig on the test's thread) that freeing
+    /// now and then broke the heap: free() aborted in FcPatternDestroy and took the test host down.
+    /// </summary>
+    public sealed class FinalizersBetweenTests : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        private static readonly ManualResetEventSlim Held = new ManualResetEventSlim(true);
+        private static readonly SemaphoreSlim Parked = new SemaphoreSlim(0);
+
+        /// <summary>Finalized before the test, it keeps the finalizer thread until the test is over.</summary>
+        private sealed class Gate { ~Gate() { Parked.Release(); Held.Wait(); } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Drop() => new Gate();
+
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            while (Parked.Wait(0)) { }
+            Held.Reset();
+            Drop();
+            for (var i = 0; i < 50 && !Parked.Wait(20); i++) GC.Collect();
+        }
+
+        public override void After(MethodInfo methodUnderTest)
+        {
+            Held.Set();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+
     /// <summary>
     /// Makes a ValvoTec form behind the licence check: its constructor never runs. Fields are read and
     /// set, and private methods called, by name.
