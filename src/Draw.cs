@@ -1261,6 +1261,9 @@ namespace ValvoTec
             }
 
             graphics0.ResetTransform();
+            graphics0.TranslateTransform(
+                (float)(graphics0.VisibleClipBounds.Width * 0.5),
+                (float)(graphics0.VisibleClipBounds.Height * 0.5));
 
 
 
@@ -1280,13 +1283,11 @@ namespace ValvoTec
                 drawTaggleingLine(graphics0, (float)(xEnd - lyLength), (float)yStart, (float)xEnd, (float)yEnd, (int)archRModel.baseGeometry.ly, true);
                 drawTaggleingLine(graphics0, (float)xStart, (float)(yStart + 12), (float)xEnd, (float)(yEnd + 12), (int)wh, "hw", true);
                 drawTaggleingLine(graphics0, (float)hwxStart, (float)hwyStart, (float)hwxEnd, (float)hwyEnd, (int)wb, "bw", false);
-                // The arguments are passed in the order (angle, moveX, moveY). Here the scaled
-                // wc.x lands in dAngle, the scaled -wc.y in dMoveX, and rotation in dMoveY.
-                drawRotateM3M2Axes(graphics0, (float)(archRModel.wc.x * steelratio), (float)(-archRModel.wc.y * steelratio), rotation);
+                drawRotateM3M2Axes(graphics0, rotation, (float)(archRModel.wc.x * steelratio), (float)(-archRModel.wc.y * steelratio));
                 archRModel.getCenterDelta();
                 double sx = -archRModel.centerDelta.x;
                 double sy = -archRModel.centerDelta.y;
-                drawRotateXYAxes(graphics0, sx * steelratio, -sy * steelratio, 0);
+                drawRotateXYAxes(graphics0, 0, sx * steelratio, -sy * steelratio);
             }
             graphics0.ResetTransform();
             graphics0.TranslateTransform(
@@ -1413,18 +1414,20 @@ namespace ValvoTec
 
                 if (sScheme != null)
                 {
+                    // drawRebar draws at the bar centres alone, so the outline's offsets are
+                    // put into the transform while it runs.
+                    graphics0.TranslateTransform((float)y, (float)x);
                     drawRebar(graphics0,
                       sScheme,
                        zoomX, zoomY,
                       y, x, 0.0);
+                    graphics0.TranslateTransform((float)-y, (float)-x);
                 }
 
-                if (drawSteelTag)
+                if (drawSteelTag && sScheme != null)
                 {
                     double AStartX, AStartY, BStartX, BStartY;
                     int numofStartAA;
-                    // sScheme is dereferenced here even when it is null. The surrounding catch
-                    // then stops the rest of the method silently.
                     AStartX = sScheme.steel[0].steelCenter.x;
                     AStartY = sScheme.steel[0].steelCenter.y;
                     numofStartAA = sScheme.steel.Count;
@@ -1600,9 +1603,7 @@ namespace ValvoTec
                 drawArea(graphics0, pointlist[9].x + y, pointlist[9].y + x, "D");
 
                 archTBModel.calwc();
-                // This call also passes the offsets as dAngle and dMoveX, following the argument
-                // order.
-                drawRotateM3M2Axes(graphics0, (float)(y + archTBModel.wc.x * zoomX), (float)(x + archTBModel.wc.y * zoomY), 0.0);
+                drawRotateM3M2Axes(graphics0, 0.0, (float)(y + archTBModel.wc.x * zoomX), (float)(x + archTBModel.wc.y * zoomY));
                 drawRotateXYAxes(graphics0, (float)0, (float)0, 0.0);
 
                 graphics0.ResetTransform();

@@ -579,6 +579,8 @@ namespace ValvoTec
                 SteelCrossModel s3 = new SteelCrossModel();
                 SteelPolygonModel s4 = new SteelPolygonModel();
                 int type = 0;
+                // The parts are split again first, so each call turns unturned centres once.
+                sectionSteelModelList[i].splitFibre(10, curModel);
                 for (int j = 0; j < sectionSteelModelList[i].sParts.Count; j++)
                 {
                     // Each steel part centre is rotated in place about its steel's steelCenter by

@@ -594,8 +594,8 @@ namespace ValvoTec
                 Global.findMaxPoint(oldSecion.cParts, angle, maxPart);
                 Global.findMinPoint(oldSecion.cParts, angle, minPart);
 
-                num3 = maxPart.center.y * Math.Cos(sPara.angle) - maxPart.center.x * Math.Sin(sPara.angle) - minSteel;
-                num4 = minPart.center.y * Math.Cos(sPara.angle) - minPart.center.x * Math.Sin(sPara.angle) - minSteel;
+                num3 = maxPart.center.y * Math.Cos(angle) - maxPart.center.x * Math.Sin(angle) - minSteel;
+                num4 = minPart.center.y * Math.Cos(angle) - minPart.center.x * Math.Sin(angle) - minSteel;
             }
 
             // Beam sections overwrite the unit-level esu with 0.05. This persists on the object,
@@ -2609,7 +2609,7 @@ namespace ValvoTec
         /// <param name="P"></param>
         /// <param name="sectionAngle"></param>
         /// <returns></returns>
-        public bool getSectionAngleByP(List<ES> esl, double P, double sectionAngle)
+        public bool getSectionAngleByP(List<ES> esl, double P, ref double sectionAngle)
         {
             int i;
             if (esl.Count < 3)
@@ -3454,7 +3454,7 @@ namespace ValvoTec
                 splitNum = 100;
             splitNum = splitNum - 1;
             key = (sPara.esl[0].P - sPara.esl[sPara.esl.Count - 1].P) / (double)splitNum;
-            es = sPara.esl[0];
+            es = sPara.esl[0].clone();
             sPara.splitEsl.Add(es.clone());
             for (int i = 1; i < splitNum; i++)
             {
@@ -4332,13 +4332,12 @@ namespace ValvoTec
                 fiList[i].P = fiList[i].P / dGamaRE;
             }
 
-            // When the project tension strain limit exceeds 0.01, the start state is appended with
-            // Mx and My swapped. esB is the same object as startEs0, so the caller's start state
-            // is changed too.
+            // When the project tension strain limit exceeds 0.01, a copy of the start state is
+            // appended with Mx and My swapped.
             if (project0.tensionStrain > 0.01000001 && fiList.Count > 0)
             {
                 var es0 = fiList.Last();
-                var esB = startEs0;
+                var esB = startEs0.clone();
                 esB.Mx = startEs0.My;
                 esB.My = startEs0.Mx;
                 esB.sectionAngle = es0.sectionAngle;

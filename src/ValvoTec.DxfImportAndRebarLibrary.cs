@@ -107,7 +107,7 @@ namespace ValvoTec
                 }
 
                 // A border layer is required. Rebar and steel layers are optional, and their names
-                // only change when their combo boxes have items.
+                // only change when a layer is selected in their combo boxes.
                 if (borderLayerName == string.Empty || cobLoadDxfFileBorderLayer.Items.Count <= 0)
                 {
                     string stbpTemp = string.Format("导入前需要先选择要导入的截面边界图层");
@@ -117,12 +117,12 @@ namespace ValvoTec
                     return;
                 }
 
-                if (cobLoadDxfFileRebarLayer.Items.Count > 0)
+                if (cobLoadDxfFileRebarLayer.SelectedItem != null)
                 {
                     rebarLayerName = cobLoadDxfFileRebarLayer.SelectedItem.ToString();
                 }
 
-                if (cobLoadDxfFileSectionSteelLayer.Items.Count > 0)
+                if (cobLoadDxfFileSectionSteelLayer.SelectedItem != null)
                 {
                     sectionSteelLayerName = cobLoadDxfFileSectionSteelLayer.SelectedItem.ToString();
                 }
@@ -588,13 +588,12 @@ namespace ValvoTec
                                 gpPolygon.AddArc((float)((pfM0.X + pfE0.X) / 2 - archSegmtList2[k].archR), (float)((pfM0.Y + pfE0.Y) / 2 - archSegmtList2[k].archR), (float)(archSegmtList2[k].archR * 2), (float)(archSegmtList2[k].archR * 2), ConvertAngle((float)PointModel.calculateAngle(pfM0, pfE0)), (float)(archSegmtList2[k].archAngle - 360));
 
                             }
-                            // The path is closed and filled after every segment, so each segment's
-                            // fill is painted as the path grows.
-                            gpPolygon.CloseAllFigures();
-
-                            e2.Graphics.FillPath(drawBrush, gpPolygon);
-
                         }
+                        // The path is closed and filled once all its segments are in, so the
+                        // shape is filled as one figure.
+                        gpPolygon.CloseAllFigures();
+
+                        e2.Graphics.FillPath(drawBrush, gpPolygon);
                     }
                 });
 

@@ -209,9 +209,8 @@ namespace ValvoTec
             pDefault = defaultEs.P;
             if (isLoadDetailed)
             {
-                LoadModel angleL = curScheme.loadList[curLoadIndex];
-                // These multiply the stored load in place, assuming LoadModel is a reference type,
-                // so each redraw scales that load by dGama0 again.
+                // A copy is scaled, so the stored load keeps its values through every redraw.
+                LoadModel angleL = curScheme.loadList[curLoadIndex].clone();
                 angleL.M *= curUnit.dGama0;
                 angleL.Pu *= curUnit.dGama0;
                 // Pu is multiplied by 1000 to match the units of the capacity data.

@@ -136,9 +136,8 @@ namespace ValvoTec
             
                 if (this.isLoadDetailed)
                 {
-                    LoadModel curLoad = this.curScheme.loadList[iLoadIndex];
-                    // Scales the load in place by dGama0. This changes the stored load object
-                    // itself, so every redraw of the same load multiplies it again.
+                    // A copy is scaled by dGama0, so the stored load keeps its values.
+                    LoadModel curLoad = this.curScheme.loadList[iLoadIndex].clone();
                     curLoad.M *= this.curUnit.dGama0;
                     curLoad.Pu *= this.curUnit.dGama0;
 
@@ -423,17 +422,15 @@ namespace ValvoTec
                 // below; an offset of zero is refused earlier because its absolute value must be
                 // at least 10.
                 double dTanRadio = Math.Atan(1000 / offset);
-                for (int i = 0; i < currentEsList.Count; i++)
+                for (int i = 1; i < currentEsList.Count; i++)
                 {
-                    // Walks the curve until the angle of the ray from the origin to a curve point
-                    // drops below the angle of the eccentricity ray; the crossing lies between the
-                    // previous point and this one. P/M is scaled by 1000, matching the 1000/offset
-                    // slope, so both angles use the same units.
+                    // Walks the curve from its second point until the angle of the ray from the
+                    // origin to a curve point drops below the angle of the eccentricity ray; the
+                    // crossing lies between the previous point and this one. P/M is scaled by
+                    // 1000, matching the 1000/offset slope, so both angles use the same units.
                     if ((Math.Atan((currentEsList[i].P) / (currentEsList[i].M) * 1000)) < dTanRadio)
                     {
-                        // Steps back so that i and i+1 bracket the crossing. If the very first
-                        // point already meets the test, i becomes -1 and the index below is out of
-                        // range.
+                        // Steps back so that i and i+1 bracket the crossing.
                         i--;
                         double P1 = currentEsList[i].P, P2 = currentEsList[i + 1].P, M1 = currentEsList[i].M, M2 = currentEsList[i + 1].M;
                         // Intersection of the segment (M1,P1)-(M2,P2) with the line M = P *
@@ -549,8 +546,7 @@ namespace ValvoTec
                 {
                     downPoint.y += (m1.hw - m1.ly * 3.6) * 0.5;
                 }
-                // Precedence makes this (hw / ly) * 3.6, not hw / (ly * 3.6).
-                dDrawScale = m1.hw / m1.ly * 3.6;
+                dDrawScale = m1.hw / (m1.ly * 3.6);
             }
             
             /*截面角度（角度*180/π）*/

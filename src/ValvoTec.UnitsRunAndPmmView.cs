@@ -770,7 +770,7 @@ namespace ValvoTec
                         {
                             pMax.x = es.Mx;
                         }
-                        else if (es.Mx < pMin.x)
+                        if (es.Mx < pMin.x)
                         {
                             pMin.x = es.Mx;
                         }
@@ -779,7 +779,7 @@ namespace ValvoTec
                         {
                             pMax.y = es.My;
                         }
-                        else if (es.My < pMin.y)
+                        if (es.My < pMin.y)
                         {
                             pMin.y = es.My;
                         }
@@ -787,7 +787,6 @@ namespace ValvoTec
                         if (es.P > pMax.z)
                         {
                             pMax.z = es.P;
-                            continue;
                         }
 
                         if (es.P < pMin.z)

@@ -440,5 +440,64 @@ namespace ValvoTec.Tests
             }
             finally { model.isMaterialUseDesignValue = old; }
         }
+
+        [Fact]
+        public void ATurnedSteelShapeIsTurnedOnceHoweverOftenItsCentroidIsFound()
+        {
+            // An I steel with the wider flange on top, turned a quarter: that flange goes to -x, once.
+            var s = Column();
+            var steel = new SteelIshapedModel();
+            var g = steel.baseGeometry;
+            (g.bheight, g.bwidth, g.ufheight, g.ufwidth, g.dfheight, g.dfwidth, g.geometryAngle) = (200, 10, 20, 200, 20, 100, (int)GrapicAngle.X90);
+            steel.sectionSteelMaterial.sectionSteelMaterialType = "Q355";
+            s.sectionSteelModelList.Add(steel);
+            Assert.True(steel.splitFibre(10, model));   // as the run splits it, before the section's properties
+            s.cali();
+            var parts = s.sParts.Select(p => (p.center.x, p.center.y)).ToList();
+            var wc = (s.wc.x, s.wc.y);
+            Assert.True(wc.x < -1 && Math.Abs(wc.y) < 1e-3, $"{wc}");
+            s.calwc();   // as every repaint of the section does
+            Assert.Equal(parts, s.sParts.Select(p => (p.center.x, p.center.y)));
+            Assert.Equal(wc, (s.wc.x, s.wc.y));
+        }
+
+        [Fact]
+        public void AWideTensionLimitEndsTheMomentCurvatureListInTheSwappedStartState()
+        {
+            Project project = NewProject();
+            project.tensionStrain = 0.02;
+            UnitModel unit = Prepare(project, Column());
+            SteelSchemeModel scheme = unit.sScheme[0];
+            unit.calparameter(project, scheme);
+            unit.calpm(project, scheme);
+            var start = new ES { Mx = 30e6, My = 80e6 };
+            var list = unit.getFaiList(project, scheme, scheme.sPara[0], start);
+            Assert.Equal((80e6, 30e6, false), (list.Last().Mx, list.Last().My, list.Last().mark));
+            Assert.Equal((30e6, 80e6), (start.Mx, start.My));   // the caller's start state is left as it was
+        }
+
+        [Fact]
+        public void CurveHelpersGiveTheirResultAndLeaveTheCurveAlone()
+        {
+            Project project = NewProject();
+            UnitModel unit = Prepare(project, Column());
+            SteelSchemeModel scheme = unit.sScheme[0];
+            unit.calparameter(project, scheme);
+            unit.calpm(project, scheme);
+            SectionParameterModel sPara = scheme.sPara[0];
+            var head = (sPara.esl[0].P, sPara.esl[0].M, sPara.esl[0].estc, sPara.esl[0].esds);
+            Assert.True(unit.splitESL(sPara, 20));
+            Assert.Equal(20, sPara.splitEsl.Count);
+            Assert.Equal(head, (sPara.esl[0].P, sPara.esl[0].M, sPara.esl[0].estc, sPara.esl[0].esds));
+
+            // The section angle at P = 2000 kN lies halfway between the two points around it.
+            var esl = new System.Collections.Generic.List<ES>
+            {
+                new ES { P = 3e6, M = 0, sectionAngle = 0.1 }, new ES { P = 1e6, M = 2e8, sectionAngle = 0.3 }, new ES { P = -1e6, M = 1e8, sectionAngle = 0.5 },
+            };
+            double angle = -1;
+            Assert.True(unit.getSectionAngleByP(esl, 2e6, ref angle));
+            Assert.Equal(0.2, angle, 6);
+        }
     }
 }

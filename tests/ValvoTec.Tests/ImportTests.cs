@@ -211,8 +211,45 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
                 Assert.Equal((0.0, 0.0), (steel.steelCenter.x, steel.steelCenter.y));
                 Assert.Equal(new[] { (-50.0, -50.0), (50.0, -50.0), (50.0, 50.0), (-50.0, 50.0) }, steel.baseGeometry.pointList.Select(pt => (pt.x, pt.y)));
                 Assert.Equal(("Polygon-0000", "Polygon-0000"), (steel.polygonName, Assert.Single(model.steelPolygonList).polygonName));   // and into the steel library
+
+                // The preview fills the steel as one shape; its quarter at (0..50, 0..50) is on the canvas, a pixel a unit.
+                using (var bitmap = new System.Drawing.Bitmap(200, 200))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(System.Drawing.Color.White);
+                    FormHarness.Call(FormHarness.Get(form, "panRightTopGraph"), "OnPaint", new PaintEventArgs(graphics, new System.Drawing.Rectangle(0, 0, 200, 200)));
+                    Assert.True(bitmap.GetPixel(25, 25).GetBrightness() < 0.5);
+                }
             }
             finally { model.steelPolygonList = steelPolygons; File.Delete(path); }
+        }
+
+        [Fact]
+        public void DxfFileWithoutARebarLayerBecomesASectionWithoutBars()
+        {
+            // The rebar list has no "rebar" layer to preselect, so it is left with no selection.
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
+            File.WriteAllText(path, Dxf(LwPolyline("border", 1000, 1000, 1600, 1000, 1600, 1500, 1000, 1500)));
+            var form = Boxes.Fresh();
+            try
+            {
+                FormHarness.Call(form, "btnDxfImportColumnSection_ExecuteCommand", null, null);
+                var files = (ComboBox)FormHarness.Get(form, "cobLoadDxfFilePathList");
+                files.Items.Add(path);
+                files.SelectedIndex = 0;
+                foreach (var (box, layer) in new[] { ("cobLoadDxfFileBorderLayer", "border"), ("cobLoadDxfFileRebarLayer", "rebar"), ("cobLoadDxfFileSectionSteelLayer", "steelsection") })
+                {
+                    var combo = (ComboBox)FormHarness.Get(form, box);
+                    combo.Items.AddRange(new object[] { "0", "border", "steelsection" });
+                    combo.SelectedItem = layer;
+                }
+                FormHarness.Call(form, "btnLoadDxfFileImport_Click", null, EventArgs.Empty);
+
+                var section = Assert.IsType<ArchPolygonModel>(Assert.Single(Project(form).sectionList));
+                Assert.Equal(4, section.archPointList.Count);
+                Assert.Empty(section.steelModelList);
+            }
+            finally { File.Delete(path); }
         }
     }
 }

@@ -222,10 +222,23 @@ namespace ValvoTec.Tests
                 Assert.Equal(Enumerable.Range(1, passed).Select(i => $"U1_{i:D3}"), FirstCells(form, "gdataLeft"));
                 Assert.Equal("当前PM曲线一共有25个数据点", Boxes.Status(form));   // the first scheme's first curve is in the detail grid
 
-                // What 查看概要设计报告 does, without showing the window.
+                // What 查看概要设计报告 does, without showing the window. Its P-M figure of the governing
+                // load, like each redraw of the M-M figure, scales that load by gamma0 for drawing only.
+                var scheme = Ctl<SteelSchemeModel>(form, "curScheme");
+                Ctl<UnitModel>(form, "curUnit").gama0 = 1.1;
                 FormHarness.Call(form, "saveSectionSteelSchemeGraphicsToFile");
                 Assert.Equal(new[] { "largestpm.png", "pmm3d.png", "section.png" }, Directory.GetFiles(model.filePath, "*.png").Select(Path.GetFileName).OrderBy(f => f));
-                var scheme = Ctl<SteelSchemeModel>(form, "curScheme");
+                Assert.Equal(2000, scheme.loadList[0].Pu);
+                FormHarness.Set(form, "planePointList", new List<PointModel>());
+                FormHarness.Set(form, "currentEsList", scheme.sPara[0].esl);
+                using (var bitmap = new System.Drawing.Bitmap(300, 300))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    var m = scheme.loadList[0].M;
+                    FormHarness.Call(form, "initalMMArea", graphics);
+                    FormHarness.Call(form, "initalMMArea", graphics);
+                    Assert.Equal((2000.0, m), (scheme.loadList[0].Pu, scheme.loadList[0].M));
+                }
                 Assert.Equal(unit.sScheme[0].area, scheme.area);   // the focused first scheme
                 using (var report = new BriefReport(Ctl<UnitModel>(form, "curUnit"), scheme, true, true, true, true))
                 {

@@ -158,5 +158,42 @@ namespace ValvoTec.Tests
             var load = Assert.Single(Ctl<UnitModel>(form, "curUnit").loadList);
             Assert.Equal((2000.0, 0.0, 0.0, 0.0), (load.Pu, load.MuxTop, load.MuxDown, load.MuyTop));
         }
+
+        [Fact]
+        public void ThePmmViewBoundsTakeTheLowestPointsOfARisingCurve()
+        {
+            var form = Bare();
+            var sPara = new SectionParameterModel();
+            sPara.esl.AddRange(new[] { new ES { Mx = 1, My = 2, P = 3 }, new ES { Mx = 4, My = 5, P = 6 } });
+            PointModel pMin = new PointModel(1e99, 1e99, 1e99), pMax = new PointModel(-1e99, -1e99, -1e99);   // as the view seeds them
+            Assert.True((bool)Call(form, "find3DRect", new System.Collections.Generic.List<SectionParameterModel> { sPara }, pMin, pMax));
+            Assert.Equal((1.0, 2.0, 3.0, 4.0, 5.0, 6.0), (pMin.x, pMin.y, pMin.z, pMax.x, pMax.y, pMax.z));
+        }
+
+        [Fact]
+        public void AnEccentricityThatTheCurvesFirstPointAlreadyPassesIsFoundFurtherOn()
+        {
+            // e = -100 mm; the squash point carries a slight negative moment, so it already lies past the ray.
+            var form = Bare();
+            var project = Project.getCurProject().clone();
+            project.dcMethod = 1;
+            Set(form, "curProject", project);
+            Set(form, "curUnit", new UnitModel { section = new ArchRectangleModel() });
+            Set(form, "txbRightTopPm_P", new TextBox { Text = "-100" });
+            Set(form, "currentEsList", new System.Collections.Generic.List<ES>
+            {
+                new ES { P = 3e6, M = -1e3 }, new ES { P = 1e6, M = 2e8 }, new ES { P = 0, M = 1.5e8 }, new ES { P = -1e6, M = 0 },
+            });
+            foreach (var list in new[] { "pList", "thisfiList", "mxList", "myList" }) Set(form, list, new System.Collections.Generic.List<double>());
+            var es = ValvoTec.defaultEs;
+            try
+            {
+                ValvoTec.defaultEs = new ES();
+                Call(form, "defaultEsChangedByLineEditSlot");
+                // On the segment from (M 150 kN m, P 0) to (M 0, P -1000 kN): P = -600 kN, M = 60 kN m.
+                Assert.Equal((-6e5, 6e7), (Math.Round(ValvoTec.defaultEs.P, 3), Math.Round(ValvoTec.defaultEs.M, 3)));
+            }
+            finally { ValvoTec.defaultEs = es; }
+        }
     }
 }
