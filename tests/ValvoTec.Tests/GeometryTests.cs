@@ -229,7 +229,7 @@ namespace ValvoTec.Tests
 
         private static readonly Type Draw = typeof(ValvoTec).Assembly.GetType("ValvoTec.Draw");
 
-        /// <summary>Draws on a white 400 x 400 canvas centred as the section views centre it; returns the dark (or the blue) pixels.</summary>
+        /// <summary>Draws on a white 400 x 400 canvas (the methods centre their own frame); returns the dark (or the blue) pixels.</summary>
         private static (int x, int y)[] Drawn(string method, params object[] args) => Drawn(c => c.GetBrightness() < 0.5, method, args);
 
         private static (int x, int y)[] Drawn(Func<System.Drawing.Color, bool> wanted, string method, params object[] args)
@@ -238,7 +238,6 @@ namespace ValvoTec.Tests
             using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
             {
                 graphics.Clear(System.Drawing.Color.White);
-                graphics.TranslateTransform(200, 200);
                 Draw.GetMethod(method).Invoke(null, new object[] { graphics }.Concat(args).ToArray());
                 return (from x in Enumerable.Range(0, 400) from y in Enumerable.Range(0, 400)
                         where wanted(bitmap.GetPixel(x, y)) select (x, y)).ToArray();
@@ -264,14 +263,15 @@ namespace ValvoTec.Tests
             var model = Model.getCurModel();
             var t = new ArchTshapedBeamModel { concreteModel = model.getConcreteBySymbol("C30") };
             (t.baseGeometry.bwidth, t.baseGeometry.bheight, t.baseGeometry.lfwidth, t.baseGeometry.rfwidth, t.baseGeometry.fheight) = (300, 530, 450, 450, 120);
-            Assert.Equal(Drawn("drawTShapeBeam", t, null, false), Drawn("drawTShapeBeam", t, null, true));
+            var plain = Drawn("drawTShapeBeam", t, null, false);
+            Assert.Equal(plain, Drawn("drawTShapeBeam", t, null, true));
             // Its centroid is on the vertical centre line, so its blue 2/3 axes are too (drawn left of and above their origin).
             var axes = Drawn(c => c.B > 150 && c.R < 100 && c.G < 100, "drawTShapeBeam", t, null, false);
             Assert.InRange(axes.Average(p => p.x), 180.0, 200.0);
 
             var scheme = new SteelSchemeModel();
             scheme.steel.Add(new SteelCircleModel(model.getRebarBySymbol("d25")) { steelCenter = new PointModel(0, -550) });   // 40 above the bottom
-            var bar = Drawn("drawTShapeBeam", t, scheme, false).Except(Drawn("drawTShapeBeam", t, null, false)).ToArray();
+            var bar = Drawn("drawTShapeBeam", t, scheme, false).Except(plain).ToArray();
             Assert.NotEmpty(bar);
             Assert.InRange(bar.Average(p => p.y), 268.0, 275.0);
         }

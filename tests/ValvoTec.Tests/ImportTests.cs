@@ -175,6 +175,25 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
 
         private static string Circle(int x, int y, double r) => $"0\nCIRCLE\n8\nrebar\n10\n{x}\n20\n{y}\n40\n{r.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
+        /// <summary>
+        /// Opens the DXF import, leaves what the browse button leaves once a file is chosen (the path, and the
+        /// file's layers in the three lists, each preselecting its default), and imports.
+        /// </summary>
+        private static void ImportDxf(ValvoTec form, string path, params string[] layers)
+        {
+            FormHarness.Call(form, "btnDxfImportColumnSection_ExecuteCommand", null, null);
+            var files = (ComboBox)FormHarness.Get(form, "cobLoadDxfFilePathList");
+            files.Items.Add(path);
+            files.SelectedIndex = 0;
+            foreach (var (box, layer) in new[] { ("cobLoadDxfFileBorderLayer", "border"), ("cobLoadDxfFileRebarLayer", "rebar"), ("cobLoadDxfFileSectionSteelLayer", "steelsection") })
+            {
+                var combo = (ComboBox)FormHarness.Get(form, box);
+                combo.Items.AddRange(layers);
+                combo.SelectedItem = layer;
+            }
+            FormHarness.Call(form, "btnLoadDxfFileImport_Click", null, EventArgs.Empty);
+        }
+
         [Fact]
         public void DxfFileBecomesAPolygonSectionWithBarsAndSteel()
         {
@@ -188,18 +207,7 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
             model.steelPolygonList = new List<SteelPolygonModel>();
             try
             {
-                FormHarness.Call(form, "btnDxfImportColumnSection_ExecuteCommand", null, null);
-                // What the browse button leaves once a file is chosen: the path, and the file's layers in the three lists.
-                var files = (ComboBox)FormHarness.Get(form, "cobLoadDxfFilePathList");
-                files.Items.Add(path);
-                files.SelectedIndex = 0;
-                foreach (var (box, layer) in new[] { ("cobLoadDxfFileBorderLayer", "border"), ("cobLoadDxfFileRebarLayer", "rebar"), ("cobLoadDxfFileSectionSteelLayer", "steelsection") })
-                {
-                    var combo = (ComboBox)FormHarness.Get(form, box);
-                    combo.Items.AddRange(new object[] { "0", "border", "rebar", "steelsection" });
-                    combo.SelectedItem = layer;
-                }
-                FormHarness.Call(form, "btnLoadDxfFileImport_Click", null, EventArgs.Empty);
+                ImportDxf(form, path, "0", "border", "rebar", "steelsection");
 
                 var section = Assert.IsType<ArchPolygonModel>(Assert.Single(Project(form).sectionList));
                 Assert.Equal((SectionType.SectionSteelColumnSection, DesignType.Check), (section.sectionType, section.designType));
@@ -233,17 +241,7 @@ FORCE B1 combo=COMB1 station=6000 M3=7.6e7
             var form = Boxes.Fresh();
             try
             {
-                FormHarness.Call(form, "btnDxfImportColumnSection_ExecuteCommand", null, null);
-                var files = (ComboBox)FormHarness.Get(form, "cobLoadDxfFilePathList");
-                files.Items.Add(path);
-                files.SelectedIndex = 0;
-                foreach (var (box, layer) in new[] { ("cobLoadDxfFileBorderLayer", "border"), ("cobLoadDxfFileRebarLayer", "rebar"), ("cobLoadDxfFileSectionSteelLayer", "steelsection") })
-                {
-                    var combo = (ComboBox)FormHarness.Get(form, box);
-                    combo.Items.AddRange(new object[] { "0", "border", "steelsection" });
-                    combo.SelectedItem = layer;
-                }
-                FormHarness.Call(form, "btnLoadDxfFileImport_Click", null, EventArgs.Empty);
+                ImportDxf(form, path, "0", "border", "steelsection");
 
                 var section = Assert.IsType<ArchPolygonModel>(Assert.Single(Project(form).sectionList));
                 Assert.Equal(4, section.archPointList.Count);
