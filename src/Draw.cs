@@ -151,14 +151,13 @@ namespace ValvoTec
             Font drawFont = new System.Drawing.Font("宋体", 9);
             SolidBrush drawBrush = new SolidBrush(Color.Blue);
 
-            // This replaces whatever transform the caller set. The origin is the clip centre
-            // shifted by dMoveX/dMoveY.
+            // This replaces whatever transform the caller set. The origin is the clip centre, and
+            // the axes are drawn shifted by dMoveX/dMoveY.
             graphics0.ResetTransform();
-            graphics0.TranslateTransform((float)(graphics0.VisibleClipBounds.Width * 0.5 + dMoveX), (float)(graphics0.VisibleClipBounds.Height * 0.5 + dMoveY));
+            graphics0.TranslateTransform((float)(graphics0.VisibleClipBounds.Width * 0.5), (float)(graphics0.VisibleClipBounds.Height * 0.5));
             Matrix newgd = graphics0.Transform;
-            // The rotation pivots on the new origin, which is the shifted centre, so the axes turn
-            // about their own origin.
-            newgd.RotateAt((float)dAngle, new PointF(0, 0));
+            // The rotation pivots on the shifted point, so the axes turn about their own origin.
+            newgd.RotateAt((float)dAngle, new PointF((float)dMoveX, (float)dMoveY));
             graphics0.Transform = newgd;
             //y轴
             graphics0.DrawLine(axePen,
@@ -283,9 +282,9 @@ namespace ValvoTec
             // This resets any caller transform. The method returns with the translation and
             // rotation still active, so later drawing on graphics0 inherits the rotation.
             graphics0.ResetTransform();
-            graphics0.TranslateTransform((float)(graphics0.VisibleClipBounds.Width * 0.5 + dMoveX), (float)(graphics0.VisibleClipBounds.Height * 0.5 + dMoveY));
+            graphics0.TranslateTransform((float)(graphics0.VisibleClipBounds.Width * 0.5), (float)(graphics0.VisibleClipBounds.Height * 0.5));
             Matrix newgd = graphics0.Transform;
-            newgd.RotateAt((float)dAngle, new PointF(0, 0));
+            newgd.RotateAt((float)dAngle, new PointF((float)dMoveX, (float)dMoveY));
             graphics0.Transform = newgd;
 
             //y轴
@@ -948,9 +947,8 @@ namespace ValvoTec
             double pointmoveLength = (archRModel.maskant + archRModel.stirrupSBarModel.Diameter) * steelratio;
             h = p4.y;
             Matrix newgd = graphics0.Transform;
-            // The pivot is given in the centred frame at (gwidth/2, -gheight/2), which is the
-            // top-right corner of the canvas, not the section centre.
-            newgd.RotateAt((float)rotation, new PointF((float)(gwidth * 0.5), (float)(gheight * -0.5)));
+            // The pivot is the origin of the centred frame, which is the section centre.
+            newgd.RotateAt((float)rotation, new PointF(0, 0));
             graphics0.Transform = newgd;
             System.Drawing.Drawing2D.HatchBrush hatchBrush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal, Color.Black);
 
@@ -2406,8 +2404,8 @@ namespace ValvoTec
                     //Y轴反向，箭头方向绘制的字体需要反向，先放到世界坐标系中，让后绘制，最后旋转返回
                     //在ArchRectangle中显示： width X Height
                     var rec = column.section as ArchRectangleModel;
-                    string whStr = rec.baseGeometry.width.ToString("D")
-                        + "*" + rec.baseGeometry.height.ToString("D");
+                    string whStr = rec.baseGeometry.width.ToString("f0")
+                        + "*" + rec.baseGeometry.height.ToString("f0");
                     graphics0.DrawString(
                             whStr,
                             font, solidBrush,
@@ -2449,10 +2447,10 @@ namespace ValvoTec
 
                     newp4.x = t2.x * Math.Cos(angle) - t2.y * Math.Sin(angle) + axisPoint.x;
                     newp4.y = t2.x * Math.Sin(angle) + t2.y * Math.Cos(angle) + axisPoint.y;
+                    Matrix callerTransform = graphics0.Transform;
                     Matrix newgd = graphics0.Transform;
                     // The b label is rotated to run along the rotated width edge about its own
-                    // anchor. The transform is reset afterwards, which also drops any translation
-                    // the caller had set.
+                    // anchor. The caller's transform is put back afterwards.
                     newgd.RotateAt((float)(90 - column.AxeAng), new PointF((float)newp4.x, (float)(-newp4.y)));
                     graphics0.Transform = newgd;
 
@@ -2460,7 +2458,7 @@ namespace ValvoTec
                     graphics0.DrawString(bRebar,
                               font, solidBrush,
                               (float)newp4.x, (float)(-newp4.y));
-                    graphics0.ResetTransform();
+                    graphics0.Transform = callerTransform;
 
                     newgd = graphics0.Transform;
                     newgd.RotateAt((float)(-column.AxeAng), new PointF((float)newp3.x, (float)(-newp3.y)));
@@ -2469,7 +2467,7 @@ namespace ValvoTec
                     graphics0.DrawString(hRebar,
                             font, solidBrush,
                             (float)(newp3.x), (float)(-newp3.y));
-                    graphics0.ResetTransform();
+                    graphics0.Transform = callerTransform;
                 }
                 else
                 {
@@ -2503,8 +2501,8 @@ namespace ValvoTec
                 if (borderType == BorderType.Rectangle)
                 {
                     var rec = column.section as ArchRectangleModel;
-                    string whStr = rec.baseGeometry.width.ToString("D")
-                        + "*" + rec.baseGeometry.height.ToString("D");
+                    string whStr = rec.baseGeometry.width.ToString("f0")
+                        + "*" + rec.baseGeometry.height.ToString("f0");
                     graphics0.DrawString(
                             whStr,
                             font, solidBrush,
@@ -2986,8 +2984,7 @@ namespace ValvoTec
             double wwheight = Math.Max(udbheight + udhheight * 2, lrhheight);
             moveRx += steelCrossModel.steelCenter.x;
             moveRy += steelCrossModel.steelCenter.y;
-            // In section view every size and offset is scaled by zoomR. The canvas fit does not
-            // scale moveRx/moveRy.
+            // Every size and offset is scaled by zoomR in section view, or else by the canvas fit.
             if (isInSectionView)
             {
                 udbheight *= zoomR;
@@ -3015,6 +3012,8 @@ namespace ValvoTec
                 lrbwidth *= ratio;
                 lrhheight *= ratio;
                 lrhwidth *= ratio;
+                moveRx *= ratio;
+                moveRy *= ratio;
             }
 
             // These are the first 12 vertices of the cross outline, going clockwise from the right

@@ -1771,12 +1771,13 @@ namespace ValvoTec
                     sScheme[SchemeId].isok = false;
             }
             // With calAllLoad the governing load is swapped to index 0 of the scheme's list,
-            // because findBestArea reads loadList[0]. The check uses `maxLoadNo > 0`, so a
-            // governing load already at 0 is left in place.
+            // because findBestArea reads loadList[0]. The scheme's list holds only the checked
+            // loads, so the governing load's place in it is the count of checked loads before it.
             if (maxLoadNo > 0 & calAllLoad)
             {
-                lm = sScheme[SchemeId].loadList[maxLoadNo];
-                sScheme[SchemeId].loadList[maxLoadNo] = sScheme[SchemeId].loadList[0];
+                int schemeLoadNo = loadList.Take(maxLoadNo).Count(item => item.Checked == 1);
+                lm = sScheme[SchemeId].loadList[schemeLoadNo];
+                sScheme[SchemeId].loadList[schemeLoadNo] = sScheme[SchemeId].loadList[0];
                 sScheme[SchemeId].loadList[0] = lm;
             }
             sScheme[SchemeId].maxLoadNo = maxLoadNo;

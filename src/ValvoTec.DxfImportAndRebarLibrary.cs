@@ -1050,14 +1050,14 @@ namespace ValvoTec
 
         /// <summary>
         /// Rebuilds the model's bar list from the grid rows, with columns 0 to 2 as symbol,
-        /// diameter and area, then sorts it by ascending diameter. The file is written only when
-        /// saveToFile is true.
+        /// diameter and area, then sorts it by ascending diameter. A row that fails to parse
+        /// leaves the list as it was. The file is written only when saveToFile is true.
         /// </summary>
         void saveRebarList(bool saveToFile)
         {
             try
             {
-                this.curModel.steelBarList.Clear();
+                var rebarList = new List<RebarModel>();
 
                 RebarModel newRebar;
 
@@ -1071,10 +1071,10 @@ namespace ValvoTec
 
                     newRebar.Area = double.Parse(((GridDataRow)g).ItemCollection[2].ItemData.ToString());
 
-                    this.curModel.steelBarList.Add(newRebar);
+                    rebarList.Add(newRebar);
                 }
 
-                this.curModel.steelBarList = this.curModel.steelBarList.OrderBy(item => item.Diameter).ToList();
+                this.curModel.steelBarList = rebarList.OrderBy(item => item.Diameter).ToList();
 
                 if (saveToFile)
                 {

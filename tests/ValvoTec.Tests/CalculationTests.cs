@@ -120,6 +120,13 @@ namespace ValvoTec.Tests
             Near(0.9 * SquashLoad, scheme.maxP, 2e-3);
             Near((100e6 + 1000e3 * 20) / BlockMoment(1000e3), ratio, 0.03);
             Assert.Equal(ratio, unit.loadList[0].ratio);
+
+            // With the first load unchecked, the scheme lists the two checked ones and the governing one goes first.
+            unit.loadList[0].Checked = 0;
+            unit.loadList.Add(new LoadModel { Pu = 1000, MuxDown = 50 });
+            unit.loadList.Add(new LoadModel { Pu = 1000, MuxDown = 150 });
+            Assert.True(unit.findMaxRatio(project, true, out ratio, model, 0, project.dcMethod));
+            Assert.Equal(new double[] { 150, 50 }, scheme.loadList.Select(l => l.MuxDown));
         }
 
         [Fact]

@@ -245,7 +245,7 @@ namespace ValvoTec.Tests
         }
 
         [Fact]
-        public void AnUnturnedWallIsDimensionedBesideItself()
+        public void AnUnturnedWallIsDimensionedBesideItselfAndATurnedOneTurnsAboutItsCentre()
         {
             // 1440 drawn units (ly x 3.6) by 200 fit 340 pixels wide and 47 high about the centre row 200.
             var model = Model.getCurModel();
@@ -254,6 +254,10 @@ namespace ValvoTec.Tests
             var dark = Drawn("drawRectangleWall", 400.0, 400.0, wall, null, 0.0, null);
             Assert.Contains(dark, p => p.y > 230);   // the dimension lines below it
             Assert.DoesNotContain(dark, p => p.y < 100);
+            var turned = Drawn("drawRectangleWall", 400.0, 400.0, wall, null, 90.0, null);
+            Assert.NotEmpty(turned);
+            Assert.InRange(turned.Average(p => p.x), 195.0, 205.0);
+            Assert.InRange(turned.Average(p => p.y), 195.0, 205.0);
         }
 
         [Fact]
@@ -268,12 +272,52 @@ namespace ValvoTec.Tests
             // Its centroid is on the vertical centre line, so its blue 2/3 axes are too (drawn left of and above their origin).
             var axes = Drawn(c => c.B > 150 && c.R < 100 && c.G < 100, "drawTShapeBeam", t, null, false);
             Assert.InRange(axes.Average(p => p.x), 180.0, 200.0);
+            Assert.InRange(axes.Min(p => p.y) + 30, 174, 179);   // the centroid, 94.5 above the box centre, is row 176
 
             var scheme = new SteelSchemeModel();
             scheme.steel.Add(new SteelCircleModel(model.getRebarBySymbol("d25")) { steelCenter = new PointModel(0, -550) });   // 40 above the bottom
             var bar = Drawn("drawTShapeBeam", t, scheme, false).Except(plain).ToArray();
             Assert.NotEmpty(bar);
             Assert.InRange(bar.Average(p => p.y), 268.0, 275.0);
+        }
+
+        [Fact]
+        public void AStandAloneCrossSteelIsMovedByItsCentreAtItsDrawingScale()
+        {
+            // 2400 x 2400 at 0.0992 pixel a unit: a centre 500 to the right moves the 20-pixel web in row 150 by 49.6 pixels.
+            var cross = new SteelCrossModel("X");
+            var b = cross.baseGeometry;
+            (b.udbheight, b.udbwidth, b.udhheight, b.udhwidth, b.lrbheight, b.lrbwidth, b.lrhheight, b.lrhwidth) = (2000, 200, 200, 1000, 200, 2000, 1000, 200);
+            Func<double, double> web = x =>
+            {
+                cross.steelCenter = new PointModel(x, 0);
+                var sides = Drawn("drawSteelCross", 400.0, 400.0, cross, 1.0, 0.0, 0.0, 0.0, false, false).Where(p => p.y == 150 && p.x > 180 && p.x < 300).ToArray();
+                Assert.NotEmpty(sides);
+                return sides.Average(p => p.x);
+            };
+            Assert.InRange(web(500) - web(0), 45.0, 55.0);
+        }
+
+        [Fact]
+        public void APlanMarkOfARectangleColumnIsWrittenInTheCallersFrame()
+        {
+            // A 500 x 500 column at the plan origin, drawn at a quarter scale about (150, 250): its h label goes under
+            // its lower edge (row 312), and the D/C line at the leader's end (262, 100).
+            var unit = new UnitModel { section = new ArchRectangleModel(), unitName = "KZ1" };
+            foreach (var (x, y) in new[] { (250, 250), (-250, 250), (-250, -250), (250, -250) }) unit.planViewPoint.Add(new PointModel(x, y));
+            unit.sScheme.Add(new SteelSchemeModel { area = 2000, ratio = 0.8 });
+            using (var bitmap = new System.Drawing.Bitmap(400, 400))
+            using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(System.Drawing.Color.White);
+                graphics.TranslateTransform(150, 250);
+                graphics.ScaleTransform(0.25f, 0.25f);
+                Draw.GetMethod("drawPlanMark").Invoke(null, new object[] { graphics, unit, "S", "B", "H", 1.0, 40, true, false, true });
+                Func<int, int, int, int, int> dark = (left, right, top, bottom) => (from x in Enumerable.Range(left, right - left) from y in Enumerable.Range(top, bottom - top)
+                                                                                    where bitmap.GetPixel(x, y).GetBrightness() < 0.5 select x).Count();
+                Assert.True(dark(100, 250, 310, 400) > 0, "h label");
+                Assert.True(dark(270, 400, 0, 125) > 0, "D/C");
+            }
         }
     }
 }

@@ -82,6 +82,29 @@ namespace ValvoTec.Tests
             }
         }
 
+        [Fact]
+        public void ARebarLibraryWithADiameterLeftEmptyIsNotReportedSavedAndKeepsEveryBar()
+        {
+            var model = Model.getCurModel();
+            var (filePath, bars) = (model.filePath, model.steelBarList.ToList());
+            model.filePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString()) + System.IO.Path.DirectorySeparatorChar;
+            try
+            {
+                var form = Boxes.Fresh();
+                FormHarness.Call(form, "obiRebar_OnExecuteCommand", null, null);
+                dynamic rows = ((dynamic)FormHarness.Get(form, "gdataMain")).RowCollection;
+                rows[0].ItemCollection[1].ItemData = "";
+                FormHarness.Call(form, "btnSaveRebar_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain("成功保存", Boxes.Status(form));
+                Assert.False(System.IO.Directory.Exists(model.filePath));
+                Assert.Equal(bars.Select(b => b.symbol), model.steelBarList.Select(b => b.symbol));
+            }
+            finally
+            {
+                (model.filePath, model.steelBarList) = (filePath, bars);
+            }
+        }
+
         [Theory]
         [InlineData("CrossSteel", "steelCrossList")]
         [InlineData("IsectionSteel", "steelIshapedList")]
